@@ -74,18 +74,18 @@ namespace PROJETO.DataPages {
 		}
 
 		public override void UpdateItemFromControl(GeneralDataProviderItem Item) {
-			if (this.PageState != FormStateEnum.PROCESSING && this.IsPostBack) {}
+			if (this.PageState != FormStateEnum.Browse && this.IsPostBack) {}
 				this.InitializeAlias(Item);
 		}
 
 		public override GeneralDataProviderItem LoadItemFromControl(bool EnableValidation) {
 			var Item = this.PageProvider.GetDataProviderItem(this.DataProvider);
-			if (this.PageState == FormStateEnum.PROCESSING) {
-				Item = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.CurrentPage);
+			if (this.PageState == FormStateEnum.Browse) {
+				Item = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.Current);
 			}
 			if (EnableValidation) {
 				this.InitializeAlias(Item);
-				if (this.PageState == FormStateEnum.INSERTING) this.FillAuxiliarTables();
+				if (this.PageState == FormStateEnum.Insert) this.FillAuxiliarTables();
 				this.PageProvider.Validate(Item);
 			}
 			if (Item != null) this.PageErrors.Add(Item.Errors);
@@ -100,7 +100,7 @@ namespace PROJETO.DataPages {
 
 		public override void ClearFields(bool ShouldClearFields) {
 			if (ShouldClearFields) {}
-			if (!PageInsert && this.PageState == FormStateEnum.PROCESSING) this.DisableEnableContros(false);
+			if (!PageInsert && this.PageState == FormStateEnum.Browse) this.DisableEnableContros(false);
 			else this.DisableEnableContros(true);
 		}
 
@@ -275,7 +275,7 @@ namespace PROJETO.DataPages {
 			else {
 				Grid.DataSource = null;
 				Grid.Rebind();
-				this.PageShow(FormPositioningEnum.CurrentPage, true, false, false);
+				this.PageShow(FormPositioningEnum.Current, true, false, false);
 			}
 		}
 
@@ -289,7 +289,7 @@ namespace PROJETO.DataPages {
 				e.Canceled = true;
 				this.PageErrors.Add(GetGridProvider(Grid).PageErrors);
 			}
-			else this.PageShow(FormPositioningEnum.CurrentPage, true, false, false);
+			else this.PageShow(FormPositioningEnum.Current, true, false, false);
 		}
 
 		protected void Grid_DeleteCommand(object source, GridCommandEventArgs e) {
@@ -299,7 +299,7 @@ namespace PROJETO.DataPages {
 				e.Canceled = true;
 				this.PageErrors.Add(GetGridProvider(grid).PageErrors);
 			}
-			else this.PageShow(FormPositioningEnum.CurrentPage, true, false, false);
+			else this.PageShow(FormPositioningEnum.Current, true, false, false);
 		}
 
 		public override void DeleteChildItens() {

@@ -1,0 +1,95 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using COMPONENTS.Data;
+using PROJETO.DataPages;
+
+namespace PROJETO.DataProviders {
+	// Reads and writes the records of one table for a page: StartFilter and FiltroAtual restrict them,
+	// OrderBy sorts them; Item is the current record.
+	public class GeneralDataProvider {
+		readonly GeneralDataPage page;
+		GeneralDataProviderItem item;
+
+		public GeneralDataProvider(GeneralDataPage Page, string TableName, string Name = null) {
+			page = Page;
+			this.TableName = TableName;
+			this.Name = Name ?? TableName;
+			Dao = new DataAccessObject(Page.DatabaseName);
+		}
+
+		public string Name { get; private set; }
+		public string TableName { get; private set; }
+		public DataAccessObject Dao { get; private set; }
+		public string StartFilter { get; set; }
+		public string FiltroAtual { get; set; }
+		public string OrderBy { get; set; }
+
+		public GeneralDataProviderItem Item {
+			get { return item ?? (item = CreateItem()); }
+			set { item = value; }
+		}
+
+		public GeneralDataProviderItem CreateItem() { return page.GetDataProviderItem(this); }
+
+		string From {
+			get {
+				var filters = new[] { StartFilter, FiltroAtual }.Where(f => !string.IsNullOrWhiteSpace(f)).Select(f => "(" + f + ")").ToList();
+				return " FROM " + Dao.PoeColAspas(TableName) + (filters.Count > 0 ? " WHERE " + string.Join(" AND ", filters) : "");
+			}
+		}
+
+		string Order { get { return string.IsNullOrWhiteSpace(OrderBy) ? "" : " ORDER BY " + OrderBy; } }
+
+		// One page of the records, and in Count the number of all of them.
+		public DataTable SelectItems(int PageIndex, int PageSize, ref int Count) {
+			Count = System.Convert.ToInt32(Dao.Scalar("SELECT COUNT(*)" + From));
+			return Dao.Query("SELECT *" + From + Order + " LIMIT " + PageSize + " OFFSET " + (long)PageIndex * PageSize);
+		}
+
+		public GeneralDataProviderItem SelectItem(int PageNumber, FormPositioningEnum Position) {
+			return Load(Dao.Query("SELECT *" + From + Order + " LIMIT 1 OFFSET " + PageNumber));
+		}
+
+		// The record whose keys (by field alias) have these values.
+		internal GeneralDataProviderItem SelectItem(Hashtable KeyValues) {
+			var keys = CreateItem().Fields.Where(f => f.Value.IsKey).ToList();
+			return Load(Dao.Query("SELECT * FROM " + Dao.PoeColAspas(TableName) + Where(keys.Select(f => f.Value.Name)), keys.Select(f => KeyValues[f.Key]).ToArray()));
+		}
+
+		GeneralDataProviderItem Load(DataTable Rows) {
+			if (Rows.Rows.Count == 0) return item = null;
+			item = CreateItem();
+			item.Load(Rows.Rows[0]);
+			return item;
+		}
+
+		string Where(IEnumerable<string> Columns, int First = 0) {
+			return " WHERE " + string.Join(" AND ", Columns.Select((c, i) => Dao.PoeColAspas(c) + " = @p" + (First + i)));
+		}
+
+		Dictionary<string, object> Keys(GeneralDataProviderItem Item) {
+			return Item.LoadedKeys ?? Item.Fields.Values.Where(f => f.IsKey).ToDictionary(f => f.Name, f => f.Value);
+		}
+
+		public void InsertItem(GeneralDataProviderItem Item) {
+			var fields = Item.Fields.Values.Where(f => f.Value != null).ToList();
+			long id = Dao.Execute("INSERT INTO " + Dao.PoeColAspas(TableName) + " (" + string.Join(", ", fields.Select(f => Dao.PoeColAspas(f.Name))) + ") VALUES (" + string.Join(", ", fields.Select((f, i) => "@p" + i)) + ")", fields.Select(f => f.Value).ToArray());
+			var auto = Item.Fields.Values.FirstOrDefault(f => f.AutoIncrement && f.Value == null);
+			if (auto != null) auto.SetValue(id);
+			this.Item = Item;
+		}
+
+		public void UpdateItem(GeneralDataProviderItem Item) {
+			var fields = Item.Fields.Values.Where(f => !f.AutoIncrement).ToList();
+			var keys = Keys(Item);
+			Dao.Execute("UPDATE " + Dao.PoeColAspas(TableName) + " SET " + string.Join(", ", fields.Select((f, i) => Dao.PoeColAspas(f.Name) + " = @p" + i)) + Where(keys.Keys, fields.Count), fields.Select(f => f.Value).Concat(keys.Values).ToArray());
+		}
+
+		public void DeleteItem(GeneralDataProviderItem Item) {
+			var keys = Keys(Item);
+			Dao.Execute("DELETE FROM " + Dao.PoeColAspas(TableName) + Where(keys.Keys), keys.Values.ToArray());
+		}
+	}
+}

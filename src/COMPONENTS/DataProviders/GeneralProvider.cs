@@ -1,0 +1,106 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using COMPONENTS.Data;
+using PROJETO.DataPages;
+
+namespace PROJETO.DataProviders {
+	public class GeneralProvider {
+		public GeneralProvider(GeneralDataPage BasePage, GeneralDataProvider DataProvider = null) {
+			this.BasePage = BasePage;
+			this.DataProvider = DataProvider;
+			AliasVariables = new Dictionary<string, object>();
+		}
+
+		public GeneralDataPage BasePage { get; private set; }
+		public GeneralDataProvider DataProvider { get; private set; }
+		public Dictionary<string, object> AliasVariables { get; set; }
+
+		// A column that the table requires must have a value, and text must fit its column.
+		public virtual void Validate(GeneralDataProviderItem Item) {
+			foreach (var field in Item.Fields.Values) {
+				var text = field.Value as string;
+				if (field.Required && (field.Value == null || (text != null && text.Trim() == "")))
+					Item.Errors.Add(field.Name, "O campo " + field.Name + " \u00E9 obrigat\u00F3rio.");
+				else if (text != null && field.Size > 0 && text.Length > field.Size)
+					Item.Errors.Add(field.Name, "O campo " + field.Name + " aceita at\u00E9 " + field.Size + " caracteres.");
+			}
+		}
+
+		public virtual void InitializeAlias(GeneralDataProviderItem Item) {
+			AliasVariables = new Dictionary<string, object>();
+			foreach (var field in Item.Fields) AliasVariables[field.Key + "Field"] = field.Value.GetValue();
+		}
+	}
+
+	// The page's provider: MainProvider reads the page's own table.
+	public class GeneralPageProvider : GeneralProvider {
+		public GeneralPageProvider(GeneralDataPage BasePage) : base(BasePage) {
+			MainProvider = new GeneralProvider(BasePage, new GeneralDataProvider(BasePage, BasePage.TableName));
+			BasePage.DataPageProvider = this;
+		}
+
+		public GeneralProvider MainProvider { get; private set; }
+
+		public GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider) { return Provider.CreateItem(); }
+	}
+
+	// Writes a grid's rows: the page turns GridData, the values of the grid's row, into the record.
+	public class GeneralGridProvider : GeneralProvider {
+		public GeneralGridProvider(GeneralDataPage BasePage, GeneralDataProvider DataProvider) : base(BasePage, DataProvider) { }
+
+		public Hashtable GridData { get; set; }
+		public ErrorList PageErrors { get; private set; }
+		public event Action<GeneralGridProvider, GeneralDataProviderItem> SetRelationFields;
+
+		public GeneralDataProviderItem GetDataProviderItem() { return DataProvider.CreateItem(); }
+
+		public void RaiseSetRelationFields(GeneralGridProvider Provider, GeneralDataProviderItem Item) {
+			if (SetRelationFields != null) SetRelationFields(Provider, Item);
+		}
+
+		public void InsertItem(GeneralDataPage Page, string GridId, Hashtable Values) {
+			Write(() => {
+				GridData = Values;
+				DataProvider.Item = null;
+				var item = Page.LoadItemFromGridControl(true, GridId);
+				if (Valid(item)) DataProvider.InsertItem(item);
+			});
+		}
+
+		public void UpdateItem(GeneralDataPage Page, string GridId, Hashtable Values, Hashtable KeyValues) {
+			Write(() => {
+				GridData = Values;
+				if (Found(KeyValues)) {
+					var item = Page.LoadItemFromGridControl(true, GridId);
+					if (Valid(item)) DataProvider.UpdateItem(item);
+				}
+			});
+		}
+
+		public void DeleteItem(GeneralDataPage Page, string GridId, Hashtable Values, Hashtable KeyValues) {
+			Write(() => { if (Found(KeyValues)) DataProvider.DeleteItem(DataProvider.Item); });
+		}
+
+		void Write(Action Action) {
+			PageErrors = null;
+			try {
+				Action();
+			} catch (Exception ex) {
+				PageErrors = new ErrorList { ex.Message };
+			}
+		}
+
+		bool Found(Hashtable KeyValues) {
+			if (DataProvider.SelectItem(KeyValues) != null) return true;
+			PageErrors = new ErrorList { "O registro n\u00E3o foi encontrado." };
+			return false;
+		}
+
+		bool Valid(GeneralDataProviderItem Item) {
+			if (Item.Errors.Count == 0) return true;
+			PageErrors = Item.Errors;
+			return false;
+		}
+	}
+}

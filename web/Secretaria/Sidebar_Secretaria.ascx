@@ -1,0 +1,4 @@
+<%@ Control Language="C#" Inherits="PROJETO.Sidebar_Secretaria" %>
+<ul class="sidebar">
+  <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/FuncaoPage.aspx" Text="Funções" /></li>
+</ul>
