@@ -8,11 +8,12 @@ ROOT=$(pwd)
 RUN=${RUN_DIR:-$ROOT/.run}
 SOCKET=$RUN/mysqld.sock
 mkdir -p "$RUN/nginx"
-trap 'kill $(jobs -p) 2>/dev/null; exit 0' INT TERM
+trap 'kill $PIDS 2>/dev/null; exit 0' INT TERM EXIT
 
 [ -d "$RUN/db/mysql" ] || mariadb-install-db --datadir="$RUN/db" --user="$(whoami)" --auth-root-authentication-method=socket >"$RUN/mariadb-install.log" 2>&1
 mariadbd --no-defaults --datadir="$RUN/db" --socket="$SOCKET" --port=3307 --bind-address=127.0.0.1 --skip-name-resolve \
 	--user="$(whoami)" --pid-file="$RUN/mariadb.pid" --log-error="$RUN/mariadb.log" &
+PIDS=$!
 until mariadb-admin --no-defaults --socket="$SOCKET" -u root ping >/dev/null 2>&1; do sleep 1; done
 if [ "$(mariadb --no-defaults --socket="$SOCKET" -u root -N -e "SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = 'bririvik_bravotra'")" = 0 ]; then
 	mariadb --no-defaults --socket="$SOCKET" -u root -e "CREATE DATABASE IF NOT EXISTS bririvik_bravotra CHARACTER SET utf8mb4;
@@ -22,6 +23,7 @@ if [ "$(mariadb --no-defaults --socket="$SOCKET" -u root -N -e "SELECT COUNT(*) 
 fi
 
 fastcgi-mono-server4 /applications=/:"$ROOT/web" /socket=tcp:127.0.0.1:9000 >"$RUN/fastcgi.log" 2>&1 &
+PIDS="$PIDS $!"
 cat >"$RUN/nginx/nginx.conf" <<CONF
 daemon off;
 pid $RUN/nginx/nginx.pid;
@@ -39,7 +41,7 @@ http {
 		listen 127.0.0.1:8080;
 		root $ROOT/web;
 		location = / { return 302 /Default.aspx; }
-		location ~ \.(css|js|svg|png)\$ { }
+		location ~ \.(css|js|svg|png|jpe?g|gif)\$ { }
 		location / {
 			include /etc/nginx/fastcgi_params;
 			fastcgi_param PATH_INFO "";
@@ -50,5 +52,6 @@ http {
 }
 CONF
 nginx -c "$RUN/nginx/nginx.conf" &
+PIDS="$PIDS $!"
 echo "Secretaria: http://127.0.0.1:8080/"
 wait

@@ -240,7 +240,7 @@ namespace PROJETO.DataPages
             }
             else
             {
-                CurrentItem = this.PageProvider.MainProvider.DataProvider.SelectItem(PageNumber , FormPositioningEnum.CURRENT);
+                CurrentItem = this.PageProvider.MainProvider.DataProvider.SelectItem(PageNumber , FormPositioningEnum.Current);
             }
 
             //Make validation before returning

@@ -1,9 +1,24 @@
+using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
 namespace PROJETO {
 	public static class Utility {
 		public static string StartPageName { get { return "~/Default.aspx"; } }
+
+		// Enter in the control moves the focus to the next field, as Tab does (Scripts/Secretaria.js).
+		public static void SetControlTabOnEnter(WebControl Control) {
+			Control.Attributes["onkeydown"] = "return TabOnEnter(event);";
+		}
+
+		public static bool StringConverterToBool(string Value) {
+			var text = (Value ?? "").Trim().ToLowerInvariant();
+			return text == "true" || text == "1" || text == "s" || text == "sim";
+		}
+	}
+
+	public static class EnvironmentVariable {
+		public static DateTime ActualDate { get { return DateTime.Today; } }
 	}
 
 	// Masks are applied in the browser (Scripts/Secretaria.js): "@!" upper-case text, "9" a digit,

@@ -35,5 +35,6 @@ namespace Telerik.Web.UI {
 		}
 	}
 
-	public class RadComboBox : WebControl { }
+	// Telerik's dialogs (RadWindow) are opened by the client functions in Scripts/Secretaria.js here.
+	public class RadWindowManager : Control { }
 }

@@ -77,19 +77,30 @@ namespace Telerik.Web.UI {
 			base.InitializeCell(cell, item);
 			var editable = item as GridEditableItem;
 			if (editable == null || !editable.IsInEditMode || ReadOnly) return;
-			var textBox = new TextBox { ID = UniqueName };
+			var editor = CreateEditor();
 			var submit = item is GridDataInsertItem ? "PerformInsert" : "Update";
 			var grid = item.OwnerTableView.OwnerGrid;
-			textBox.Attributes["onkeydown"] = "if(event.keyCode==13){" + grid.PostBackScript(submit, item) + ";return false;}if(event.keyCode==27){" + grid.PostBackScript("Cancel", item) + ";return false;}";
-			cell.Controls.Add(textBox);
-			editable.EditManager.Editors[UniqueName] = new GridTextBoxColumnEditor(textBox);
+			editor.Input.Attributes["onkeydown"] = "if(event.keyCode==13){" + grid.PostBackScript(submit, item) + ";return false;}if(event.keyCode==27){" + grid.PostBackScript("Cancel", item) + ";return false;}";
+			cell.Controls.Add(editor.Control);
+			editable.EditManager.Editors[UniqueName] = editor;
 		}
 
+		internal virtual GridColumnEditorBase CreateEditor() { return new GridTextBoxColumnEditor(new TextBox { ID = UniqueName }); }
+
 		internal override void BindCell(TableCell cell, GridEditableItem item, object dataItem) {
-			var text = FormatValue(DataBinder.GetPropertyValue(dataItem, DataField));
-			var editor = item.EditManager.GetColumnEditor(UniqueName) as GridTextBoxColumnEditor;
-			if (editor != null) editor.TextBoxControl.Text = text;
-			else cell.Text = HttpUtility.HtmlEncode(text);
+			var value = DataBinder.GetPropertyValue(dataItem, DataField);
+			var editor = item.EditManager.GetColumnEditor(UniqueName);
+			if (editor != null) editor.SetValue(value, FormatValue(value));
+			else cell.Text = HttpUtility.HtmlEncode(FormatValue(value));
+		}
+	}
+
+	public class GridDateTimeColumn : GridBoundColumn {
+		// The editor's date format is the one of DataFormatString ("{0:dd/MM/yy}").
+		internal override GridColumnEditorBase CreateEditor() {
+			var picker = new RadDatePicker { ID = UniqueName };
+			if (!string.IsNullOrEmpty(DataFormatString)) picker.DateInput.DateFormat = DataFormatString.Substring(3, DataFormatString.Length - 4);
+			return new GridDateTimeColumnEditor(picker);
 		}
 	}
 

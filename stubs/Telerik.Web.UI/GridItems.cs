@@ -88,13 +88,28 @@ namespace Telerik.Web.UI {
 	}
 
 	public abstract class GridColumnEditorBase {
+		internal abstract Control Control { get; }
+		internal abstract WebControl Input { get; }
 		internal abstract string Value { get; }
+		internal abstract void SetValue(object value, string text);
 	}
 
 	public class GridTextBoxColumnEditor : GridColumnEditorBase {
 		internal GridTextBoxColumnEditor(TextBox textBox) { TextBoxControl = textBox; }
 		public TextBox TextBoxControl { get; private set; }
+		internal override Control Control { get { return TextBoxControl; } }
+		internal override WebControl Input { get { return TextBoxControl; } }
 		internal override string Value { get { return TextBoxControl.Text; } }
+		internal override void SetValue(object value, string text) { TextBoxControl.Text = text; }
+	}
+
+	public class GridDateTimeColumnEditor : GridColumnEditorBase {
+		internal GridDateTimeColumnEditor(RadDatePicker picker) { PickerControl = picker; }
+		public RadDatePicker PickerControl { get; private set; }
+		internal override Control Control { get { return PickerControl; } }
+		internal override WebControl Input { get { return PickerControl.DateInput; } }
+		internal override string Value { get { return PickerControl.DateInput.Text; } }
+		internal override void SetValue(object value, string text) { PickerControl.SelectedDate = value as DateTime?; }
 	}
 
 	public class GridEditManager {

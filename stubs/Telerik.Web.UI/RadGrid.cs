@@ -125,6 +125,9 @@ namespace Telerik.Web.UI {
 
 	[ParseChildren(true), PersistChildren(false)]
 	public class RadGrid : WebControl, INamingContainer, IPostBackEventHandler {
+		public const string InitInsertCommandName = "InitInsert", EditCommandName = "Edit", UpdateCommandName = "Update", InsertCommandName = "PerformInsert",
+			CancelCommandName = "Cancel", ExpandCollapseCommandName = "ExpandCollapse", ExportToWordCommandName = "ExportToWord",
+			ExportToPdfCommandName = "ExportToPdf", ExportToExcelCommandName = "ExportToExcel", ExportToCsvCommandName = "ExportToCsv";
 		readonly Table table = new Table { CssClass = "rgMasterTable" };
 		bool bound, editOnDoubleClick;
 

@@ -1,4 +1,5 @@
 <%@ Control Language="C#" Inherits="PROJETO.Sidebar_Secretaria" %>
 <ul class="sidebar">
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/FuncaoPage.aspx" Text="Funções" /></li>
+  <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/ListaEventosPage.aspx" Text="Eventos" /></li>
 </ul>

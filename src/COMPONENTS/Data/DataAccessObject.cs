@@ -18,6 +18,8 @@ namespace COMPONENTS.Data {
 
 		public string ConnectionString { get; private set; }
 
+		public string DateFormat { get { return CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern; } }
+
 		public string PoeColAspas(string Column) {
 			return "`" + Column.Trim().TrimStart('[', '`').TrimEnd(']', '`').Replace("`", "``") + "`";
 		}
@@ -74,30 +76,62 @@ namespace COMPONENTS.Data {
 			return command;
 		}
 
-		public DataTable Query(string Sql, params object[] Values) {
+		MySqlConnection shared;
+		MySqlTransaction transaction;
+
+		// Until Commit or Rollback, the statements of this object run in one transaction.
+		public void BeginTransaction() {
+			shared = new MySqlConnection(ConnectionString);
+			shared.Open();
+			transaction = shared.BeginTransaction();
+		}
+
+		public void Commit() {
+			transaction.Commit();
+			EndTransaction();
+		}
+
+		public void Rollback() {
+			if (transaction != null) transaction.Rollback();
+			EndTransaction();
+		}
+
+		void EndTransaction() {
+			if (shared != null) shared.Dispose();
+			shared = null;
+			transaction = null;
+		}
+
+		T Run<T>(string Sql, object[] Values, Func<MySqlCommand, T> Action) {
+			if (shared != null) {
+				var command = Command(shared, Sql, Values);
+				command.Transaction = transaction;
+				return Action(command);
+			}
 			using (var connection = new MySqlConnection(ConnectionString)) {
 				connection.Open();
-				var table = new DataTable();
-				using (var reader = Command(connection, Sql, Values).ExecuteReader()) table.Load(reader);
-				return table;
+				return Action(Command(connection, Sql, Values));
 			}
 		}
 
+		public DataTable Query(string Sql, params object[] Values) {
+			return Run(Sql, Values, command => {
+				var table = new DataTable();
+				using (var reader = command.ExecuteReader()) table.Load(reader);
+				return table;
+			});
+		}
+
 		public object Scalar(string Sql, params object[] Values) {
-			using (var connection = new MySqlConnection(ConnectionString)) {
-				connection.Open();
-				return Command(connection, Sql, Values).ExecuteScalar();
-			}
+			return Run(Sql, Values, command => command.ExecuteScalar());
 		}
 
 		// Runs a statement; returns the id that an insert generated.
 		public long Execute(string Sql, params object[] Values) {
-			using (var connection = new MySqlConnection(ConnectionString)) {
-				connection.Open();
-				var command = Command(connection, Sql, Values);
+			return Run(Sql, Values, command => {
 				command.ExecuteNonQuery();
 				return command.LastInsertedId;
-			}
+			});
 		}
 	}
 }

@@ -65,4 +65,16 @@ namespace COMPONENTS.Data {
 			}
 		}
 	}
+
+	// A date shown in a given format.
+	public class DateField : FieldBase {
+		readonly string format;
+
+		public DateField(string Name, string Format, DateTime Value) : base(Name, FieldType.Date) {
+			format = Format;
+			SetValue(Value);
+		}
+
+		public new string GetFormattedValue() { return GetFormattedValue(format); }
+	}
 }

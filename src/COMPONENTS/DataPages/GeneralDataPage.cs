@@ -57,7 +57,13 @@ namespace PROJETO.DataPages {
 		public virtual void SetStartFilter() { }
 		public virtual void FillAuxiliarTables() { }
 
+		// Hooks of the form's save: around the commit of its transaction, and after it.
+		public virtual void OnCommiting() { }
+		public virtual void OnRollbacking() { }
+		public virtual void SaveSucceeded(GeneralDataProviderItem Item) { }
+
 		public RadAjaxPanel AjaxPanel { get; set; }
+		public Label ErrorLabel { get; set; }
 		public ErrorList PageErrors { get; private set; }
 		public DataPageOperations PageOperations { get; private set; }
 		public GeneralPageProvider DataPageProvider { get; set; }
@@ -72,6 +78,12 @@ namespace PROJETO.DataPages {
 		public int PageNumber {
 			get { return (int)(ViewState["PageNumber"] ?? 0); }
 			set { ViewState["PageNumber"] = value; }
+		}
+
+		// The keys of the record the form shows.
+		Hashtable CurrentKeys {
+			get { return ViewState["CurrentKeys"] as Hashtable; }
+			set { ViewState["CurrentKeys"] = value; }
 		}
 
 		protected GeneralDataPage() { PageErrors = new ErrorList(); }
@@ -92,8 +104,10 @@ namespace PROJETO.DataPages {
 		}
 
 		protected override void OnLoad(EventArgs e) {
+			if (ErrorLabel != null) ErrorLabel.Text = "";
 			SetStartFilter();
 			if (!IsPostBack) PageShow(FormPositioningEnum.Current);
+			else UpdateItemFromControl(LoadCurrentItem());
 			DefineMask();
 			DefineStartScripts();
 			setGridPerm();
@@ -102,12 +116,25 @@ namespace PROJETO.DataPages {
 
 		protected override void OnPreRender(EventArgs e) {
 			base.OnPreRender(e);
+			ShowFormulas();
 			ShowErrors();
 		}
 
-		// Shows the record at PageNumber, or an empty form when there is none.
+		// The record the form shows; in the insert state, or when it is gone, an empty one.
+		GeneralDataProviderItem LoadCurrentItem() {
+			if (PageState != FormStateEnum.Insert && SelectCurrentItem(FormPositioningEnum.Current) != null) return DataProvider.Item;
+			DataProvider.Item = null;
+			return DataProvider.Item;
+		}
+
+		GeneralDataProviderItem SelectCurrentItem(FormPositioningEnum Position) {
+			return CurrentKeys != null ? DataProvider.SelectItem(CurrentKeys) : DataProvider.SelectItem(PageNumber, Position);
+		}
+
+		// Shows the current record (at first the one at PageNumber), or an empty form when there is none.
 		public void PageShow(FormPositioningEnum Position, bool RefreshContent = true, bool ClearContent = false, bool InsertMode = false) {
-			var Item = InsertMode ? null : DataProvider.SelectItem(PageNumber, Position);
+			var Item = InsertMode ? null : SelectCurrentItem(Position);
+			CurrentKeys = Item == null ? null : Item.KeyValues();
 			if (Item == null) {
 				PageState = PageInsert ? FormStateEnum.Insert : FormStateEnum.Browse;
 				ClearFields(true);
@@ -115,20 +142,48 @@ namespace PROJETO.DataPages {
 				InitializeAlias(null);
 				return;
 			}
-			if (PageState == FormStateEnum.Insert) PageState = OpenInEditMode ? FormStateEnum.Edit : FormStateEnum.Browse;
+			if (OpenInEditMode) PageState = FormStateEnum.Edit;
+			else if (PageState == FormStateEnum.Insert) PageState = FormStateEnum.Browse;
 			ClearFields(ClearContent);
 			if (RefreshContent) DefinePageContent(Item);
 		}
 
-		public virtual void DefinePageContent(GeneralDataProviderItem Item) {
-			InitializeAlias(Item);
-			ShowFormulas();
-		}
+		public virtual void DefinePageContent(GeneralDataProviderItem Item) { InitializeAlias(Item); }
 
 		public virtual void PageEdit() { PageState = FormStateEnum.Edit; }
 
-		// The commands of the page's form buttons.
+		// The commands of the page's form buttons: SAVE inserts or updates the record, CANCEL shows it again.
 		public void ExecuteLocalCommandRequest(string CommandName, string TargetName, string[] Parameters) {
+			switch (CommandName) {
+				case "SAVE":
+					Save();
+					break;
+				case "CANCEL":
+					PageShow(FormPositioningEnum.Current, true, true, PageState == FormStateEnum.Insert);
+					break;
+			}
+		}
+
+		void Save() {
+			var Item = LoadItemFromControl(true);
+			if (PageErrors.Count > 0) return;
+			var dao = DataProvider.Dao;
+			try {
+				dao.BeginTransaction();
+				if (PageState == FormStateEnum.Insert) DataProvider.InsertItem(Item);
+				else DataProvider.UpdateItem(Item);
+				OnCommiting();
+				dao.Commit();
+			} catch (Exception ex) {
+				dao.Rollback();
+				OnRollbacking();
+				PageErrors.Add("Error", ex.Message);
+				return;
+			}
+			CurrentKeys = Item.KeyValues();
+			PageState = OpenInEditMode ? FormStateEnum.Edit : FormStateEnum.Browse;
+			SaveSucceeded(Item);
+			PageShow(FormPositioningEnum.Current);
 		}
 
 		// A button's CommandName (CommandArgument names its target) is a command request to the page.
@@ -157,7 +212,8 @@ namespace PROJETO.DataPages {
 
 		public void ShowErrors() {
 			if (PageErrors.Count == 0) return;
-			AjaxPanel.ResponseScripts.Add("alert(" + HttpUtility.JavaScriptStringEncode(string.Join("\n", PageErrors), true) + ");");
+			if (ErrorLabel != null) ErrorLabel.Text += HttpUtility.HtmlEncode(string.Join("\n", PageErrors)).Replace("\n", "<br />");
+			else AjaxPanel.ResponseScripts.Add("alert(" + HttpUtility.JavaScriptStringEncode(string.Join("\n", PageErrors), true) + ");");
 			PageErrors.Clear();
 		}
 	}

@@ -6,9 +6,16 @@ using COMPONENTS.Data;
 using PROJETO.DataPages;
 
 namespace PROJETO.DataProviders {
-	// Reads and writes the records of one table for a page: StartFilter and FiltroAtual restrict them,
-	// OrderBy sorts them; Item is the current record.
-	public class GeneralDataProvider {
+	// StartFilter and FiltroAtual restrict the records, OrderBy sorts them.
+	public abstract class RecordDataProviderBase {
+		public string StartFilter { get; set; }
+		public string FiltroAtual { get; set; }
+		public string OrderBy { get; set; }
+	}
+
+	// Reads and writes the records of one table for a page; Item is the current record. A provider that
+	// fills a combo box names the columns of the items' values and texts.
+	public class GeneralDataProvider : RecordDataProviderBase {
 		readonly GeneralDataPage page;
 		GeneralDataProviderItem item;
 
@@ -22,9 +29,8 @@ namespace PROJETO.DataProviders {
 		public string Name { get; private set; }
 		public string TableName { get; private set; }
 		public DataAccessObject Dao { get; private set; }
-		public string StartFilter { get; set; }
-		public string FiltroAtual { get; set; }
-		public string OrderBy { get; set; }
+		public string ValueField { get; set; }
+		public string TextField { get; set; }
 
 		public GeneralDataProviderItem Item {
 			get { return item ?? (item = CreateItem()); }
@@ -53,7 +59,7 @@ namespace PROJETO.DataProviders {
 		}
 
 		// The record whose keys (by field alias) have these values.
-		internal GeneralDataProviderItem SelectItem(Hashtable KeyValues) {
+		public GeneralDataProviderItem SelectItem(Hashtable KeyValues) {
 			var keys = CreateItem().Fields.Where(f => f.Value.IsKey).ToList();
 			return Load(Dao.Query("SELECT * FROM " + Dao.PoeColAspas(TableName) + Where(keys.Select(f => f.Value.Name)), keys.Select(f => KeyValues[f.Key]).ToArray()));
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -74,6 +75,12 @@ namespace PROJETO.DataProviders {
 
 		public string GetFieldAliasByFieldName(string Name) {
 			return Fields.Where(f => f.Value.Name == Name).Select(f => f.Key).FirstOrDefault() ?? "";
+		}
+
+		internal Hashtable KeyValues() {
+			var keys = new Hashtable();
+			foreach (var field in Fields) if (field.Value.IsKey) keys[field.Key] = field.Value.Value;
+			return keys;
 		}
 
 		internal void Load(DataRow Row) {

@@ -1,8 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
 using COMPONENTS.Data;
 using PROJETO.DataPages;
+using Telerik.Web.UI;
 
 namespace PROJETO.DataProviders {
 	public class GeneralProvider {
@@ -42,7 +45,40 @@ namespace PROJETO.DataProviders {
 
 		public GeneralProvider MainProvider { get; private set; }
 
-		public GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider) { return Provider.CreateItem(); }
+		// The provider's current record (an empty one when it has none).
+		public GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider) { return Provider.Item; }
+
+		const int ComboPageSize = 100;
+
+		// Adds the provider's next items to the combo (when AllowFilter, those whose text starts with
+		// Text); returns whether they were the last ones.
+		public bool FillCombo(GeneralDataProvider Provider, RadComboBox Combo, int NumberOfItems, string Text, bool AllowFilter) {
+			var filter = Provider.FiltroAtual;
+			if (AllowFilter && !string.IsNullOrEmpty(Text)) Provider.FiltroAtual = And(filter, Provider.Dao.PoeColAspas(Provider.TextField) + " LIKE " + Provider.Dao.ToSql(Text + "%", FieldType.String));
+			if (string.IsNullOrEmpty(Provider.OrderBy)) Provider.OrderBy = Provider.Dao.PoeColAspas(Provider.TextField);
+			int count = 0;
+			var rows = Provider.SelectItems(NumberOfItems / ComboPageSize, ComboPageSize, ref count);
+			Provider.FiltroAtual = filter;
+			foreach (DataRow row in rows.Rows)
+				Combo.Items.Add(new RadComboBoxItem(Convert.ToString(row[Provider.TextField]), Convert.ToString(row[Provider.ValueField], CultureInfo.InvariantCulture)));
+			return NumberOfItems + rows.Rows.Count >= count;
+		}
+
+		public GeneralDataProviderItem GetComboItem(GeneralDataProvider Provider, string Value) {
+			var filter = Provider.FiltroAtual;
+			Provider.FiltroAtual = And(filter, Provider.Dao.PoeColAspas(Provider.ValueField) + " = " + Provider.Dao.ToSql(Value, Provider.Item[Provider.ValueField].FieldType, true));
+			try {
+				return Provider.SelectItem(0, FormPositioningEnum.Current);
+			} finally {
+				Provider.FiltroAtual = filter;
+			}
+		}
+
+		public string GetItemText(GeneralDataProvider Provider, GeneralDataProviderItem Item) { return Item[Provider.TextField].GetFormattedValue(); }
+
+		public object GetItemValue(GeneralDataProvider Provider, GeneralDataProviderItem Item) { return Item[Provider.ValueField].GetValue(); }
+
+		static string And(string Filter, string Condition) { return string.IsNullOrWhiteSpace(Filter) ? Condition : "(" + Filter + ") AND (" + Condition + ")"; }
 	}
 
 	// Writes a grid's rows: the page turns GridData, the values of the grid's row, into the record.
@@ -77,6 +113,9 @@ namespace PROJETO.DataProviders {
 				}
 			});
 		}
+
+		// Makes the row with these keys the current record.
+		public void SelectItem(GeneralDataPage Page, string GridId, Hashtable KeyValues) { Write(() => { Found(KeyValues); }); }
 
 		public void DeleteItem(GeneralDataPage Page, string GridId, Hashtable Values, Hashtable KeyValues) {
 			Write(() => { if (Found(KeyValues)) DataProvider.DeleteItem(DataProvider.Item); });

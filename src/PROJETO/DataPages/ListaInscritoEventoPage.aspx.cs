@@ -99,7 +99,7 @@ namespace PROJETO.DataPages
         #region public override void UpdateItemFromControl(GeneralDataProviderItem Item)
         public override void UpdateItemFromControl(GeneralDataProviderItem Item)
         {
-            if (this.PageState != FormStateEnum.Normal && IsPostBack)
+            if (this.PageState != FormStateEnum.Browse && IsPostBack)
             {}
 
             InitializeAlias(Item);
@@ -112,11 +112,11 @@ namespace PROJETO.DataPages
         public override GeneralDataProviderItem LoadItemFromControl(bool EnableValidation)
         {
             GeneralDataProviderItem RetItem = this.PageProvider.GetDataProviderItem(this.DataProvider);
-            if (this.PageState != FormStateEnum.Normal)
+            if (this.PageState != FormStateEnum.Browse)
             {}
             else
             {
-                RetItem = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.First);
+                RetItem = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.Current);
             }
 
         if (EnableValidation)
@@ -168,7 +168,7 @@ namespace PROJETO.DataPages
             {
             }
 
-        if (!this.PageInsert && this.PageState == FormStateEnum.Normal)
+        if (!this.PageInsert && this.PageState == FormStateEnum.Browse)
             DisableEnableContros(false);
         else
             DisableEnableContros(true);
@@ -909,7 +909,7 @@ namespace PROJETO.DataPages
                 rgSender.Rebind();
 
                 // Show the item being updated in page fields
-                PageShow(FormPositioningEnum.First, true, false, false); 
+                PageShow(FormPositioningEnum.Current, true, false, false); 
             }
         }
         #endregion
@@ -931,7 +931,7 @@ namespace PROJETO.DataPages
             }
             else
             // Show the inserted item in page fields
-            PageShow(FormPositioningEnum.First, true, false, false);
+            PageShow(FormPositioningEnum.Current, true, false, false);
         }
         #endregion
 
@@ -948,7 +948,7 @@ namespace PROJETO.DataPages
                 PageErrors.Add(GetGridProvider(rgSender).PageErrors);
             }
             else
-            PageShow(FormPositioningEnum.First, true, false, false);
+            PageShow(FormPositioningEnum.Current, true, false, false);
         }
         #endregion
 

@@ -111,7 +111,7 @@ namespace PROJETO.DataPages
 
     public override void UpdateItemFromControl(GeneralDataProviderItem Item)
     {
-      if (PageState != FormStateEnum.Navigate && IsPostBack)
+      if (PageState != FormStateEnum.Browse && IsPostBack)
       {
       }
       InitializeAlias(Item);
@@ -120,12 +120,12 @@ namespace PROJETO.DataPages
     public override GeneralDataProviderItem LoadItemFromControl(bool EnableValidation)
     {
       GeneralDataProviderItem Item = PageProvider.GetDataProviderItem(DataProvider);
-      if (PageState != FormStateEnum.Navigate)
+      if (PageState != FormStateEnum.Browse)
       {
       }
       else
       {
-	Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber, FormPositioningEnum.SamePosition);
+	Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber, FormPositioningEnum.Current);
       }
       if (EnableValidation)
       {
@@ -157,7 +157,7 @@ namespace PROJETO.DataPages
       if (ShouldClearFields)
       {
       }
-      if (!PageInsert && PageState == FormStateEnum.Navigate)
+      if (!PageInsert && PageState == FormStateEnum.Browse)
 	DisableEnableContros(false);
       else
 	DisableEnableContros(true);
@@ -622,7 +622,7 @@ namespace PROJETO.DataPages
         }
         GetGridProvider(Grid).DataProvider.OrderBy = orderby.Remove(orderby.Length - 2);
       }
-      Grid.DataSource = GetGridProvider(Grid).DataProvider.SelectItems(Grid.CurrentPageIndex, Grid.PageSize, out rowCount);
+      Grid.DataSource = GetGridProvider(Grid).DataProvider.SelectItems(Grid.CurrentPageIndex, Grid.PageSize, ref rowCount);
       Grid.VirtualItemCount = rowCount;
     }
 
@@ -644,7 +644,7 @@ namespace PROJETO.DataPages
       {
 	Grid.DataSource = null;
 	Grid.Rebind();
-	base.PageShow(FormPositioningEnum.SamePosition, true, false, false);
+	base.PageShow(FormPositioningEnum.Current, true, false, false);
       }
     }
 
@@ -666,7 +666,7 @@ namespace PROJETO.DataPages
 	PageErrors.Add(GetGridProvider(Grid).PageErrors);
       }
       else
-	base.PageShow(FormPositioningEnum.SamePosition, true, false, false);
+	base.PageShow(FormPositioningEnum.Current, true, false, false);
     }
 
     protected void Grid_DeleteCommand(object source, GridCommandEventArgs e)
@@ -679,7 +679,7 @@ namespace PROJETO.DataPages
 	PageErrors.Add(GetGridProvider(Grid).PageErrors);
       }
       else
-	base.PageShow(FormPositioningEnum.SamePosition, true, false, false);
+	base.PageShow(FormPositioningEnum.Current, true, false, false);
     }
 
 	public override void DeleteChildItens()
@@ -760,8 +760,8 @@ namespace PROJETO.DataPages
 	  try
 	  {
 	    if (GetGridProvider(Grid).DataProvider.FiltroAtual != null && GetGridProvider(Grid).DataProvider.FiltroAtual.Trim().Length > 0)
-        GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + GetGridProvider(Grid).DataProvider.FiltroAtual + ") AND (" + Dao.PoeColAspas("DataFim") + " < " + Dao.ToSql(new DateField("", Dao.DateFormat, EnvironmentVariable.ActualDate).GetFormattedValue().ToString(), FieldType.TIME, true) + ")";	else
-        GetGridProvider(Grid).DataProvider.FiltroAtual = Dao.PoeColAspas("DataFim") + " < " + Dao.ToSql(new DateField("", Dao.DateFormat, EnvironmentVariable.ActualDate).GetFormattedValue().ToString(), FieldType.TIME, true);
+        GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + GetGridProvider(Grid).DataProvider.FiltroAtual + ") AND (" + Dao.PoeColAspas("DataFim") + " < " + Dao.ToSql(new DateField("", Dao.DateFormat, EnvironmentVariable.ActualDate).GetFormattedValue().ToString(), FieldType.Date, true) + ")";	else
+        GetGridProvider(Grid).DataProvider.FiltroAtual = Dao.PoeColAspas("DataFim") + " < " + Dao.ToSql(new DateField("", Dao.DateFormat, EnvironmentVariable.ActualDate).GetFormattedValue().ToString(), FieldType.Date, true);
 	  }
 	  catch
 	  {
