@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -11,10 +12,25 @@ namespace PROJETO {
 			Control.Attributes["onkeydown"] = "return TabOnEnter(event);";
 		}
 
+		public static RadComboBoxDataItem FindComboBoxItem(List<RadComboBoxDataItem> Items, string Value) {
+			return Items.Find(i => i.Value == Value);
+		}
+
 		public static bool StringConverterToBool(string Value) {
 			var text = (Value ?? "").Trim().ToLowerInvariant();
 			return text == "true" || text == "1" || text == "s" || text == "sim";
 		}
+	}
+
+	// An entry of a combo box's fixed list.
+	public class RadComboBoxDataItem {
+		public RadComboBoxDataItem(string Text, string Value) {
+			this.Text = Text;
+			this.Value = Value;
+		}
+
+		public string Text { get; private set; }
+		public string Value { get; private set; }
 	}
 
 	public static class EnvironmentVariable {

@@ -191,7 +191,7 @@ namespace PROJETO.DataPages {
         public override void SetStartFilter() {
             try {
                 if(!string.IsNullOrEmpty(ParamIdInscrito)) {
-                    PageProvider.MainProvider.DataProvider.StartFilter = Dao.PoeColAspas("id") + " = " + Dao.ToSql(ParamIdInscrito.ToString(), FieldType.tInt, true);
+                    PageProvider.MainProvider.DataProvider.StartFilter = Dao.PoeColAspas("id") + " = " + Dao.ToSql(ParamIdInscrito.ToString(), FieldType.Integer, true);
                 }
                 else {
                     PageProvider.MainProvider.DataProvider.StartFilter = "1 = 2";
@@ -249,7 +249,7 @@ namespace PROJETO.DataPages {
         #region | UpdateItemFromControl |
         public override void UpdateItemFromControl(GeneralDataProviderItem Item) 
             {
-            if ((PageState != FormStateEnum.Navigation) && IsPostBack) {
+            if ((PageState != FormStateEnum.Browse) && IsPostBack) {
                 if((DatePicker_data_pagamento.SelectedDate != null))
                     Item.SetFieldValue(Item["data_pagamento"], DatePicker_data_pagamento.SelectedDate.Value.ToString("dd/MM/yyyy"));
                 else
@@ -270,7 +270,7 @@ namespace PROJETO.DataPages {
         #region | LoadItemFromControl |
         public override GeneralDataProviderItem LoadItemFromControl(bool EnableValidation) {
             GeneralDataProviderItem Item = PageProvider.GetDataProviderItem(DataProvider);
-            if (PageState != FormStateEnum.Navigation) 
+            if (PageState != FormStateEnum.Browse) 
             {
                 if((DatePicker_data_pagamento.SelectedDate != null))
                         Item.SetFieldValue(Item["data_pagamento"], DatePicker_data_pagamento.SelectedDate.Value.ToString("dd/MM/yyyy"));
@@ -287,13 +287,13 @@ namespace PROJETO.DataPages {
             }
             else
             {
-                Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber, FormPositioningEnum.Update);
+                Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber, FormPositioningEnum.Current);
             }
             
             if (EnableValidation) {
                 InitializeAlias(Item);
             
-                if(PageState == FormStateEnum.Deletion) {
+                if(PageState == FormStateEnum.Insert) {
                     FillAuxiliarTables();
                 }
                 PageProvider.Validate(Item);
@@ -353,7 +353,7 @@ namespace PROJETO.DataPages {
                 ComboBox2.Text = "";
                 
             }
-            if(!PageInsert && (PageState == FormStateEnum.Navigation)) 
+            if(!PageInsert && (PageState == FormStateEnum.Browse)) 
                 DisableEnableContros(false);
             else
                 DisableEnableContros(true);

@@ -2,4 +2,5 @@
 <ul class="sidebar">
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/FuncaoPage.aspx" Text="Funções" /></li>
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/ListaEventosPage.aspx" Text="Eventos" /></li>
+  <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/TurmaPage.aspx" Text="Turmas" /></li>
 </ul>

@@ -45,10 +45,10 @@ namespace COMPONENTS.Data {
 					Value = text != null ? long.Parse(text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture) : Convert.ToInt64(NewValue);
 					break;
 				case FieldType.Double:
-					double number;
-					if (text == null) Value = Convert.ToDouble(NewValue);
-					else if (double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out number)) Value = number;
-					else Value = double.Parse(text, NumberStyles.Float, CultureInfo.InvariantCulture);
+					decimal number;
+					if (text == null) Value = Convert.ToDecimal(NewValue);
+					else if (decimal.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out number)) Value = number;
+					else Value = decimal.Parse(text, NumberStyles.Float, CultureInfo.InvariantCulture);
 					break;
 				case FieldType.Boolean:
 					Value = text == "1" || (text != "0" && Convert.ToBoolean(NewValue, CultureInfo.InvariantCulture));

@@ -55,7 +55,19 @@ namespace PROJETO.DataPages {
 		public virtual GeneralDataProviderItem LoadItemFromGridControl(bool EnableValidation, string GridId) { return null; }
 		public virtual GeneralGridProvider GetGridProvider(RadGrid Grid) { return null; }
 		public virtual void SetStartFilter() { }
-		public virtual void FillAuxiliarTables() { }
+		public virtual void SetParametersValues(GeneralDataProvider Provider) { }
+
+		// Copies into the record the columns that the page's auxiliary tables give it.
+		public virtual void FillAuxiliarTables() {
+			foreach (var provider in DataPageProvider.AuxiliarProviders) {
+				SetParametersValues(provider);
+				var keys = new Hashtable();
+				foreach (var parameter in provider.Parameters) keys[parameter.Key] = parameter.Value.Parameter.GetValue();
+				var found = provider.SelectItem(keys);
+				if (found != null)
+					foreach (var field in provider.AuxiliarFields) DataProvider.Item.SetFieldValue(DataProvider.Item[field.Key], found[field.Value].GetValue());
+			}
+		}
 
 		// Hooks of the form's save: around the commit of its transaction, and after it.
 		public virtual void OnCommiting() { }
@@ -182,6 +194,7 @@ namespace PROJETO.DataPages {
 			}
 			CurrentKeys = Item.KeyValues();
 			PageState = OpenInEditMode ? FormStateEnum.Edit : FormStateEnum.Browse;
+			InitializeAlias(Item);
 			SaveSucceeded(Item);
 			PageShow(FormPositioningEnum.Current);
 		}

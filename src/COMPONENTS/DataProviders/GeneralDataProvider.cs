@@ -13,8 +13,15 @@ namespace PROJETO.DataProviders {
 		public string OrderBy { get; set; }
 	}
 
+	public class GeneralDataProviderParameter {
+		public GeneralDataProviderParameter(FieldBase Parameter) { this.Parameter = Parameter; }
+		public FieldBase Parameter { get; private set; }
+	}
+
 	// Reads and writes the records of one table for a page; Item is the current record. A provider that
-	// fills a combo box names the columns of the items' values and texts.
+	// fills a combo box names the columns of the items' values and texts. An auxiliary provider finds its
+	// record by the values of its index's Parameters, and AuxiliarFields copies its columns (by value)
+	// into the page's record (by key).
 	public class GeneralDataProvider : RecordDataProviderBase {
 		readonly GeneralDataPage page;
 		GeneralDataProviderItem item;
@@ -31,6 +38,9 @@ namespace PROJETO.DataProviders {
 		public DataAccessObject Dao { get; private set; }
 		public string ValueField { get; set; }
 		public string TextField { get; set; }
+		public string IndexName { get; set; }
+		public Dictionary<string, GeneralDataProviderParameter> Parameters { get; set; }
+		public Dictionary<string, string> AuxiliarFields { get; set; }
 
 		public GeneralDataProviderItem Item {
 			get { return item ?? (item = CreateItem()); }

@@ -40,10 +40,12 @@ namespace PROJETO.DataProviders {
 	public class GeneralPageProvider : GeneralProvider {
 		public GeneralPageProvider(GeneralDataPage BasePage) : base(BasePage) {
 			MainProvider = new GeneralProvider(BasePage, new GeneralDataProvider(BasePage, BasePage.TableName));
+			AuxiliarProviders = new List<GeneralDataProvider>();
 			BasePage.DataPageProvider = this;
 		}
 
 		public GeneralProvider MainProvider { get; private set; }
+		public List<GeneralDataProvider> AuxiliarProviders { get; private set; }
 
 		// The provider's current record (an empty one when it has none).
 		public GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider) { return Provider.Item; }
@@ -62,6 +64,13 @@ namespace PROJETO.DataProviders {
 			foreach (DataRow row in rows.Rows)
 				Combo.Items.Add(new RadComboBoxItem(Convert.ToString(row[Provider.TextField]), Convert.ToString(row[Provider.ValueField], CultureInfo.InvariantCulture)));
 			return NumberOfItems + rows.Rows.Count >= count;
+		}
+
+		// Adds the items of a fixed list (when AllowFilter, those whose text starts with Text).
+		public bool FillCombo(List<RadComboBoxDataItem> Items, RadComboBox Combo, int NumberOfItems, string Text, bool AllowFilter) {
+			foreach (var item in Items)
+				if (!AllowFilter || string.IsNullOrEmpty(Text) || item.Text.StartsWith(Text, StringComparison.CurrentCultureIgnoreCase)) Combo.Items.Add(new RadComboBoxItem(item.Text, item.Value));
+			return true;
 		}
 
 		public GeneralDataProviderItem GetComboItem(GeneralDataProvider Provider, string Value) {

@@ -216,7 +216,7 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 
 	public override void UpdateItemFromControl(GeneralDataProviderItem Item)
 	{
-		if (((PageState != FormStateEnum.Browsing)) && (IsPostBack))
+		if (((PageState != FormStateEnum.Browse)) && (IsPostBack))
 		{
 		}
 		InitializeAlias(Item);
@@ -225,17 +225,17 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 	public override GeneralDataProviderItem LoadItemFromControl(bool EnableValidation)
 	{
 		GeneralDataProviderItem Item = PageProvider.GetDataProviderItem(DataProvider);
-		if ((PageState != FormStateEnum.Browsing))
+		if ((PageState != FormStateEnum.Browse))
 		{
 		}
 		else
 		{
-			Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber, FormPositioningEnum.Atual);
+			Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber, FormPositioningEnum.Current);
 		}
 		if (EnableValidation)
 		{
 			InitializeAlias(Item);
-			if ((PageState == FormStateEnum.Duplicate))
+			if ((PageState == FormStateEnum.Insert))
 			{
 				FillAuxiliarTables();
 			}
@@ -263,7 +263,7 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 		if (ShouldClearFields)
 		{
 		}
-		if ((!PageInsert && (PageState == FormStateEnum.Browsing)))
+		if ((!PageInsert && (PageState == FormStateEnum.Browse)))
 			DisableEnableContros(false);
 		else
 			DisableEnableContros(true);
@@ -598,7 +598,7 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 			   Item.SetFieldValue(Item["Nome"], PageProvider.ListaInscritoTurmaEventoPage_Grid1Provider.GridData["Nome"]);
 			   Item.SetFieldValue(Item["Contato"], PageProvider.ListaInscritoTurmaEventoPage_Grid1Provider.GridData["Contato"]);
 			   Item.SetFieldValue(Item["Email"], PageProvider.ListaInscritoTurmaEventoPage_Grid1Provider.GridData["Email"]);
-			   Item.SetFieldValue(Item["Status"], PageProvider.ListaInscritoTurmaEventoPage_Grid1Provider.GridData["Status"]);
+			   Item.SetFieldValue(Item["Situacao"], PageProvider.ListaInscritoTurmaEventoPage_Grid1Provider.GridData["Situacao"]);
 			   Item.SetFieldValue(Item["participante"], PageProvider.ListaInscritoTurmaEventoPage_Grid1Provider.GridData["participante"]);
 			   PageProvider.ListaInscritoTurmaEventoPage_Grid1Provider.InitializeAlias(Item);
 			   if (EnableValidation){
@@ -762,7 +762,7 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 			}
 			GetGridProvider(dataSource).DataProvider.OrderBy = orderByClause.Remove(orderByClause.Length-2);
 		}
-		dataSource.DataSource = GetGridProvider(dataSource).DataProvider.SelectItems(dataSource.CurrentPageIndex, dataSource.PageSize, out count);
+		dataSource.DataSource = GetGridProvider(dataSource).DataProvider.SelectItems(dataSource.CurrentPageIndex, dataSource.PageSize, ref count);
 		dataSource.VirtualItemCount = count;
 	}
 
@@ -778,7 +778,7 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 		} else {
 			Grid.DataSource = null;
 			Grid.Rebind();
-			PageShow(FormPositioningEnum.Atual, true, false, false);
+			PageShow(FormPositioningEnum.Current, true, false, false);
 		}
 	}
 
@@ -793,7 +793,7 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 			e.Canceled = true;
 			PageErrors.Add(GridProvider.PageErrors);
 		} else
-			PageShow(FormPositioningEnum.Atual, true, false, false);
+			PageShow(FormPositioningEnum.Current, true, false, false);
 	}
 
 	protected void Grid_DeleteCommand(object source, GridCommandEventArgs e) {
@@ -804,7 +804,7 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 			e.Canceled = true;
 			PageErrors.Add(GridProvider.PageErrors);
 		} else
-			PageShow(FormPositioningEnum.Atual, true, false, false);
+			PageShow(FormPositioningEnum.Current, true, false, false);
 	}
 	public override void DeleteChildItens()
 	{

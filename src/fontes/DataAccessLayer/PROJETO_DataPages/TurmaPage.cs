@@ -126,7 +126,7 @@ namespace PROJETO.DataPages
 			{
 				if (!String.IsNullOrEmpty(ParamIdTurma))
 				{
-					PageProvider.MainProvider.DataProvider.StartFilter = Dao.PoeColAspas("idTurma") + " = " + Dao.ToSql(ParamIdTurma.ToString(), FieldType.Smallint, true);
+					PageProvider.MainProvider.DataProvider.StartFilter = Dao.PoeColAspas("idTurma") + " = " + Dao.ToSql(ParamIdTurma.ToString(), FieldType.Integer, true);
 				}
 				else
 				{
@@ -1095,7 +1095,7 @@ namespace PROJETO.DataPages
 				}
 				GetGridProvider(grid).DataProvider.OrderBy = order.Remove(order.Length - 2);
 			}
-			grid.DataSource = GetGridProvider(grid).DataProvider.SelectItems(grid.CurrentPageIndex, grid.PageSize, out iCount);
+			grid.DataSource = GetGridProvider(grid).DataProvider.SelectItems(grid.CurrentPageIndex, grid.PageSize, ref iCount);
 			grid.VirtualItemCount = iCount;
 		}
 		protected void Grid_UpdateCommand(Object source, GridCommandEventArgs e)
@@ -1238,11 +1238,11 @@ namespace PROJETO.DataPages
 					{
 						if (GetGridProvider(Grid).DataProvider.FiltroAtual != null && GetGridProvider(Grid).DataProvider.FiltroAtual.Trim().Length > 0)
 						{
-							GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + GetGridProvider(Grid).DataProvider.FiltroAtual + ") AND (" + Dao.PoeColAspas("Status") + " = " + Dao.ToSql("emAberto", FieldType.Char, true) + ")";
+							GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + GetGridProvider(Grid).DataProvider.FiltroAtual + ") AND (" + Dao.PoeColAspas("Status") + " = " + Dao.ToSql("emAberto", FieldType.String, true) + ")";
 						}
 						else
 						{
-							GetGridProvider(Grid).DataProvider.FiltroAtual = Dao.PoeColAspas("Status") + " = " + Dao.ToSql("emAberto", FieldType.Char, true);
+							GetGridProvider(Grid).DataProvider.FiltroAtual = Dao.PoeColAspas("Status") + " = " + Dao.ToSql("emAberto", FieldType.String, true);
 						}
 					}
 					catch
