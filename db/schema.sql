@@ -167,3 +167,16 @@ CREATE TABLE lideranca (
   Nucleo BIGINT NULL,
   idTurma BIGINT NULL
 ) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE celulas (
+  Celula INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Nome VARCHAR(100) NOT NULL,
+  Supervisao INT NULL,
+  Anfitriao VARCHAR(150) NULL,
+  CriadoEm DATETIME NULL,
+  CriandoPor VARCHAR(50) NULL,
+  AtualizadoEm DATETIME NULL,
+  AtualizadoPor VARCHAR(50) NULL,
+  Distrito INT NULL,
+  Coordenacao INT NULL
+) DEFAULT CHARSET = utf8mb4;

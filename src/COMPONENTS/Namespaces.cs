@@ -4,3 +4,4 @@ namespace COMPONENTS.Email { }
 namespace COMPONENTS.Utils { }
 namespace COMPONENTS.MenuSistema { }
 namespace COMPONENTS.Exceptions { }
+namespace PROJETO.Entity { }

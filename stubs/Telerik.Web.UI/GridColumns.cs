@@ -9,8 +9,17 @@ using System.Web.UI.WebControls;
 
 namespace Telerik.Web.UI {
 	public class GridColumnCollection : CollectionBase {
+		readonly RadGrid grid;
+
+		internal GridColumnCollection(RadGrid grid) { this.grid = grid; }
+
 		public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
-		public void Add(GridColumn column) { List.Add(column); }
+
+		public void Add(GridColumn column) {
+			column.Owner = grid;
+			List.Add(column);
+		}
+
 		public int IndexOf(GridColumn column) { return List.IndexOf(column); }
 
 		public GridColumn FindByUniqueName(string UniqueName) {
@@ -25,6 +34,7 @@ namespace Telerik.Web.UI {
 			HeaderStyle = new TableItemStyle();
 		}
 
+		internal RadGrid Owner { get; set; }
 		public string UniqueName { get; set; }
 		public string HeaderText { get; set; }
 		public bool Visible { get; set; }
@@ -34,8 +44,29 @@ namespace Telerik.Web.UI {
 		[PersistenceMode(PersistenceMode.InnerProperty)]
 		public TableItemStyle HeaderStyle { get; }
 
+		// The column's filter, kept by the grid.
+		public GridKnownFunction CurrentFilterFunction {
+			get { return (GridKnownFunction)(Owner.State["Function:" + UniqueName] ?? GridKnownFunction.NoFilter); }
+			set { Owner.State["Function:" + UniqueName] = value; }
+		}
+
+		public string CurrentFilterValue {
+			get { return (string)Owner.State["Value:" + UniqueName] ?? ""; }
+			set { Owner.State["Value:" + UniqueName] = value; }
+		}
+
 		internal virtual void InitializeCell(TableCell cell, GridItem item) {
 			if (item is GridHeaderItem) InitializeHeaderCell(cell, item.OwnerTableView.OwnerGrid);
+			if (item is GridFilteringItem && this is GridEditableColumn) InitializeFilterCell(cell, item.OwnerTableView.OwnerGrid);
+		}
+
+		// A filter: the value, the function (from the grid's filter menu) and the button that applies them.
+		void InitializeFilterCell(TableCell cell, RadGrid grid) {
+			var functions = new DropDownList { ID = "FilterFunction_" + UniqueName };
+			foreach (var item in grid.FilterMenu.Items) functions.Items.Add(new ListItem(item.Text, item.Value) { Selected = item.Value == CurrentFilterFunction.ToString() });
+			cell.Controls.Add(new TextBox { ID = "FilterTextBox_" + UniqueName, Text = CurrentFilterValue, Width = Unit.Pixel(80) });
+			cell.Controls.Add(functions);
+			cell.Controls.Add(new LinkButton { ID = "Filter_" + UniqueName, Text = "\u25BD", ToolTip = "Filtrar", CommandName = "Filter", CommandArgument = UniqueName, CausesValidation = false });
 		}
 
 		void InitializeHeaderCell(TableCell cell, RadGrid grid) {
@@ -63,6 +94,9 @@ namespace Telerik.Web.UI {
 		public bool ReadOnly { get; set; }
 		public override string SortExpression { get { return base.SortExpression ?? DataField; } set { base.SortExpression = value; } }
 		public string GetActiveDataField() { return DataField; }
+
+		// The type of the column's data, as the grid's data source last gave it.
+		public Type DataType { get { return Type.GetType((string)Owner.State["Type:" + UniqueName] ?? "System.String"); } }
 	}
 
 	public class GridBoundColumn : GridEditableColumn {

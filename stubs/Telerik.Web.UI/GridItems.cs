@@ -47,6 +47,25 @@ namespace Telerik.Web.UI {
 		internal GridHeaderItem(GridTableView owner) : base(owner, "hdr") { CssClass = "rgHeader"; }
 	}
 
+	public class GridFilteringItem : GridItem {
+		internal GridFilteringItem(GridTableView owner) : base(owner, "flt") { CssClass = "rgFilterRow"; }
+
+		public TableCell this[string ColumnUniqueName] { get { return Cells[OwnerTableView.Columns.IndexOf(OwnerTableView.GetColumn(ColumnUniqueName))]; } }
+
+		// The filter button of a column: the column takes the value typed, and the command carries the
+		// function chosen and the column, as Telerik's Filter command does.
+		protected override bool OnBubbleEvent(object source, EventArgs args) {
+			var command = args as CommandEventArgs;
+			if (command == null || command.CommandName != "Filter") return base.OnBubbleEvent(source, args);
+			var name = (string)command.CommandArgument;
+			var column = OwnerTableView.GetColumn(name);
+			column.CurrentFilterValue = ((TextBox)FindControl("FilterTextBox_" + name)).Text;
+			column.CurrentFilterFunction = (GridKnownFunction)Enum.Parse(typeof(GridKnownFunction), ((DropDownList)FindControl("FilterFunction_" + name)).SelectedValue);
+			RaiseBubbleEvent(this, new GridCommandEventArgs(this, source, new CommandEventArgs("Filter", new Pair(column.CurrentFilterFunction.ToString(), name))));
+			return true;
+		}
+	}
+
 	public class GridCommandItem : GridItem {
 		internal GridCommandItem(GridTableView owner) : base(owner, "cmd") { CssClass = "rgCommandRow"; }
 

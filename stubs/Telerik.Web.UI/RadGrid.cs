@@ -7,6 +7,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Linq;
 using System.Text;
 using System.Web;
@@ -70,7 +71,7 @@ namespace Telerik.Web.UI {
 
 		internal GridTableView(RadGrid grid) {
 			this.grid = grid;
-			Columns = new GridColumnCollection();
+			Columns = new GridColumnCollection(grid);
 			CommandItemSettings = new GridCommandItemSettings();
 			DataKeyNames = new string[0];
 		}
@@ -81,6 +82,7 @@ namespace Telerik.Web.UI {
 		public string[] DataKeyNames { get; set; }
 
 		public GridCommandItemDisplay CommandItemDisplay { get; set; }
+		public string FilterExpression { get; set; }
 
 		[PersistenceMode(PersistenceMode.InnerProperty)]
 		public GridCommandItemSettings CommandItemSettings { get; }
@@ -127,7 +129,8 @@ namespace Telerik.Web.UI {
 	public class RadGrid : WebControl, INamingContainer, IPostBackEventHandler {
 		public const string InitInsertCommandName = "InitInsert", EditCommandName = "Edit", UpdateCommandName = "Update", InsertCommandName = "PerformInsert",
 			CancelCommandName = "Cancel", ExpandCollapseCommandName = "ExpandCollapse", ExportToWordCommandName = "ExportToWord",
-			ExportToPdfCommandName = "ExportToPdf", ExportToExcelCommandName = "ExportToExcel", ExportToCsvCommandName = "ExportToCsv";
+			ExportToPdfCommandName = "ExportToPdf", ExportToExcelCommandName = "ExportToExcel", ExportToCsvCommandName = "ExportToCsv",
+			FilterCommandName = "Filter";
 		readonly Table table = new Table { CssClass = "rgMasterTable" };
 		bool bound, editOnDoubleClick;
 
@@ -146,6 +149,7 @@ namespace Telerik.Web.UI {
 		public List<GridDataItem> Items { get { return MasterTableView.Items; } }
 		public bool AllowPaging { get; set; }
 		public bool AllowSorting { get; set; }
+		public bool AllowFilteringByColumn { get; set; }
 		public object DataSource { get; set; }
 
 		[PersistenceMode(PersistenceMode.InnerProperty)]
@@ -184,6 +188,10 @@ namespace Telerik.Web.UI {
 			if (DataSource == null && NeedDataSource != null) NeedDataSource(this, new GridNeedDataSourceEventArgs());
 			var source = DataSource is IListSource ? ((IListSource)DataSource).GetList() : DataSource as IEnumerable;
 			var rows = source == null ? new List<object>() : source.Cast<object>().ToList();
+			var view = source as DataView;
+			if (view != null)
+				foreach (var column in Columns.OfType<GridEditableColumn>().Where(c => view.Table.Columns.Contains(c.DataField ?? "")))
+					ViewState["Type:" + column.UniqueName] = view.Table.Columns[column.DataField].DataType.FullName;
 			var keys = new ArrayList();
 			foreach (var row in rows) keys.Add(MasterTableView.DataKeyNames.Select(k => Unwrap(DataBinder.GetPropertyValue(row, k))).ToArray());
 			ViewState["Keys"] = keys;
@@ -207,6 +215,7 @@ namespace Telerik.Web.UI {
 			var created = new List<GridItem>();
 			if (MasterTableView.CommandItemDisplay != GridCommandItemDisplay.None) created.Add(new GridCommandItem(MasterTableView));
 			created.Add(new GridHeaderItem(MasterTableView));
+			if (AllowFilteringByColumn) created.Add(new GridFilteringItem(MasterTableView));
 			var pager = AllowPaging ? new GridPagerItem(MasterTableView) : null;
 			if (pager != null) created.Add(pager);
 			for (int i = 0; i < keys.Count; i++) {
@@ -262,6 +271,9 @@ namespace Telerik.Web.UI {
 					var field = (string)e.CommandArgument;
 					if (current == null || current.FieldName != field) ViewState["Sort"] = field + " ASC";
 					else ViewState["Sort"] = current.SortOrder == GridSortOrder.Ascending ? field + " DESC" : null;
+					break;
+				case "Filter":
+					CurrentPageIndex = 0;
 					break;
 				case "Page":
 					var argument = (string)e.CommandArgument;

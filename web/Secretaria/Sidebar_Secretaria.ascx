@@ -3,4 +3,5 @@
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/FuncaoPage.aspx" Text="Funções" /></li>
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/ListaEventosPage.aspx" Text="Eventos" /></li>
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/TurmaPage.aspx" Text="Turmas" /></li>
+  <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/ListaMembrosPage.aspx" Text="Membros" /></li>
 </ul>

@@ -6,10 +6,12 @@ using COMPONENTS.Data;
 using PROJETO.DataPages;
 
 namespace PROJETO.DataProviders {
-	// StartFilter and FiltroAtual restrict the records, OrderBy sorts them.
+	// StartFilter, FiltroAtual and InitialFilter (the grid's column filters) restrict the records,
+	// OrderBy sorts them.
 	public abstract class RecordDataProviderBase {
 		public string StartFilter { get; set; }
 		public string FiltroAtual { get; set; }
+		public string InitialFilter { get; set; }
 		public string OrderBy { get; set; }
 	}
 
@@ -51,7 +53,7 @@ namespace PROJETO.DataProviders {
 
 		string From {
 			get {
-				var filters = new[] { StartFilter, FiltroAtual }.Where(f => !string.IsNullOrWhiteSpace(f)).Select(f => "(" + f + ")").ToList();
+				var filters = new[] { StartFilter, FiltroAtual, InitialFilter }.Where(f => !string.IsNullOrWhiteSpace(f)).Select(f => "(" + f + ")").ToList();
 				return " FROM " + Dao.PoeColAspas(TableName) + (filters.Count > 0 ? " WHERE " + string.Join(" AND ", filters) : "");
 			}
 		}

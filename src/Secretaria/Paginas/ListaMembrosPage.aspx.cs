@@ -259,7 +259,7 @@ namespace PROJETO.DataPages
 		
 		public override void UpdateItemFromControl(GeneralDataProviderItem Item)
 		{
-			if (PageState != FormStateEnum.PERFORMINSERT && Page.IsPostBack)
+			if (PageState != FormStateEnum.Browse && Page.IsPostBack)
 			{
 			}
 			InitializeAlias(Item);
@@ -269,17 +269,17 @@ namespace PROJETO.DataPages
 		{
 			GeneralDataProviderItem Item = PageProvider.GetDataProviderItem(DataProvider);
 			
-			if (PageState != FormStateEnum.PERFORMINSERT)
+			if (PageState != FormStateEnum.Browse)
 			{
 			}
 			else
 			{
-				Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber, FormPositioningEnum.CURRENT);
+				Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber, FormPositioningEnum.Current);
 			}
 			if (EnableValidation)
 			{
 				InitializeAlias(Item);
-				if(PageState == FormStateEnum.PERFORMINCLUDE)
+				if(PageState == FormStateEnum.Insert)
 				{
 					FillAuxiliarTables();
 				}
@@ -306,7 +306,7 @@ namespace PROJETO.DataPages
 			if (ShouldClearFields)
 			{
 			}
-			if (!PageInsert && PageState == FormStateEnum.PERFORMINSERT)
+			if (!PageInsert && PageState == FormStateEnum.Browse)
 				DisableEnableContros(false);
 			else
 				DisableEnableContros(true);
@@ -1332,7 +1332,7 @@ namespace PROJETO.DataPages
 					return FieldType.Integer;
 				case "Decimal":
 				case "Double":
-					return FieldType.Float;
+					return FieldType.Double;
 				case "DateTime":
 					return FieldType.Date;
 				case "Boolean":
@@ -1494,7 +1494,7 @@ namespace PROJETO.DataPages
 	    {
 	        Grid.DataSource = null;
 	        Grid.Rebind();
-	        PageShow(FormPositioningEnum.CURRENT, true, false, false);
+	        PageShow(FormPositioningEnum.Current, true, false, false);
 	    }
 		}
 		
@@ -1510,7 +1510,7 @@ namespace PROJETO.DataPages
 				e.Canceled = true;
 				PageErrors.Add(GetGridProvider(Grid).PageErrors);
 			} else
-				PageShow(FormPositioningEnum.CURRENT, true, false, false);
+				PageShow(FormPositioningEnum.Current, true, false, false);
 		}
 		
 		protected void Grid_DeleteCommand(object source, GridCommandEventArgs e)
@@ -1522,7 +1522,7 @@ namespace PROJETO.DataPages
 				e.Canceled = true;
 				PageErrors.Add(GetGridProvider(Grid).PageErrors);
 			} else
-				PageShow(FormPositioningEnum.CURRENT, true, false, false);
+				PageShow(FormPositioningEnum.Current, true, false, false);
 		}
 
 		public override void DeleteChildItens()

@@ -465,7 +465,7 @@ namespace PROJETO.DataPages {
         }
         
         public override void UpdateItemFromControl(PROJETO.DataProviders.GeneralDataProviderItem Item) {
-            if (((this.PageState != PROJETO.DataProviders.FormStateEnum.ONLYREAD) 
+            if (((this.PageState != FormStateEnum.Browse) 
                         && this.IsPostBack)) {
             }
             this.InitializeAlias(Item);
@@ -474,14 +474,14 @@ namespace PROJETO.DataPages {
         public override PROJETO.DataProviders.GeneralDataProviderItem LoadItemFromControl(bool EnableValidation) {
             PROJETO.DataProviders.GeneralDataProviderItem item;
             item = this.PageProvider.GetDataProviderItem(this.DataProvider);
-            if ((this.PageState != PROJETO.DataProviders.FormStateEnum.ONLYREAD)) {
+            if ((this.PageState != FormStateEnum.Browse)) {
             }
             else {
-                item = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, PROJETO.DataProviders.FormPositioningEnum.Same);
+                item = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, PROJETO.DataProviders.FormPositioningEnum.Current);
             }
             if ((EnableValidation == true)) {
                 this.InitializeAlias(item);
-                if ((this.PageState == PROJETO.DataProviders.FormStateEnum.EDIT)) {
+                if ((this.PageState == FormStateEnum.Insert)) {
                     this.FillAuxiliarTables();
                 }
                 this.PageProvider.Validate(item);
@@ -509,7 +509,7 @@ namespace PROJETO.DataPages {
             if ((ShouldClearFields == true)) {
             }
             if (((this.PageInsert == false) 
-                        && (this.PageState == PROJETO.DataProviders.FormStateEnum.ONLYREAD))) {
+                        && (this.PageState == FormStateEnum.Browse))) {
                 this.DisableEnableContros(false);
             }
             else {
@@ -1617,7 +1617,7 @@ namespace PROJETO.DataPages {
                 }
                 this.GetGridProvider(Grid).DataProvider.OrderBy = orderBy.Remove((orderBy.Length - 2));
             }
-            Grid.DataSource = this.GetGridProvider(Grid).DataProvider.SelectItems(Grid.CurrentPageIndex, Grid.PageSize, out recordCount);
+            Grid.DataSource = this.GetGridProvider(Grid).DataProvider.SelectItems(Grid.CurrentPageIndex, Grid.PageSize, ref recordCount);
             Grid.VirtualItemCount = recordCount;
         }
 
@@ -1636,7 +1636,7 @@ namespace PROJETO.DataPages {
             else {
                 Grid.DataSource = null;
                 Grid.Rebind();
-                base.PageShow(PROJETO.DataProviders.FormPositioningEnum.Same, true, false, false);
+                base.PageShow(PROJETO.DataProviders.FormPositioningEnum.Current, true, false, false);
             }
         }
         
@@ -1654,7 +1654,7 @@ namespace PROJETO.DataPages {
                 this.PageErrors.Add(this.GetGridProvider(Grid).PageErrors);
             }
             else {
-                base.PageShow(PROJETO.DataProviders.FormPositioningEnum.Same, true, false, false);
+                base.PageShow(PROJETO.DataProviders.FormPositioningEnum.Current, true, false, false);
             }
         }
         
@@ -1667,7 +1667,7 @@ namespace PROJETO.DataPages {
                 this.PageErrors.Add(this.GetGridProvider(Grid).PageErrors);
             }
             else {
-                base.PageShow(PROJETO.DataProviders.FormPositioningEnum.Same, true, false, false);
+                base.PageShow(PROJETO.DataProviders.FormPositioningEnum.Current, true, false, false);
             }
         }
         
@@ -1760,46 +1760,46 @@ namespace PROJETO.DataPages {
                                         + (") AND (((((" 
                                         + (this.Dao.PoeColAspas("Distrito") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamDistrito.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamDistrito.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Coordenacao") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamCoordenacao.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamCoordenacao.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Supervisao") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamSupervisao.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamSupervisao.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Celula") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamCelula.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamCelula.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Situacao") 
                                         + (" = " 
-                                        + (this.Dao.ToSql("ATIVO", COMPONENTS.Data.FieldType.Texto, true) 
+                                        + (this.Dao.ToSql("ATIVO", COMPONENTS.Data.FieldType.String, true) 
                                         + ")"))))))))))))))))))))));
                         }
                         else {
                             GetGridProvider(Grid).DataProvider.FiltroAtual = ("((((" 
                                         + (this.Dao.PoeColAspas("Distrito") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamDistrito.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamDistrito.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Coordenacao") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamCoordenacao.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamCoordenacao.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Supervisao") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamSupervisao.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamSupervisao.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Celula") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamCelula.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamCelula.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Situacao") 
                                         + (" = " 
-                                        + this.Dao.ToSql("ATIVO", COMPONENTS.Data.FieldType.Texto, true))))))))))))))))))));
+                                        + this.Dao.ToSql("ATIVO", COMPONENTS.Data.FieldType.String, true))))))))))))))))))));
                         }
                     }
                     catch {
@@ -1816,46 +1816,46 @@ namespace PROJETO.DataPages {
                                         + (") AND (((((" 
                                         + (this.Dao.PoeColAspas("Distrito") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamDistrito.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamDistrito.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Coordenacao") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamCoordenacao.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamCoordenacao.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Supervisao") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamSupervisao.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamSupervisao.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Celula") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamCelula.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamCelula.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Situacao") 
                                         + (" = " 
-                                        + (this.Dao.ToSql("INATIVO", COMPONENTS.Data.FieldType.Texto, true) 
+                                        + (this.Dao.ToSql("INATIVO", COMPONENTS.Data.FieldType.String, true) 
                                         + ")"))))))))))))))))))))));
                         }
                         else {
                             GetGridProvider(Grid).DataProvider.FiltroAtual = ("((((" 
                                         + (this.Dao.PoeColAspas("Distrito") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamDistrito.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamDistrito.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Coordenacao") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamCoordenacao.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamCoordenacao.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Supervisao") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamSupervisao.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamSupervisao.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Celula") 
                                         + (" = " 
-                                        + (this.Dao.ToSql(ParamCelula.ToString(), COMPONENTS.Data.FieldType.Inteiro, true) 
+                                        + (this.Dao.ToSql(ParamCelula.ToString(), COMPONENTS.Data.FieldType.Integer, true) 
                                         + (" ) and " 
                                         + (this.Dao.PoeColAspas("Situacao") 
                                         + (" = " 
-                                        + this.Dao.ToSql("INATIVO", COMPONENTS.Data.FieldType.Texto, true))))))))))))))))))));
+                                        + this.Dao.ToSql("INATIVO", COMPONENTS.Data.FieldType.String, true))))))))))))))))))));
                         }
                     }
                     catch {

@@ -270,19 +270,19 @@ namespace PROJETO.DataPages {
         }
 
         public override void UpdateItemFromControl(global::PROJETO.DataProviders.GeneralDataProviderItem Item) {
-            if (PageState != global::PROJETO.DataPages.FormStateEnum.Normal && IsPostBack) {
+            if (PageState != global::PROJETO.DataPages.FormStateEnum.Browse && IsPostBack) {
             }
             InitializeAlias(Item);
         }
 
         public override global::PROJETO.DataProviders.GeneralDataProviderItem LoadItemFromControl(bool EnableValidation ) {
             global::PROJETO.DataProviders.GeneralDataProviderItem item = PageProvider.GetDataProviderItem(this.DataProvider);
-            if (PageState == global::PROJETO.DataPages.FormStateEnum.Normal) {
-                item = PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, global::PROJETO.DataProviders.FormPositioningEnum.New);
+            if (PageState == global::PROJETO.DataPages.FormStateEnum.Browse) {
+                item = PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, global::PROJETO.DataProviders.FormPositioningEnum.Current);
             }
             if (EnableValidation) {
                 InitializeAlias(item);
-                if (PageState == PROJETO.DataPages.FormStateEnum.Search)
+                if (PageState == PROJETO.DataPages.FormStateEnum.Insert)
                     this.FillAuxiliarTables();
                 PageProvider.Validate(item);
             }
@@ -303,7 +303,7 @@ namespace PROJETO.DataPages {
         public override void ClearFields(bool ShouldClearFields) {
             if (ShouldClearFields) {
             }
-            if (!PageInsert && PageState == PROJETO.DataPages.FormStateEnum.Normal)
+            if (!PageInsert && PageState == PROJETO.DataPages.FormStateEnum.Browse)
                 DisableEnableContros(false);
             else
                 DisableEnableContros(true);
