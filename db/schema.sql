@@ -180,3 +180,41 @@ CREATE TABLE celulas (
   Distrito INT NULL,
   Coordenacao INT NULL
 ) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE cordenacao (
+  Coordenacao INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Coordenacao_Nome VARCHAR(100) NOT NULL,
+  Distrito INT NULL,
+  CriadoEm DATETIME NULL,
+  CriadoPor VARCHAR(50) NULL,
+  AtualizadoEm DATETIME NULL,
+  AtualizadoPor VARCHAR(50) NULL,
+  Status TINYINT(1) NOT NULL DEFAULT 1
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE supervisao (
+  Supervisao INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Supervisao_Nome VARCHAR(100) NOT NULL,
+  CriadoEm DATETIME NULL,
+  CriadoPor VARCHAR(50) NULL,
+  AtualizadoEm DATETIME NULL,
+  AtualizadoPor VARCHAR(50) NULL,
+  Coordenacao INT NULL,
+  Distrito INT NULL,
+  Status TINYINT(1) NOT NULL DEFAULT 1
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE boletim (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Data DATE NOT NULL,
+  semana INT NULL,
+  titulo VARCHAR(200) NOT NULL,
+  introducao TEXT NULL,
+  conclusao TEXT NULL,
+  ponto1 VARCHAR(255) NULL, ponto2 VARCHAR(255) NULL, ponto3 VARCHAR(255) NULL, ponto4 VARCHAR(255) NULL, ponto5 VARCHAR(255) NULL,
+  ponto6 VARCHAR(255) NULL, ponto7 VARCHAR(255) NULL, ponto8 VARCHAR(255) NULL, ponto9 VARCHAR(255) NULL, ponto10 VARCHAR(255) NULL,
+  conteudo1 TEXT NULL, conteudo2 TEXT NULL, conteudo3 TEXT NULL, conteudo4 TEXT NULL, conteudo5 TEXT NULL,
+  conteudo6 TEXT NULL, conteudo7 TEXT NULL, conteudo8 TEXT NULL, conteudo9 TEXT NULL, conteudo10 TEXT NULL,
+  Autor VARCHAR(150) NOT NULL,
+  Distrito INT NULL
+) DEFAULT CHARSET = utf8mb4;

@@ -5,3 +5,7 @@ namespace COMPONENTS.Utils { }
 namespace COMPONENTS.MenuSistema { }
 namespace COMPONENTS.Exceptions { }
 namespace PROJETO.Entity { }
+namespace PROJETO.UI.Controls { }
+namespace PROJETO.DataAccess { }
+namespace PROJETO.Workflow { }
+namespace PROJETO_Utils { }

@@ -22,6 +22,10 @@ namespace PROJETO {
 		}
 	}
 
+	public static class ServerValidation {
+		public static bool CheckNotEmpty(string Value) { return !string.IsNullOrWhiteSpace(Value); }
+	}
+
 	// An entry of a combo box's fixed list.
 	public class RadComboBoxDataItem {
 		public RadComboBoxDataItem(string Text, string Value) {

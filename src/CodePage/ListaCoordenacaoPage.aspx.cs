@@ -178,7 +178,7 @@ namespace PROJETO.DataPages
             {
                 if (!string.IsNullOrEmpty(ParamCoordenador) && !string.IsNullOrEmpty(ParamDistrito))
                 {
-                    this.PageProvider.MainProvider.DataProvider.StartFilter = "(" + this.Dao.PoeColAspas("Coordenacao") + " = " + this.Dao.ToSql(ParamCoordenador.ToString(), FieldType.Inteiro, true) + " ) and " + this.Dao.PoeColAspas("Distrito") + " = " + this.Dao.ToSql(ParamDistrito.ToString(), FieldType.Inteiro, true) + "";
+                    this.PageProvider.MainProvider.DataProvider.StartFilter = "(" + this.Dao.PoeColAspas("Coordenacao") + " = " + this.Dao.ToSql(ParamCoordenador.ToString(), FieldType.Integer, true) + " ) and " + this.Dao.PoeColAspas("Distrito") + " = " + this.Dao.ToSql(ParamDistrito.ToString(), FieldType.Integer, true) + "";
                 }
                 else
                 {
@@ -209,10 +209,10 @@ namespace PROJETO.DataPages
 
         protected override void OnInit(EventArgs e)
         {
-            ParamCoordenador = System.Web.HttpContext.Current.Request.QueryString["ParamCoordenador"];
+            ParamCoordenador = System.Web.HttpContext.Current.Request.QueryString["ParamCoordenacao"];
             try
             {
-                if (string.IsNullOrEmpty(ParamCoordenador)) ParamCoordenador = System.Web.HttpContext.Current.Session["ParamCoordenador"].ToString();
+                if (string.IsNullOrEmpty(ParamCoordenador)) ParamCoordenador = System.Web.HttpContext.Current.Session["ParamCoordenacao"].ToString();
             }
             catch
             {
@@ -247,7 +247,7 @@ namespace PROJETO.DataPages
 
         public override void UpdateItemFromControl(GeneralDataProviderItem Item)
         {
-            if ((this.PageState != FormStateEnum.Consulta) && (Page.IsPostBack))
+            if ((this.PageState != FormStateEnum.Browse) && (Page.IsPostBack))
             {
             }
             InitializeAlias(Item);
@@ -256,17 +256,17 @@ namespace PROJETO.DataPages
         public override GeneralDataProviderItem LoadItemFromControl(bool EnableValidation)
         {
             GeneralDataProviderItem Item = PageProvider.GetDataProviderItem(this.DataProvider);
-            if ((this.PageState != FormStateEnum.Consulta))
+            if ((this.PageState != FormStateEnum.Browse))
             {
             }
             else
             {
-                Item = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.FirstPage);
+                Item = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.Current);
             }
             if (EnableValidation)
             {
                 InitializeAlias(Item);
-                if ((this.PageState == FormStateEnum.Inclusao))
+                if ((this.PageState == FormStateEnum.Insert))
                 {
                     this.FillAuxiliarTables();
                 }
@@ -295,7 +295,7 @@ namespace PROJETO.DataPages
             if (ShouldClearFields)
             {
             }
-            if ((!this.PageInsert) && (this.PageState == FormStateEnum.Consulta)) DisableEnableContros(false);
+            if ((!this.PageInsert) && (this.PageState == FormStateEnum.Browse)) DisableEnableContros(false);
             else DisableEnableContros(true);
         }
 
@@ -827,7 +827,7 @@ namespace PROJETO.DataPages
             {
                 Grid.DataSource = null;
                 Grid.Rebind();
-                this.PageShow(FormPositioningEnum.FirstPage, true, false, false);
+                this.PageShow(FormPositioningEnum.Current, true, false, false);
             }
         }
 
@@ -843,7 +843,7 @@ namespace PROJETO.DataPages
                 e.Canceled = true;
                 this.PageErrors.Add(GetGridProvider(Grid).PageErrors);
             }
-            else this.PageShow(FormPositioningEnum.FirstPage, true, false, false);
+            else this.PageShow(FormPositioningEnum.Current, true, false, false);
         }
 
         protected void Grid_DeleteCommand(object source, GridCommandEventArgs e)
@@ -855,7 +855,7 @@ namespace PROJETO.DataPages
                 e.Canceled = true;
                 this.PageErrors.Add(GetGridProvider(Grid).PageErrors);
             }
-            else this.PageShow(FormPositioningEnum.FirstPage, true, false, false);
+            else this.PageShow(FormPositioningEnum.Current, true, false, false);
         }
 
         public override void DeleteChildItens()

@@ -135,7 +135,7 @@ namespace PROJETO.DataPages
 
         public override void UpdateItemFromControl(GeneralDataProviderItem Item)
         {
-            if (PageState != FormStateEnum.View && IsPostBack)
+            if (PageState != FormStateEnum.Browse && IsPostBack)
             {
             }
             InitializeAlias(Item);
@@ -149,7 +149,7 @@ namespace PROJETO.DataPages
 
             GeneralDataProviderItem Item = PageProvider.GetDataProviderItem(DataProvider);
 
-            if (PageState == FormStateEnum.View)
+            if (PageState == FormStateEnum.Browse)
             {
                 Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber, FormPositioningEnum.Current);
             }
@@ -195,7 +195,7 @@ namespace PROJETO.DataPages
             {
             }
 
-            if (!PageInsert  && PageState == FormStateEnum.View) DisableEnableContros(false);
+            if (!PageInsert  && PageState == FormStateEnum.Browse) DisableEnableContros(false);
             else DisableEnableContros(true);
         }
 

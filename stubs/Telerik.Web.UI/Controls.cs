@@ -6,6 +6,11 @@ using System.Collections.Generic;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
+// Telerik's calendar types live here; ListaCoordenacaoPage imports the namespace and uses none of them.
+namespace Telerik.Web.UI.Calendar {
+	static class CalendarNamespace { }
+}
+
 namespace Telerik.Web.UI {
 	public class RadButton : Button { }
 
@@ -25,6 +30,8 @@ namespace Telerik.Web.UI {
 		public RadAjaxPanel() { ResponseScripts = new List<string>(); }
 
 		public List<string> ResponseScripts { get; private set; }
+
+		public void Alert(string Message) { ResponseScripts.Add("alert(" + System.Web.HttpUtility.JavaScriptStringEncode(Message, true) + ");"); }
 
 		protected override void RenderContents(HtmlTextWriter writer) {
 			base.RenderContents(writer);

@@ -89,8 +89,13 @@ namespace Telerik.Web.UI {
 		public string Value { get; set; }
 	}
 
-	// The context the client sends with a load-on-demand request.
-	public class RadComboBoxContext : Dictionary<string, object> { }
+	// The context the client sends with a load-on-demand request; a missing entry is null.
+	public class RadComboBoxContext : Dictionary<string, object> {
+		public new object this[string key] {
+			get { object value; return TryGetValue(key, out value) ? value : null; }
+			set { base[key] = value; }
+		}
+	}
 
 	public class RadComboBoxItemsRequestedEventArgs : EventArgs {
 		public RadComboBoxItemsRequestedEventArgs(string text, int numberOfItems, RadComboBoxContext context) {
@@ -107,12 +112,14 @@ namespace Telerik.Web.UI {
 	public delegate void RadComboBoxItemsRequestedEventHandler(object sender, RadComboBoxItemsRequestedEventArgs e);
 
 	// A select list. Its items are loaded on demand: before it renders, ItemsRequested is raised until
-	// the handler reports the end of the items.
+	// the handler reports the end of the items. ClientFields ("Field:ControlID,...") names the combos
+	// whose values the request carries.
 	public class RadComboBox : WebControl, IPostBackDataHandler {
 		public RadComboBox() { Items = new List<RadComboBoxItem>(); }
 
 		public List<RadComboBoxItem> Items { get; private set; }
 		public bool AutoPostBack { get; set; }
+		public string ClientFields { get; set; }
 		public event RadComboBoxItemsRequestedEventHandler ItemsRequested;
 
 		public string SelectedValue {
@@ -142,7 +149,10 @@ namespace Telerik.Web.UI {
 			if (!Visible) return;
 			Page.RegisterRequiresPostBack(this);
 			while (ItemsRequested != null && Enabled) {
-				var request = new RadComboBoxItemsRequestedEventArgs("", Items.Count, new RadComboBoxContext { { "ItemsCount", Items.Count } });
+				var context = new RadComboBoxContext { { "ItemsCount", Items.Count } };
+				if (ClientFields != null)
+					context["ClientFields"] = ClientFields.Split(',').Select(f => f.Split(':')).ToDictionary(f => f[0], f => (object)((RadComboBox)NamingContainer.FindControl(f[1])).SelectedValue);
+				var request = new RadComboBoxItemsRequestedEventArgs("", Items.Count, context);
 				int before = Items.Count;
 				ItemsRequested(this, request);
 				if (request.EndOfItems || Items.Count == before) break;

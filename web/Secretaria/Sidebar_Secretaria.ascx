@@ -4,4 +4,7 @@
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/ListaEventosPage.aspx" Text="Eventos" /></li>
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/TurmaPage.aspx" Text="Turmas" /></li>
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/ListaMembrosPage.aspx" Text="Membros" /></li>
+  <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/ListaCoordenacaoPage.aspx" Text="Coordenações" /></li>
+  <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/SelecionarCoordenacao.aspx" Text="Selecionar coordenação" /></li>
+  <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/ListaMensagemPage.aspx" Text="Mensagens" /></li>
 </ul>

@@ -7,7 +7,7 @@ using System.Text;
 using MySqlConnector;
 
 namespace COMPONENTS.Data {
-	public enum FieldType { Integer, Long, Double, String, Memo, Boolean, Date, Blob }
+	public enum FieldType { Integer, Long, Double, String, Memo, Boolean, Date, Blob, Indefinido }
 
 	// The generator's data-access object over MariaDB: the pages' DatabaseName selects a connection
 	// string of that name in Web.config, and SQL Server style [identifiers] become MariaDB `identifiers`.

@@ -15,6 +15,7 @@ namespace COMPONENTS.Data {
 		public bool IsKey { get; set; }
 		public bool AutoIncrement { get; set; }
 		public bool Required { get; set; }
+		public bool Computed { get; set; }
 		public object Value { get; private set; }
 
 		public object GetValue() { return Value; }

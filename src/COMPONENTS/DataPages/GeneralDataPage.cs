@@ -73,6 +73,8 @@ namespace PROJETO.DataPages {
 		public virtual void OnCommiting() { }
 		public virtual void OnRollbacking() { }
 		public virtual void SaveSucceeded(GeneralDataProviderItem Item) { }
+		public virtual void SaveFailed(GeneralDataProviderItem Item) { }
+		public virtual void OnRemoveSucceeded(GeneralDataProviderItem Item) { }
 
 		public RadAjaxPanel AjaxPanel { get; set; }
 		public Label ErrorLabel { get; set; }
@@ -164,7 +166,8 @@ namespace PROJETO.DataPages {
 
 		public virtual void PageEdit() { PageState = FormStateEnum.Edit; }
 
-		// The commands of the page's form buttons: SAVE inserts or updates the record, CANCEL shows it again.
+		// The commands of the page's form buttons: SAVE inserts or updates the record, CANCEL shows it again,
+		// DELETE removes it with its grids' rows.
 		public void ExecuteLocalCommandRequest(string CommandName, string TargetName, string[] Parameters) {
 			switch (CommandName) {
 				case "SAVE":
@@ -173,12 +176,24 @@ namespace PROJETO.DataPages {
 				case "CANCEL":
 					PageShow(FormPositioningEnum.Current, true, true, PageState == FormStateEnum.Insert);
 					break;
+				case "DELETE":
+					var Item = LoadCurrentItem();
+					DeleteChildItens();
+					if (PageErrors.Count > 0 || PageState == FormStateEnum.Insert) return;
+					DataProvider.DeleteItem(Item);
+					CurrentKeys = null;
+					OnRemoveSucceeded(Item);
+					PageShow(FormPositioningEnum.Current);
+					break;
 			}
 		}
 
 		void Save() {
 			var Item = LoadItemFromControl(true);
-			if (PageErrors.Count > 0) return;
+			if (PageErrors.Count > 0) {
+				SaveFailed(Item);
+				return;
+			}
 			var dao = DataProvider.Dao;
 			try {
 				dao.BeginTransaction();
@@ -190,6 +205,7 @@ namespace PROJETO.DataPages {
 				dao.Rollback();
 				OnRollbacking();
 				PageErrors.Add("Error", ex.Message);
+				SaveFailed(Item);
 				return;
 			}
 			CurrentKeys = Item.KeyValues();

@@ -23,7 +23,8 @@ namespace PROJETO.DataProviders {
 	// Reads and writes the records of one table for a page; Item is the current record. A provider that
 	// fills a combo box names the columns of the items' values and texts. An auxiliary provider finds its
 	// record by the values of its index's Parameters, and AuxiliarFields copies its columns (by value)
-	// into the page's record (by key).
+	// into the page's record (by key). Lookups adds to the records columns computed by SQL expressions
+	// (by alias), which are read but not written.
 	public class GeneralDataProvider : RecordDataProviderBase {
 		readonly GeneralDataPage page;
 		GeneralDataProviderItem item;
@@ -43,18 +44,36 @@ namespace PROJETO.DataProviders {
 		public string IndexName { get; set; }
 		public Dictionary<string, GeneralDataProviderParameter> Parameters { get; set; }
 		public Dictionary<string, string> AuxiliarFields { get; set; }
+		public Dictionary<string, string> Lookups { get; set; }
 
 		public GeneralDataProviderItem Item {
 			get { return item ?? (item = CreateItem()); }
 			set { item = value; }
 		}
 
-		public GeneralDataProviderItem CreateItem() { return page.GetDataProviderItem(this); }
+		public GeneralDataProviderItem CreateItem() {
+			var item = page.GetDataProviderItem(this);
+			if (Lookups != null) foreach (var lookup in Lookups) item.Fields[lookup.Key] = new FieldBase(lookup.Key, FieldType.String) { Computed = true };
+			return item;
+		}
+
+		public Dictionary<string, FieldBase> CreateItemFields() { return CreateItem().Fields; }
+
+		public FieldBase GetFieldByName(Dictionary<string, FieldBase> Fields, string Name) {
+			return Fields.Values.FirstOrDefault(f => f.Name == Name);
+		}
+
+		string Source {
+			get {
+				var table = Dao.PoeColAspas(TableName);
+				return Lookups == null ? table : "(SELECT *, " + string.Join(", ", Lookups.Select(l => l.Value + " AS " + Dao.PoeColAspas(l.Key))) + " FROM " + table + ") AS " + table;
+			}
+		}
 
 		string From {
 			get {
 				var filters = new[] { StartFilter, FiltroAtual, InitialFilter }.Where(f => !string.IsNullOrWhiteSpace(f)).Select(f => "(" + f + ")").ToList();
-				return " FROM " + Dao.PoeColAspas(TableName) + (filters.Count > 0 ? " WHERE " + string.Join(" AND ", filters) : "");
+				return " FROM " + Source + (filters.Count > 0 ? " WHERE " + string.Join(" AND ", filters) : "");
 			}
 		}
 
@@ -73,7 +92,7 @@ namespace PROJETO.DataProviders {
 		// The record whose keys (by field alias) have these values.
 		public GeneralDataProviderItem SelectItem(Hashtable KeyValues) {
 			var keys = CreateItem().Fields.Where(f => f.Value.IsKey).ToList();
-			return Load(Dao.Query("SELECT * FROM " + Dao.PoeColAspas(TableName) + Where(keys.Select(f => f.Value.Name)), keys.Select(f => KeyValues[f.Key]).ToArray()));
+			return Load(Dao.Query("SELECT * FROM " + Source + Where(keys.Select(f => f.Value.Name)), keys.Select(f => KeyValues[f.Key]).ToArray()));
 		}
 
 		GeneralDataProviderItem Load(DataTable Rows) {
@@ -92,7 +111,7 @@ namespace PROJETO.DataProviders {
 		}
 
 		public void InsertItem(GeneralDataProviderItem Item) {
-			var fields = Item.Fields.Values.Where(f => f.Value != null).ToList();
+			var fields = Item.Fields.Values.Where(f => f.Value != null && !f.Computed).ToList();
 			long id = Dao.Execute("INSERT INTO " + Dao.PoeColAspas(TableName) + " (" + string.Join(", ", fields.Select(f => Dao.PoeColAspas(f.Name))) + ") VALUES (" + string.Join(", ", fields.Select((f, i) => "@p" + i)) + ")", fields.Select(f => f.Value).ToArray());
 			var auto = Item.Fields.Values.FirstOrDefault(f => f.AutoIncrement && f.Value == null);
 			if (auto != null) auto.SetValue(id);
@@ -100,7 +119,7 @@ namespace PROJETO.DataProviders {
 		}
 
 		public void UpdateItem(GeneralDataProviderItem Item) {
-			var fields = Item.Fields.Values.Where(f => !f.AutoIncrement).ToList();
+			var fields = Item.Fields.Values.Where(f => !f.AutoIncrement && !f.Computed).ToList();
 			var keys = Keys(Item);
 			Dao.Execute("UPDATE " + Dao.PoeColAspas(TableName) + " SET " + string.Join(", ", fields.Select((f, i) => Dao.PoeColAspas(f.Name) + " = @p" + i)) + Where(keys.Keys, fields.Count), fields.Select(f => f.Value).Concat(keys.Values).ToArray());
 		}

@@ -54,9 +54,12 @@ namespace PROJETO.DataProviders {
 
 		// Adds the provider's next items to the combo (when AllowFilter, those whose text starts with
 		// Text); returns whether they were the last ones.
-		public bool FillCombo(GeneralDataProvider Provider, RadComboBox Combo, int NumberOfItems, string Text, bool AllowFilter) {
+		// ClientFields, the values of the form's fields that the combo depends on, restrict the items.
+		public bool FillCombo(GeneralDataProvider Provider, RadComboBox Combo, int NumberOfItems, string Text, bool AllowFilter, Dictionary<string, object> ClientFields = null) {
 			var filter = Provider.FiltroAtual;
-			if (AllowFilter && !string.IsNullOrEmpty(Text)) Provider.FiltroAtual = And(filter, Provider.Dao.PoeColAspas(Provider.TextField) + " LIKE " + Provider.Dao.ToSql(Text + "%", FieldType.String));
+			if (ClientFields != null)
+				foreach (var field in ClientFields) Provider.FiltroAtual = And(Provider.FiltroAtual, Provider.Dao.PoeColAspas(field.Key) + " = " + Provider.Dao.ToSql(Convert.ToString(field.Value), Provider.Item[field.Key].FieldType));
+			if (AllowFilter && !string.IsNullOrEmpty(Text)) Provider.FiltroAtual = And(Provider.FiltroAtual, Provider.Dao.PoeColAspas(Provider.TextField) + " LIKE " + Provider.Dao.ToSql(Text + "%", FieldType.String));
 			if (string.IsNullOrEmpty(Provider.OrderBy)) Provider.OrderBy = Provider.Dao.PoeColAspas(Provider.TextField);
 			int count = 0;
 			var rows = Provider.SelectItems(NumberOfItems / ComboPageSize, ComboPageSize, ref count);

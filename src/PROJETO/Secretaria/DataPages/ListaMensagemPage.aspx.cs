@@ -160,7 +160,7 @@ namespace PROJETO.DataPages
         /// <param name="Item"> Normally, it is a GeneralDataProviderItem object.</paramref></param>
 		public override void UpdateItemFromControl(GeneralDataProviderItem Item)
 		{
-			if (PageState != FormStateEnum.NAVIGATION && IsPostBack)
+			if (PageState != FormStateEnum.Browse && IsPostBack)
 			{
 			}
 
@@ -176,18 +176,18 @@ namespace PROJETO.DataPages
 			GeneralDataProviderItem Item;
 			Item = PageProvider.GetDataProviderItem(DataProvider);			
 
-			if (PageState != FormStateEnum.NAVIGATION)
+			if (PageState != FormStateEnum.Browse)
 			{
 			}
 			else
 			{
-				Item = PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.CURRENT);
+				Item = PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.Current);
 			}
 
 			if (EnableValidation)
 			{
 				InitializeAlias(Item);
-				if (this.PageState == FormStateEnum.INSERT) this.FillAuxiliarTables();
+				if (this.PageState == FormStateEnum.Insert) this.FillAuxiliarTables();
 				PageProvider.Validate(Item);
 			}
 
@@ -228,7 +228,7 @@ namespace PROJETO.DataPages
 			{
 			}
 			
-			if (!PageInsert && PageState == FormStateEnum.NAVIGATION)
+			if (!PageInsert && PageState == FormStateEnum.Browse)
 				DisableEnableContros(false);
 			else
 				DisableEnableContros(true);
@@ -778,7 +778,7 @@ namespace PROJETO.DataPages
 			{
 				CurrentGrid.DataSource = null;
 				CurrentGrid.Rebind();
-				PageShow(FormPositioningEnum.CURRENT, true, false, false);
+				PageShow(FormPositioningEnum.Current, true, false, false);
 			}
 		}
 
@@ -796,7 +796,7 @@ namespace PROJETO.DataPages
 				this.PageErrors.Add(GetGridProvider(CurrentGrid).PageErrors);
 			}
 			else
-				PageShow(FormPositioningEnum.CURRENT, true, false, false);
+				PageShow(FormPositioningEnum.Current, true, false, false);
 		}
 
 		protected void Grid_DeleteCommand(object source, GridCommandEventArgs e)
@@ -810,7 +810,7 @@ namespace PROJETO.DataPages
 				this.PageErrors.Add(GetGridProvider(CurrentGrid).PageErrors);
 			}
 			else
-				PageShow(FormPositioningEnum.CURRENT, true, false, false);
+				PageShow(FormPositioningEnum.Current, true, false, false);
 		}
 
 		public override void DeleteChildItens()
