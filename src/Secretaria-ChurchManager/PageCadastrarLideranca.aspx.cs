@@ -121,7 +121,7 @@ public partial class PageCadastrarLideranca : GeneralDataPage
 
   public override void UpdateItemFromControl(GeneralDataProviderItem Item)
   {
-    if (PageState != FormStateEnum.PAGE_ADD && IsPostBack)
+    if (PageState != FormStateEnum.Browse && IsPostBack)
     {
     }
     InitializeAlias(Item);
@@ -134,18 +134,18 @@ public partial class PageCadastrarLideranca : GeneralDataPage
   {
     GeneralDataProviderItem FormItem = PageProvider.GetDataProviderItem(DataProvider);
 
-    if (PageState != FormStateEnum.PAGE_ADD)
+    if (PageState != FormStateEnum.Browse)
     {
     }
     else
     {
-      FormItem = PageProvider.MainProvider.DataProvider.SelectItem(base.PageNumber, FormPositioningEnum.STANDARD);
+      FormItem = PageProvider.MainProvider.DataProvider.SelectItem(base.PageNumber, FormPositioningEnum.Current);
     }
 
     if (EnableValidation)
     {
       InitializeAlias(FormItem);
-      if (this.PageState == FormStateEnum.PAGE_EDIT)
+      if (this.PageState == FormStateEnum.Insert)
       {
         base.FillAuxiliarTables();
       }
@@ -191,7 +191,7 @@ public partial class PageCadastrarLideranca : GeneralDataPage
     if (ShouldClearFields)
     {
     }
-    if (PageInsert || PageState != FormStateEnum.PAGE_ADD)
+    if (PageInsert || PageState != FormStateEnum.Browse)
       DisableEnableContros(true);
     else
       DisableEnableContros(false);
@@ -738,11 +738,11 @@ public partial class PageCadastrarLideranca : GeneralDataPage
     switch (dataType)
     {
       case "Binary":
-        return FieldType.Binary;
+        return FieldType.Blob;
       case "Boolean":
         return FieldType.Boolean;
       case "DateTime":
-        return FieldType.DateTime;
+        return FieldType.Date;
       case "Double":
       case "Decimal":
         return FieldType.Double;
@@ -894,7 +894,7 @@ public partial class PageCadastrarLideranca : GeneralDataPage
     {
       GridSource.DataSource = null;
       GridSource.Rebind();
-      PageShow(FormPositioningEnum.STANDARD);
+      PageShow(FormPositioningEnum.Current);
     }
   }
   protected void Grid_InsertCommand(object source, GridCommandEventArgs e)
@@ -910,7 +910,7 @@ public partial class PageCadastrarLideranca : GeneralDataPage
       PageErrors.Add(GetGridProvider(GridSource).PageErrors);
     }
     else
-      PageShow(FormPositioningEnum.STANDARD);
+      PageShow(FormPositioningEnum.Current);
   }
   protected void Grid_DeleteCommand(object source, GridCommandEventArgs e)
   {
@@ -922,7 +922,7 @@ public partial class PageCadastrarLideranca : GeneralDataPage
       PageErrors.Add(GetGridProvider(GridSource).PageErrors);
     }
     else
-      PageShow(FormPositioningEnum.STANDARD);
+      PageShow(FormPositioningEnum.Current);
   }
 
   #region DeleteChildItens

@@ -55,6 +55,9 @@ namespace Telerik.Web.UI {
 			set { Owner.State["Value:" + UniqueName] = value; }
 		}
 
+		// The type of the column's data, as the grid's data source last gave it.
+		public Type DataType { get { return Type.GetType((string)Owner.State["Type:" + UniqueName] ?? "System.String"); } }
+
 		internal virtual void InitializeCell(TableCell cell, GridItem item) {
 			if (item is GridHeaderItem) InitializeHeaderCell(cell, item.OwnerTableView.OwnerGrid);
 			if (item is GridFilteringItem && this is GridEditableColumn) InitializeFilterCell(cell, item.OwnerTableView.OwnerGrid);
@@ -94,9 +97,6 @@ namespace Telerik.Web.UI {
 		public bool ReadOnly { get; set; }
 		public override string SortExpression { get { return base.SortExpression ?? DataField; } set { base.SortExpression = value; } }
 		public string GetActiveDataField() { return DataField; }
-
-		// The type of the column's data, as the grid's data source last gave it.
-		public Type DataType { get { return Type.GetType((string)Owner.State["Type:" + UniqueName] ?? "System.String"); } }
 	}
 
 	public class GridBoundColumn : GridEditableColumn {

@@ -7,6 +7,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 namespace Telerik.Web.UI {
+	public enum GridItemType { Header, FilteringItem, CommandItem, Item, AlternatingItem, EditItem, Pager }
+
 	public abstract class GridItem : TableRow, INamingContainer {
 		protected GridItem(GridTableView owner, string id) {
 			OwnerTableView = owner;
@@ -18,6 +20,16 @@ namespace Telerik.Web.UI {
 		public bool Expanded { get; set; }
 		public int ItemIndex { get; protected set; }
 		public virtual bool IsInEditMode { get { return false; } }
+
+		public GridItemType ItemType {
+			get {
+				if (this is GridHeaderItem) return GridItemType.Header;
+				if (this is GridFilteringItem) return GridItemType.FilteringItem;
+				if (this is GridCommandItem) return GridItemType.CommandItem;
+				if (this is GridPagerItem) return GridItemType.Pager;
+				return IsInEditMode ? GridItemType.EditItem : ItemIndex % 2 == 0 ? GridItemType.Item : GridItemType.AlternatingItem;
+			}
+		}
 
 		internal virtual void Initialize() {
 			foreach (GridColumn column in OwnerTableView.Columns) {

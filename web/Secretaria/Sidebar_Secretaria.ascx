@@ -7,4 +7,6 @@
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/ListaCoordenacaoPage.aspx" Text="Coordenações" /></li>
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/SelecionarCoordenacao.aspx" Text="Selecionar coordenação" /></li>
   <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/ListaMensagemPage.aspx" Text="Mensagens" /></li>
+  <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/ListaLiderancaPage.aspx" Text="Liderança" /></li>
+  <li><asp:HyperLink runat="server" NavigateUrl="~/Secretaria/Paginas/PageCadastrarLideranca.aspx" Text="Cadastro da liderança" /></li>
 </ul>

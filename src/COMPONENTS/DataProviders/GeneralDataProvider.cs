@@ -24,7 +24,8 @@ namespace PROJETO.DataProviders {
 	// fills a combo box names the columns of the items' values and texts. An auxiliary provider finds its
 	// record by the values of its index's Parameters, and AuxiliarFields copies its columns (by value)
 	// into the page's record (by key). Lookups adds to the records columns computed by SQL expressions
-	// (by alias), which are read but not written.
+	// (by alias), which are read but not written. Relations are providers of the records that the
+	// current record refers to by their keys: locating a record locates them too.
 	public class GeneralDataProvider : RecordDataProviderBase {
 		readonly GeneralDataPage page;
 		GeneralDataProviderItem item;
@@ -45,6 +46,12 @@ namespace PROJETO.DataProviders {
 		public Dictionary<string, GeneralDataProviderParameter> Parameters { get; set; }
 		public Dictionary<string, string> AuxiliarFields { get; set; }
 		public Dictionary<string, string> Lookups { get; set; }
+		public List<GeneralDataProvider> Relations { get; set; }
+		internal GeneralGridProvider GridProvider { get; set; }
+
+		// A field of the current record.
+		[System.Runtime.CompilerServices.IndexerName("Field")]
+		public FieldBase this[string Alias] { get { return Item[Alias]; } }
 
 		public GeneralDataProviderItem Item {
 			get { return item ?? (item = CreateItem()); }
@@ -70,12 +77,14 @@ namespace PROJETO.DataProviders {
 			}
 		}
 
-		string From {
+		string Filters {
 			get {
 				var filters = new[] { StartFilter, FiltroAtual, InitialFilter }.Where(f => !string.IsNullOrWhiteSpace(f)).Select(f => "(" + f + ")").ToList();
-				return " FROM " + Source + (filters.Count > 0 ? " WHERE " + string.Join(" AND ", filters) : "");
+				return string.Join(" AND ", filters);
 			}
 		}
+
+		string From { get { return " FROM " + Source + (Filters != "" ? " WHERE " + Filters : ""); } }
 
 		string Order { get { return string.IsNullOrWhiteSpace(OrderBy) ? "" : " ORDER BY " + OrderBy; } }
 
@@ -89,10 +98,30 @@ namespace PROJETO.DataProviders {
 			return Load(Dao.Query("SELECT *" + From + Order + " LIMIT 1 OFFSET " + PageNumber));
 		}
 
-		// The record whose keys (by field alias) have these values.
-		public GeneralDataProviderItem SelectItem(Hashtable KeyValues) {
+		// The record whose keys (by field alias) have these values; when ApplyFilters, it must also pass
+		// the provider's filters.
+		public GeneralDataProviderItem SelectItem(Hashtable KeyValues, bool ApplyFilters = false) {
 			var keys = CreateItem().Fields.Where(f => f.Value.IsKey).ToList();
-			return Load(Dao.Query("SELECT * FROM " + Source + Where(keys.Select(f => f.Value.Name)), keys.Select(f => KeyValues[f.Key]).ToArray()));
+			var where = Where(keys.Select(f => f.Value.Name)) + (ApplyFilters && Filters != "" ? " AND " + Filters : "");
+			return Load(Dao.Query("SELECT * FROM " + Source + where, keys.Select(f => KeyValues[f.Key]).ToArray()));
+		}
+
+		// The record that its grid's GridDataParameters identify (else the one at PageNumber).
+		public GeneralDataProviderItem SelectItem(bool ApplyFilters, int PageNumber, FormPositioningEnum Position) {
+			var parameters = GridProvider == null ? null : GridProvider.GridDataParameters;
+			return parameters == null ? SelectItem(PageNumber, Position) : SelectItem(parameters, ApplyFilters);
+		}
+
+		// Makes the record (read again from the database when Reload) the current one, with the records
+		// that its relations refer to.
+		public void LocateRecord(GeneralDataProviderItem Record, bool Reload) {
+			Item = Reload ? SelectItem(Record.KeyValues()) : Record;
+			if (Relations == null || Item == null) return;
+			foreach (var relation in Relations) {
+				var keys = new Hashtable();
+				foreach (var key in relation.Item.Fields.Where(f => f.Value.IsKey)) keys[key.Key] = Item[key.Key].GetValue();
+				relation.SelectItem(keys);
+			}
 		}
 
 		GeneralDataProviderItem Load(DataTable Rows) {

@@ -77,7 +77,7 @@ namespace PROJETO.DataProviders {
 			return Fields.Where(f => f.Value.Name == Name).Select(f => f.Key).FirstOrDefault() ?? "";
 		}
 
-		internal Hashtable KeyValues() {
+		public Hashtable KeyValues() {
 			var keys = new Hashtable();
 			foreach (var field in Fields) if (field.Value.IsKey) keys[field.Key] = field.Value.Value;
 			return keys;

@@ -95,9 +95,10 @@ namespace PROJETO.DataProviders {
 
 	// Writes a grid's rows: the page turns GridData, the values of the grid's row, into the record.
 	public class GeneralGridProvider : GeneralProvider {
-		public GeneralGridProvider(GeneralDataPage BasePage, GeneralDataProvider DataProvider) : base(BasePage, DataProvider) { }
+		public GeneralGridProvider(GeneralDataPage BasePage, GeneralDataProvider DataProvider) : base(BasePage, DataProvider) { DataProvider.GridProvider = this; }
 
 		public Hashtable GridData { get; set; }
+		public Hashtable GridDataParameters { get; set; }
 		public ErrorList PageErrors { get; private set; }
 		public event Action<GeneralGridProvider, GeneralDataProviderItem> SetRelationFields;
 
@@ -126,8 +127,12 @@ namespace PROJETO.DataProviders {
 			});
 		}
 
-		// Makes the row with these keys the current record.
-		public void SelectItem(GeneralDataPage Page, string GridId, Hashtable KeyValues) { Write(() => { Found(KeyValues); }); }
+		// Makes the row with these keys (and the current filter, which the pages set for this selection)
+		// the current record; the grid's data is then filtered anew.
+		public void SelectItem(GeneralDataPage Page, string GridId, Hashtable KeyValues) {
+			Write(() => { Found(KeyValues, true); });
+			DataProvider.FiltroAtual = null;
+		}
 
 		public void DeleteItem(GeneralDataPage Page, string GridId, Hashtable Values, Hashtable KeyValues) {
 			Write(() => { if (Found(KeyValues)) DataProvider.DeleteItem(DataProvider.Item); });
@@ -142,8 +147,8 @@ namespace PROJETO.DataProviders {
 			}
 		}
 
-		bool Found(Hashtable KeyValues) {
-			if (DataProvider.SelectItem(KeyValues) != null) return true;
+		bool Found(Hashtable KeyValues, bool ApplyFilters = false) {
+			if (DataProvider.SelectItem(KeyValues, ApplyFilters) != null) return true;
 			PageErrors = new ErrorList { "O registro n\u00E3o foi encontrado." };
 			return false;
 		}

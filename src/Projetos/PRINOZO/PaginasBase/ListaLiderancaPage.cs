@@ -161,7 +161,7 @@ namespace PROJETO.DataPages {
         public override void SetStartFilter() {
             try {
                 if ((string.IsNullOrEmpty(this.ParamIDLidenranca) == false)) {
-                    this.PageProvider.MainProvider.DataProvider.StartFilter = (this.Dao.PoeColAspas("id") + (" = " + this.Dao.ToSql(this.ParamIDLidenranca.ToString(), COMPONENTS.Data.FieldType.Int, true)));
+                    this.PageProvider.MainProvider.DataProvider.StartFilter = (this.Dao.PoeColAspas("id") + (" = " + this.Dao.ToSql(this.ParamIDLidenranca.ToString(), COMPONENTS.Data.FieldType.Integer, true)));
                 }
                 else {
                     this.PageProvider.MainProvider.DataProvider.StartFilter = "1 = 2";
@@ -212,7 +212,7 @@ namespace PROJETO.DataPages {
         }
         
         public override void UpdateItemFromControl(PROJETO.DataProviders.GeneralDataProviderItem Item) {
-            if (((this.PageState != FormStateEnum.Default) 
+            if (((this.PageState != FormStateEnum.Browse) 
                         && this.IsPostBack)) {
             }
             this.InitializeAlias(Item);
@@ -220,7 +220,7 @@ namespace PROJETO.DataPages {
         
         public override PROJETO.DataProviders.GeneralDataProviderItem LoadItemFromControl(bool EnableValidation) {
             PROJETO.DataProviders.GeneralDataProviderItem item = this.PageProvider.GetDataProviderItem(this.DataProvider);
-            if ((this.PageState != FormStateEnum.Default)) {
+            if ((this.PageState != FormStateEnum.Browse)) {
             }
             else {
                 item = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, PROJETO.DataProviders.FormPositioningEnum.Current);
@@ -251,7 +251,7 @@ namespace PROJETO.DataPages {
             if (ShouldClearFields) {
             }
             if (((this.PageInsert == false) 
-                        && (this.PageState == FormStateEnum.Default))) {
+                        && (this.PageState == FormStateEnum.Browse))) {
                 this.DisableEnableContros(false);
             }
             else {
@@ -725,23 +725,23 @@ namespace PROJETO.DataPages {
                 case "Binary":
                     return COMPONENTS.Data.FieldType.Blob;
                 case "Boolean":
-                    return COMPONENTS.Data.FieldType.Logical;
+                    return COMPONENTS.Data.FieldType.Boolean;
                 case "DateTime":
                     return COMPONENTS.Data.FieldType.Date;
                 case "Decimal":
-                    return COMPONENTS.Data.FieldType.Real;
+                    return COMPONENTS.Data.FieldType.Double;
                 case "Double":
-                    return COMPONENTS.Data.FieldType.Real;
+                    return COMPONENTS.Data.FieldType.Double;
                 case "Int32":
-                    return COMPONENTS.Data.FieldType.Int;
+                    return COMPONENTS.Data.FieldType.Integer;
                 case "Int64":
                     return COMPONENTS.Data.FieldType.Long;
                 case "Memo":
-                    return COMPONENTS.Data.FieldType.Text;
+                    return COMPONENTS.Data.FieldType.Memo;
                 case "Long":
                     return COMPONENTS.Data.FieldType.Long;
                 default:
-                    return COMPONENTS.Data.FieldType.NChar;
+                    return COMPONENTS.Data.FieldType.String;
             }
         }
         
@@ -891,7 +891,7 @@ namespace PROJETO.DataPages {
                 }
                 this.GetGridProvider(grid).DataProvider.OrderBy = order.Remove((order.Length - 2));
             }
-            grid.DataSource = this.GetGridProvider(grid).DataProvider.SelectItems(grid.CurrentPageIndex, grid.PageSize, out VisualCount);
+            grid.DataSource = this.GetGridProvider(grid).DataProvider.SelectItems(grid.CurrentPageIndex, grid.PageSize, ref VisualCount);
             grid.VirtualItemCount = VisualCount;
         }
         
