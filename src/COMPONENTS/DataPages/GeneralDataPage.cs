@@ -175,6 +175,7 @@ namespace PROJETO.DataPages {
 					break;
 				case "CANCEL":
 					PageShow(FormPositioningEnum.Current, true, true, PageState == FormStateEnum.Insert);
+					Navigated();
 					break;
 				case "DELETE":
 					var Item = LoadCurrentItem();
@@ -184,6 +185,7 @@ namespace PROJETO.DataPages {
 					CurrentKeys = null;
 					OnRemoveSucceeded(Item);
 					PageShow(FormPositioningEnum.Current);
+					Navigated();
 					break;
 			}
 		}
@@ -213,6 +215,13 @@ namespace PROJETO.DataPages {
 			InitializeAlias(Item);
 			SaveSucceeded(Item);
 			PageShow(FormPositioningEnum.Current);
+			Navigated();
+		}
+
+		// The form shows another record: its grids leave their edit rows and show their first page.
+		void Navigated() {
+			RefreshOnNavigation();
+			GridRebind();
 		}
 
 		// A button's CommandName (CommandArgument names its target) is a command request to the page.
