@@ -211,7 +211,6 @@ namespace PROJETO.DataPages {
 				return;
 			}
 			CurrentKeys = Item.KeyValues();
-			PageState = OpenInEditMode ? FormStateEnum.Edit : FormStateEnum.Browse;
 			InitializeAlias(Item);
 			SaveSucceeded(Item);
 			PageShow(FormPositioningEnum.Current);

@@ -116,7 +116,7 @@ namespace PROJETO.DataProviders {
 		// that its relations refer to.
 		public void LocateRecord(GeneralDataProviderItem Record, bool Reload) {
 			Item = Reload ? SelectItem(Record.KeyValues()) : Record;
-			if (Relations == null || Item == null) return;
+			if (Relations == null) return;
 			foreach (var relation in Relations) {
 				var keys = new Hashtable();
 				foreach (var key in relation.Item.Fields.Where(f => f.Value.IsKey)) keys[key.Key] = Item[key.Key].GetValue();

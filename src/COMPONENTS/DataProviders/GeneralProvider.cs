@@ -53,8 +53,8 @@ namespace PROJETO.DataProviders {
 		const int ComboPageSize = 100;
 
 		// Adds the provider's next items to the combo (when AllowFilter, those whose text starts with
-		// Text); returns whether they were the last ones.
-		// ClientFields, the values of the form's fields that the combo depends on, restrict the items.
+		// Text; with ClientFields, those whose columns have the values of the fields the combo depends
+		// on); returns whether they were the last ones.
 		public bool FillCombo(GeneralDataProvider Provider, RadComboBox Combo, int NumberOfItems, string Text, bool AllowFilter, Dictionary<string, object> ClientFields = null) {
 			var filter = Provider.FiltroAtual;
 			if (ClientFields != null)
