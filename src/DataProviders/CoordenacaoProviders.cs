@@ -5,15 +5,8 @@ namespace PROJETO.DataProviders {
 	// coordination that district.
 	public class PrvListaCoordenacaoPageProvider : GeneralPageProvider {
 		public PrvListaCoordenacaoPageProvider(GeneralDataPage BasePage) : base(BasePage) {
-			var coordinations = new GeneralDataProvider(BasePage, "cordenacao", "ListaCoordenacao");
-			coordinations.Lookups = new System.Collections.Generic.Dictionary<string, string> { { "Distrito_Nome", "(SELECT `Distrito_Nome` FROM `distrito` WHERE `distrito`.`Distrito` = `cordenacao`.`Distrito`)" } };
-			ListaCoordenacaoGrid1Provider = new GeneralGridProvider(BasePage, coordinations);
-			ListaCoordenacaoGrid1Provider.SetRelationFields += (Provider, Item) => {
-				var name = Provider.GridData["Distrito_Nome"];
-				var district = coordinations.Dao.Scalar("SELECT `Distrito` FROM `distrito` WHERE `Distrito_Nome` = @p0", name);
-				if (district == null) Item.Errors.Add("Distrito_Nome", "Distrito n\u00E3o encontrado: " + name);
-				else Item.SetFieldValue(Item["Distrito"], district);
-			};
+			ListaCoordenacaoGrid1Provider = new GeneralGridProvider(BasePage, new GeneralDataProvider(BasePage, "cordenacao", "ListaCoordenacao"));
+			ListaCoordenacaoGrid1Provider.AddNamedReference("Distrito_Nome", "distrito", "Distrito", "Distrito n\u00E3o encontrado: ");
 			CBDistritoProvider = new GeneralDataProvider(BasePage, "distrito") { ValueField = "Distrito", TextField = "Distrito_Nome" };
 			CBCoordenacaoProvider = new GeneralDataProvider(BasePage, "cordenacao") { ValueField = "Coordenacao", TextField = "Coordenacao_Nome" };
 		}

@@ -26,27 +26,16 @@ namespace PROJETO.DataProviders {
 		public ListaLiderancaPage_Grid1Provider ListaLiderancaPage_Grid1Provider { get; private set; }
 	}
 
-	// The leadership with the names of its district, coordination, supervision and cell (alias, table,
-	// key, and the name's column where it differs from the alias); a name typed in the grid gives the
-	// leader the place of that name.
+	// The leadership with the names of its district, coordination, supervision and cell; a name typed
+	// in the grid gives the leader the place of that name.
 	public class PrvPageCadastrarLiderancaPageProvider : GeneralPageProvider {
-		static readonly string[][] Places = {
-			new[] { "Distrito_Nome", "distrito", "Distrito" }, new[] { "Coordenacao_Nome", "cordenacao", "Coordenacao" },
-			new[] { "Supervisao_Nome", "supervisao", "Supervisao" }, new[] { "CelulaNome", "celulas", "Celula", "Nome" } };
-
 		public PrvPageCadastrarLiderancaPageProvider(GeneralDataPage BasePage) : base(BasePage) {
-			var leadership = new GeneralDataProvider(BasePage, "lideranca", "PageCadastrarLideranca") { Lookups = new Dictionary<string, string>() };
-			foreach (var place in Places)
-				leadership.Lookups[place[0]] = "(SELECT `" + place[place.Length > 3 ? 3 : 0] + "` FROM `" + place[1] + "` p WHERE p.`" + place[2] + "` = `lideranca`.`" + place[2] + "`)";
-			PageCadastrarLideranca_Grid1Provider = new GeneralGridProvider(BasePage, leadership);
-			PageCadastrarLideranca_Grid1Provider.SetRelationFields += (Provider, Item) => {
-				foreach (var place in Places) {
-					var name = Provider.GridData[place[0]];
-					var id = leadership.Dao.Scalar("SELECT `" + place[2] + "` FROM `" + place[1] + "` WHERE `" + place[place.Length > 3 ? 3 : 0] + "` = @p0", name);
-					if (id == null) Item.Errors.Add(place[0], "N\u00E3o encontrado: " + name);
-					else Item.SetFieldValue(Item[place[2]], id);
-				}
-			};
+			var grid = PageCadastrarLideranca_Grid1Provider = new GeneralGridProvider(BasePage, new GeneralDataProvider(BasePage, "lideranca", "PageCadastrarLideranca"));
+			const string Missing = "N\u00E3o encontrado: ";
+			grid.AddNamedReference("Distrito_Nome", "distrito", "Distrito", Missing);
+			grid.AddNamedReference("Coordenacao_Nome", "cordenacao", "Coordenacao", Missing);
+			grid.AddNamedReference("Supervisao_Nome", "supervisao", "Supervisao", Missing);
+			grid.AddNamedReference("CelulaNome", "celulas", "Celula", Missing, "Nome");
 		}
 
 		public GeneralGridProvider PageCadastrarLideranca_Grid1Provider { get; private set; }

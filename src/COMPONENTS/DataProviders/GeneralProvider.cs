@@ -104,6 +104,21 @@ namespace PROJETO.DataProviders {
 
 		public GeneralDataProviderItem GetDataProviderItem() { return DataProvider.CreateItem(); }
 
+		// Shows as Alias the name (column NameColumn, else Alias) of the record of Table that the column Key
+		// refers to; a name typed in the grid gives the record the key of that name, or the error
+		// Missing followed by the name.
+		public void AddNamedReference(string Alias, string Table, string Key, string Missing, string NameColumn = null) {
+			var dao = DataProvider.Dao;
+			string table = dao.PoeColAspas(Table), key = dao.PoeColAspas(Key), name = dao.PoeColAspas(NameColumn ?? Alias);
+			if (DataProvider.Lookups == null) DataProvider.Lookups = new Dictionary<string, string>();
+			DataProvider.Lookups[Alias] = "(SELECT " + name + " FROM " + table + " p WHERE p." + key + " = " + dao.PoeColAspas(DataProvider.TableName) + "." + key + ")";
+			SetRelationFields += (Provider, Item) => {
+				var id = dao.Scalar("SELECT " + key + " FROM " + table + " WHERE " + name + " = @p0", GridData[Alias]);
+				if (id == null) Item.Errors.Add(Alias, Missing + GridData[Alias]);
+				else Item.SetFieldValue(Item[Key], id);
+			};
+		}
+
 		public void RaiseSetRelationFields(GeneralGridProvider Provider, GeneralDataProviderItem Item) {
 			if (SetRelationFields != null) SetRelationFields(Provider, Item);
 		}
