@@ -6,7 +6,7 @@ namespace PROJETO.DataProviders {
 	public class PrvListaCoordenacaoPageProvider : GeneralPageProvider {
 		public PrvListaCoordenacaoPageProvider(GeneralDataPage BasePage) : base(BasePage) {
 			ListaCoordenacaoGrid1Provider = new GeneralGridProvider(BasePage, new GeneralDataProvider(BasePage, "cordenacao", "ListaCoordenacao"));
-			ListaCoordenacaoGrid1Provider.AddNamedReference("Distrito_Nome", "distrito", "Distrito", "Distrito n\u00E3o encontrado: ");
+			ListaCoordenacaoGrid1Provider.AddNamedReference("Distrito_Nome", "distrito", "Distrito", "Distrito não encontrado: ");
 			CBDistritoProvider = new GeneralDataProvider(BasePage, "distrito") { ValueField = "Distrito", TextField = "Distrito_Nome" };
 			CBCoordenacaoProvider = new GeneralDataProvider(BasePage, "cordenacao") { ValueField = "Coordenacao", TextField = "Coordenacao_Nome" };
 		}

@@ -31,7 +31,7 @@ namespace PROJETO.DataProviders {
 	public class PrvPageCadastrarLiderancaPageProvider : GeneralPageProvider {
 		public PrvPageCadastrarLiderancaPageProvider(GeneralDataPage BasePage) : base(BasePage) {
 			var grid = PageCadastrarLideranca_Grid1Provider = new GeneralGridProvider(BasePage, new GeneralDataProvider(BasePage, "lideranca", "PageCadastrarLideranca"));
-			const string Missing = "N\u00E3o encontrado: ";
+			const string Missing = "Não encontrado: ";
 			grid.AddNamedReference("Distrito_Nome", "distrito", "Distrito", Missing);
 			grid.AddNamedReference("Coordenacao_Nome", "cordenacao", "Coordenacao", Missing);
 			grid.AddNamedReference("Supervisao_Nome", "supervisao", "Supervisao", Missing);

@@ -57,7 +57,7 @@ namespace PROJETO.DataProviders {
 
 		public void ExecutePreDefinedProcess() {
 			var member = new GeneralDataProvider(BasePage, "membros", "Item_Cadastrar_Lider").SelectItem(new Hashtable { { "RolMembro", AliasVariables["ParamRolMembro"] } });
-			if (member == null) throw new InvalidOperationException("Membro " + AliasVariables["ParamRolMembro"] + " n\u00E3o encontrado.");
+			if (member == null) throw new InvalidOperationException("Membro " + AliasVariables["ParamRolMembro"] + " não encontrado.");
 			var leadership = new GeneralDataProvider(BasePage, "lideranca", "AUX_lideranca");
 			leadership.FiltroAtual = leadership.Dao.PoeColAspas("idTurma") + " = " + leadership.Dao.ToSql(Convert.ToString(AliasVariables["ParamTurma"]), FieldType.Long, true)
 				+ " AND " + leadership.Dao.PoeColAspas("Funcao") + " = " + leadership.Dao.ToSql(Convert.ToString(AliasVariables["ParamFuncao"]), FieldType.String);
@@ -87,7 +87,7 @@ namespace PROJETO.DataProviders {
 		public PrvPagamentoTurmaPageProvider(GeneralDataPage BasePage) : base(BasePage) { }
 
 		public List<RadComboBoxDataItem> ComboBox2Items {
-			get { return new List<RadComboBoxDataItem> { new RadComboBoxDataItem("Dinheiro", "Dinheiro"), new RadComboBoxDataItem("PIX", "PIX"), new RadComboBoxDataItem("Cart\u00E3o de d\u00E9bito", "Debito"), new RadComboBoxDataItem("Cart\u00E3o de cr\u00E9dito", "Credito"), new RadComboBoxDataItem("Transfer\u00EAncia", "Transferencia") }; }
+			get { return new List<RadComboBoxDataItem> { new RadComboBoxDataItem("Dinheiro", "Dinheiro"), new RadComboBoxDataItem("PIX", "PIX"), new RadComboBoxDataItem("Cartão de débito", "Debito"), new RadComboBoxDataItem("Cartão de crédito", "Credito"), new RadComboBoxDataItem("Transferência", "Transferencia") }; }
 		}
 	}
 }

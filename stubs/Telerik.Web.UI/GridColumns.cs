@@ -150,7 +150,7 @@ namespace Telerik.Web.UI {
 		}
 	}
 
-	public enum GridButtonColumnType { LinkButton, PushButton, ImageButton }
+	public enum GridButtonColumnType { LinkButton, ImageButton }
 
 	public class GridButtonColumn : GridColumn {
 		public string CommandName { get; set; }
@@ -167,7 +167,6 @@ namespace Telerik.Web.UI {
 				image.OnClientClick = confirm;
 				cell.Controls.Add(image);
 			}
-			else if (ButtonType == GridButtonColumnType.PushButton) cell.Controls.Add(new Button { ID = UniqueName, Text = Text, CommandName = CommandName, CausesValidation = false, OnClientClick = confirm });
 			else cell.Controls.Add(new LinkButton { ID = UniqueName, Text = Text, CommandName = CommandName, CausesValidation = false, OnClientClick = confirm });
 		}
 	}

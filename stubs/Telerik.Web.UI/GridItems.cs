@@ -50,7 +50,7 @@ namespace Telerik.Web.UI {
 		protected override bool OnBubbleEvent(object source, EventArgs args) {
 			var command = args as CommandEventArgs;
 			if (command == null || command is GridCommandEventArgs) return false;
-			RaiseBubbleEvent(this, new GridCommandEventArgs(this, source, command));
+			RaiseBubbleEvent(this, new GridCommandEventArgs(this, command));
 			return true;
 		}
 	}
@@ -73,7 +73,7 @@ namespace Telerik.Web.UI {
 			var column = OwnerTableView.GetColumn(name);
 			column.CurrentFilterValue = ((TextBox)FindControl("FilterTextBox_" + name)).Text;
 			column.CurrentFilterFunction = (GridKnownFunction)Enum.Parse(typeof(GridKnownFunction), ((DropDownList)FindControl("FilterFunction_" + name)).SelectedValue);
-			RaiseBubbleEvent(this, new GridCommandEventArgs(this, source, new CommandEventArgs("Filter", new Pair(column.CurrentFilterFunction.ToString(), name))));
+			RaiseBubbleEvent(this, new GridCommandEventArgs(this, new CommandEventArgs("Filter", new Pair(column.CurrentFilterFunction.ToString(), name))));
 			return true;
 		}
 	}
@@ -105,9 +105,9 @@ namespace Telerik.Web.UI {
 			for (int page = Math.Max(0, current - 4); page < Math.Min(pages, current + 5); page++) AddLink(cell, (page + 1).ToString(), (page + 1).ToString(), page != current);
 			AddLink(cell, "Next", "\u203A", current < pages - 1);
 			AddLink(cell, "Last", "\u00BB", current < pages - 1);
-			cell.Controls.Add(new Label { ID = "ChangePageSizeLabel", Text = " Tamanho da p\u00E1gina: " });
+			cell.Controls.Add(new Label { ID = "ChangePageSizeLabel", Text = " Tamanho da página: " });
 			cell.Controls.Add(new RadComboBox { ID = "PageSizeComboBox" });
-			cell.Controls.Add(new Literal { Text = string.Format(" P\u00E1gina {0} de {1}, {2} itens", current + 1, pages, grid.VirtualItemCount) });
+			cell.Controls.Add(new Literal { Text = string.Format(" Página {0} de {1}, {2} itens", current + 1, pages, grid.VirtualItemCount) });
 		}
 
 		static void AddLink(TableCell cell, string argument, string text, bool enabled) {

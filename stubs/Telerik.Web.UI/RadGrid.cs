@@ -16,7 +16,7 @@ using System.Web.UI.WebControls;
 
 namespace Telerik.Web.UI {
 	public enum GridCommandItemDisplay { None, Top, Bottom, TopAndBottom }
-	public enum GridSortOrder { None, Ascending, Descending }
+	public enum GridSortOrder { Ascending, Descending }
 	public enum GridKnownFunction { NoFilter, Contains, DoesNotContain, StartsWith, EndsWith, EqualTo, NotEqualTo, GreaterThan, LessThan, GreaterThanOrEqualTo, LessThanOrEqualTo, Between, NotBetween, IsEmpty, NotIsEmpty, IsNull, NotIsNull }
 
 	public delegate void GridNeedDataSourceEventHandler(object sender, GridNeedDataSourceEventArgs e);
@@ -31,9 +31,8 @@ namespace Telerik.Web.UI {
 	}
 
 	public class GridCommandEventArgs : CommandEventArgs {
-		public GridCommandEventArgs(GridItem item, object source, CommandEventArgs e) : base(e) { Item = item; CommandSource = source; }
+		public GridCommandEventArgs(GridItem item, CommandEventArgs e) : base(e) { Item = item; }
 		public GridItem Item { get; private set; }
-		public object CommandSource { get; private set; }
 		public bool Canceled { get; set; }
 	}
 
@@ -118,7 +117,7 @@ namespace Telerik.Web.UI {
 
 		public GridColumn GetColumn(string UniqueName) {
 			var column = Columns.FindByUniqueName(UniqueName);
-			if (column == null) throw new ArgumentException("Column not found: " + UniqueName);
+			if (column == null) throw new ArgumentException("Coluna não encontrada: " + UniqueName);
 			return column;
 		}
 
@@ -255,7 +254,7 @@ namespace Telerik.Web.UI {
 			EnsureChildControls();
 			var parts = eventArgument.Split('$');
 			var item = parts[1] == "ins" ? table.Rows.OfType<GridDataInsertItem>().FirstOrDefault() : (GridItem)Items.ElementAtOrDefault(int.Parse(parts[1]));
-			if (item != null) HandleCommand(new GridCommandEventArgs(item, this, new CommandEventArgs(parts[0], null)));
+			if (item != null) HandleCommand(new GridCommandEventArgs(item, new CommandEventArgs(parts[0], null)));
 		}
 
 		internal string PostBackScript(string command, GridItem item) {

@@ -111,7 +111,7 @@ namespace Secretaria.Tests {
 		[Fact]
 		public void RefusesAnEventWithoutAName() {
 			var page = WebPage.Get(Form).Post("", "", "Button21=Salvar", "RadTextBox1=");
-			Assert.Contains("O campo nomeEvento é obrigatório.", page.Text);
+			Assert.Contains("nomeEvento não pode ser vazio!", page.Text);
 			Assert.Equal(3L, Db.Scalar("SELECT COUNT(*) FROM eventosGeral"));
 		}
 
@@ -152,7 +152,7 @@ namespace Secretaria.Tests {
 		public void ANonNumericEventShowsTheErrorInsteadOfRedirecting() {
 			var page = WebPage.Get(Registrations + "?ParamIdEvento=abc&ParamEvento=X").Post("", "", "Button1=Inscrever membro");
 			Assert.Null(page.Location);
-			Assert.NotNull(page.Alert);
+			Assert.Equal("Input string was not in a correct format.", page.Alert);
 		}
 	}
 }

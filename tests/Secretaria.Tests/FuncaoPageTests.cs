@@ -41,7 +41,7 @@ namespace Secretaria.Tests {
 		[Fact]
 		public void RefusesAFunctionWithoutAName() {
 			var page = WebPage.Get(Url).Post("Grid1$cmd$InitInsert").Post("Grid1", "PerformInsert$ins", "Grid1$ins$GridColumn2=");
-			Assert.Equal("O campo Funcao é obrigatório.", page.Alert);
+			Assert.Equal("Funcao não pode ser vazio!", page.Alert);
 			Assert.Equal(12L, Db.Scalar("SELECT COUNT(*) FROM funcao"));
 			Assert.Contains("Grid1_ins_GridColumn2", page.Html);
 		}

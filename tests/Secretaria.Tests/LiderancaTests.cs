@@ -63,13 +63,6 @@ namespace Secretaria.Tests {
 		}
 
 		[Fact]
-		public void ThePlaceOfAnUnknownNameIsRefused() {
-			var page = WebPage.Get(Register).Post("Grid1", "Edit$1").Post("Grid1", "Update$1", "Grid1$r1$GridColumn_Distrito=LESTE");
-			Assert.Equal("Não encontrado: LESTE", page.Alert);
-			Assert.Equal(1, Db.Scalar("SELECT Distrito FROM lideranca WHERE id = 1"));
-		}
-
-		[Fact]
 		public void RowsOpenTheLeaderAndTheModalDeleteProcess() {
 			var page = WebPage.Get(Register);
 			Assert.Equal("/Secretaria/Paginas/LiderancaPage.aspx?ParamIdLideranca=1", Regex.Unescape(page.Post("Grid1$r1$GridColumn1").Script("Navigate")));

@@ -93,7 +93,7 @@ namespace Secretaria.Tests {
 		public void ACellIdThatIsNotANumberShowsTheErrorInsteadOfRedirecting() {
 			var page = WebPage.Get(Screen + "?ParamDistrito=1&ParamCoordenacao=2&ParamSupervisao=3&ParamCelula=x").Post("", "", "Button2=Alterar membros da célula");
 			Assert.Null(page.Location);
-			Assert.NotNull(page.Alert);
+			Assert.Equal("Input string was not in a correct format.", page.Alert);
 		}
 	}
 }

@@ -71,7 +71,7 @@ function NavigatePopup(url) { if (!window.open(url, '_blank')) Navigate(url, tru
 
 function sweetAlert_SweetAlert1() { alert('Registro salvo com sucesso.'); }
 
-function sweetAlert_SweetAlert2() { alert('N\u00E3o foi poss\u00EDvel salvar o registro.'); }
+function sweetAlert_SweetAlert2() { alert('Não foi possível salvar o registro.'); }
 
 // File fields are read-only ('True') in the browse state.
 function AdjustFileUploader(readOnly) {
@@ -104,7 +104,7 @@ function ValidateFields(container) {
 	var fields = container.querySelectorAll('[data-validation-engine]');
 	for (var i = 0; i < fields.length; i++) {
 		var call = /funcCall\[(\w+)\]/.exec(fields[i].getAttribute('data-validation-engine')), check = call && window[call[1]];
-		var message = check ? check(fields[i]) : (fields[i].value.trim() == '' ? fields[i].getAttribute('data-validation-message') || 'Campo obrigat\u00F3rio.' : null);
+		var message = check ? check(fields[i]) : (fields[i].value.trim() == '' ? fields[i].getAttribute('data-validation-message') || 'Campo obrigatório.' : null);
 		if (message) {
 			alert(message);
 			fields[i].focus();

@@ -52,14 +52,14 @@ namespace COMPONENTS.Data {
 				default:
 					return Quote(Value);
 			}
-			if (Strict) throw new FormatException("'" + Value + "' is not a valid " + Type + " value.");
+			if (Strict) throw new FormatException("'" + Value + "' não é um valor " + Type + " válido.");
 			return Quote(Value);
 		}
 
 		static string Quote(string Value) { return "'" + Value.Replace("\\", "\\\\").Replace("'", "''") + "'"; }
 
 		// Turns [identifiers] outside string literals into MariaDB's `identifiers`.
-		public string ToMariaDb(string Sql) {
+		string ToMariaDb(string Sql) {
 			var result = new StringBuilder();
 			char quote = '\0';
 			foreach (char c in Sql) {

@@ -18,8 +18,6 @@ namespace PROJETO.DataProviders {
 		static readonly Dictionary<string, DataTable> Schemas = new Dictionary<string, DataTable>();
 
 		public GeneralDataProviderItem(string DataBaseName, string TableName) {
-			this.DataBaseName = DataBaseName;
-			this.TableName = TableName;
 			Fields = new Dictionary<string, FieldBase>();
 			Errors = new ErrorList();
 			foreach (DataRow column in Schema(DataBaseName, TableName).Rows) {
@@ -38,7 +36,7 @@ namespace PROJETO.DataProviders {
 				DataTable schema;
 				if (!Schemas.TryGetValue(DataBaseName + "." + TableName, out schema)) {
 					schema = new DataAccessObject(DataBaseName).Query("SELECT COLUMN_NAME, COLUMN_TYPE, IS_NULLABLE, COLUMN_DEFAULT, COLUMN_KEY, EXTRA, CHARACTER_MAXIMUM_LENGTH FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @p0 ORDER BY ORDINAL_POSITION", TableName);
-					if (schema.Rows.Count == 0) throw new InvalidOperationException("Table " + TableName + " not found in " + DataBaseName);
+					if (schema.Rows.Count == 0) throw new InvalidOperationException("Tabela " + TableName + " não encontrada em " + DataBaseName);
 					Schemas[DataBaseName + "." + TableName] = schema;
 				}
 				return schema;
@@ -57,8 +55,6 @@ namespace PROJETO.DataProviders {
 			return FieldType.String;
 		}
 
-		public string DataBaseName { get; private set; }
-		public string TableName { get; private set; }
 		public Dictionary<string, FieldBase> Fields { get; private set; }
 		public ErrorList Errors { get; private set; }
 		internal Dictionary<string, object> LoadedKeys { get; private set; }
@@ -69,7 +65,7 @@ namespace PROJETO.DataProviders {
 			try {
 				Field.SetValue(NullIfEmpty && Value as string == "" ? null : Value);
 			} catch (Exception) {
-				Errors.Add(Field.Name, "Valor inv\u00E1lido para " + Field.Name + ": " + Value);
+				Errors.Add(Field.Name, "Valor inválido para " + Field.Name + ": " + Value);
 			}
 		}
 

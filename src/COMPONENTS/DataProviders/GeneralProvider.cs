@@ -24,9 +24,9 @@ namespace PROJETO.DataProviders {
 			foreach (var field in Item.Fields.Values) {
 				var text = field.Value as string;
 				if (field.Required && (field.Value == null || (text != null && text.Trim() == "")))
-					Item.Errors.Add(field.Name, "O campo " + field.Name + " \u00E9 obrigat\u00F3rio.");
+					Item.Errors.Add(field.Name, field.Name + " não pode ser vazio!");
 				else if (text != null && field.Size > 0 && text.Length > field.Size)
-					Item.Errors.Add(field.Name, "O campo " + field.Name + " aceita at\u00E9 " + field.Size + " caracteres.");
+					Item.Errors.Add(field.Name, "O campo " + field.Name + " aceita até " + field.Size + " caracteres.");
 			}
 		}
 
@@ -164,7 +164,7 @@ namespace PROJETO.DataProviders {
 
 		bool Found(Hashtable KeyValues, bool ApplyFilters = false) {
 			if (DataProvider.SelectItem(KeyValues, ApplyFilters) != null) return true;
-			PageErrors = new ErrorList { "O registro n\u00E3o foi encontrado." };
+			PageErrors = new ErrorList { "O registro não foi encontrado." };
 			return false;
 		}
 
