@@ -132,6 +132,8 @@ namespace Telerik.Web.UI {
 			FilterCommandName = "Filter";
 		readonly Table table = new Table { CssClass = "rgMasterTable" };
 		bool bound, editOnDoubleClick;
+		// The insert or edit row whose command the page refused: its editors keep what the user posted.
+		GridEditableItem refused;
 
 		public RadGrid() {
 			MasterTableView = new GridTableView(this);
@@ -233,6 +235,8 @@ namespace Telerik.Web.UI {
 			foreach (var item in created) {
 				var dataItem = item as GridDataItem;
 				if (dataItem != null && !(item is GridDataInsertItem)) dataItem.Bind(rows[dataItem.ItemIndex]);
+				if (refused != null && item.IsInEditMode && item.ID == refused.ID)
+					foreach (var editor in dataItem.EditManager.Editors) ((TextBox)editor.Value.Input).Text = refused.EditManager.Editors[editor.Key].Value;
 				if (ItemDataBound != null) ItemDataBound(this, new GridItemEventArgs(item));
 			}
 		}
@@ -291,13 +295,13 @@ namespace Telerik.Web.UI {
 					break;
 				case "Update":
 					if (UpdateCommand != null) UpdateCommand(this, e);
-					if (e.Canceled) return;
+					if (e.Canceled) { refused = (GridEditableItem)e.Item; return; }
 					MasterTableView.EditIndex = -1;
 					break;
 				case "Insert":
 				case "PerformInsert":
 					if (InsertCommand != null) InsertCommand(this, e);
-					if (e.Canceled) return;
+					if (e.Canceled) { refused = (GridEditableItem)e.Item; return; }
 					MasterTableView.IsItemInserted = false;
 					break;
 				case "Delete":

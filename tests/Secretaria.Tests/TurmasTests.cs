@@ -109,6 +109,14 @@ namespace Secretaria.Tests {
 		}
 
 		[Fact]
+		public void ARefusedEnrolmentKeepsWhatWasTyped() {
+			var page = WebPage.Get(Enrolments + "?ParamIdTurma=1&ParamTurma=BATISMO").Post("Grid1$cmd$InitInsert").Post("Grid1", "PerformInsert$ins", "Grid1$ins$GridColumn_Curso=MISSOES", "Grid1$ins$GridColumn_Nome=");
+			Assert.Equal("Nome não pode ser vazio!", page.Alert);
+			Assert.Equal("MISSOES", page.Value("Grid1_ins_GridColumn_Curso"));
+			Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM inscritosCursos WHERE Curso = 'MISSOES'"));
+		}
+
+		[Fact]
 		public void ButtonsAndRowsLeadToTheEnrolAndPaymentPages() {
 			var page = WebPage.Get(Enrolments + "?ParamIdTurma=1&ParamTurma=BATISMO");
 			Assert.EndsWith("/Secretaria/Paginas/InscritosTurmaMembroPage.aspx?ParamIdTurma=1&ParamIdInscrito=&ParamCurso=BATISMO", page.Post("", "", "Button1=Inscrever membro").Location);
