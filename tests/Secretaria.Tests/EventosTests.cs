@@ -117,8 +117,8 @@ namespace Secretaria.Tests {
 
 		[Fact]
 		public void ShowsTheEventAndItsRegistrations() {
-			var page = WebPage.Get(Registrations + "?ParamIdEvento=1&ParamEvento=CONGRESSO");
-			Assert.Contains("<span id=\"Label2\" class=\"subtitle\">CONGRESSO</span>", page.Html);
+			var page = WebPage.Get(Registrations + "?ParamIdEvento=1&ParamEvento=" + Uri.EscapeDataString("<p>Congresso <b>anual</b></p>"));
+			Assert.Contains("<span id=\"Label2\" class=\"subtitle\">&lt;p&gt;Congresso &lt;b&gt;anual&lt;/b&gt;&lt;/p&gt;</span>", page.Html);
 			Assert.Equal(new[] { "MARIA", "JOAO" }, page.Rows().Select(r => r[3]));
 		}
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Inherits="PROJETO.DataPages.ListaInscritoEventoPage" %>
+<%@ Page Language="C#" Inherits="PROJETO.DataPages.ListaInscritoEventoPage" ValidateRequest="false" %>
 <!DOCTYPE html>
 <html>
 <head id="Head1" runat="server">
