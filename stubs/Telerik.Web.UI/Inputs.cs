@@ -157,6 +157,8 @@ namespace Telerik.Web.UI {
 				ItemsRequested(this, request);
 				if (request.EndOfItems || Items.Count == before) break;
 			}
+			// An enabled combo holds only a value of its loaded list; a disabled one keeps its stored value.
+			if (ItemsRequested != null && Enabled && SelectedIndex < 0) SelectedValue = "";
 		}
 
 		protected override void Render(HtmlTextWriter writer) {

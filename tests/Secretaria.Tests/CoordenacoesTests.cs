@@ -74,6 +74,14 @@ namespace Secretaria.Tests {
 		}
 
 		[Fact]
+		public void ADistrictChangeDropsTheCoordinationOfTheDistrictBefore() {
+			var page = WebPage.Get(Select).Post("ComboBox2", "", "ComboBox2=1").Post("ComboBox2", "", "ComboBox2=2", "ComboBox1=3");
+			var refused = page.Post("", "", "Button1=Abrir");
+			Assert.Equal("Por favor selecionar todos os campos", refused.Alert);
+			Assert.Null(refused.Script("NavigateBrowser"));
+		}
+
+		[Fact]
 		public void ListsTheMessagesNewestFirst() {
 			Assert.Equal(new[] { "ESPERANCA", "FE" }, WebPage.Get(Messages).Rows().Select(r => r[2]));
 		}
