@@ -209,10 +209,10 @@ namespace PROJETO.DataPages
 
         protected override void OnInit(EventArgs e)
         {
-            ParamCoordenador = System.Web.HttpContext.Current.Request.QueryString["ParamCoordenacao"];
+            ParamCoordenador = System.Web.HttpContext.Current.Request.QueryString["ParamCoordenador"];
             try
             {
-                if (string.IsNullOrEmpty(ParamCoordenador)) ParamCoordenador = System.Web.HttpContext.Current.Session["ParamCoordenacao"].ToString();
+                if (string.IsNullOrEmpty(ParamCoordenador)) ParamCoordenador = System.Web.HttpContext.Current.Session["ParamCoordenador"].ToString();
             }
             catch
             {

@@ -82,6 +82,15 @@ namespace Secretaria.Tests {
 		}
 
 		[Fact]
+		public void TheDeleteButtonRemovesTheCoordinationTheListWasOpenedWith() {
+			WebPage.Get(List).Post("", "", "Button19=Excluir");
+			Assert.Equal(3L, Db.Scalar("SELECT COUNT(*) FROM cordenacao"));
+			var page = WebPage.Get(List + "?ParamCoordenador=2&ParamDistrito=2").Post("", "", "Button19=Excluir");
+			Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM cordenacao WHERE Coordenacao = 2"));
+			Assert.Equal("/Secretaria/Paginas/CoordenacaoPage.aspx", page.Script("NavigateBrowser"));
+		}
+
+		[Fact]
 		public void ListsTheMessagesNewestFirst() {
 			Assert.Equal(new[] { "ESPERANCA", "FE" }, WebPage.Get(Messages).Rows().Select(r => r[2]));
 		}

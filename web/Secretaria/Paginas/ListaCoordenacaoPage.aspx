@@ -27,7 +27,10 @@
           <p><telerik:RadLabel ID="Label2" runat="server" Text="Distrito" />
             <telerik:RadComboBox ID="CBDistrito" runat="server" AutoPostBack="true" OnItemsRequested="___CBDistrito_OnItemsRequested" />
             <telerik:RadLabel ID="Label3" runat="server" Text="Coordenação" />
-            <telerik:RadComboBox ID="CBCoordenacao" runat="server" AutoPostBack="true" OnItemsRequested="___CBCoordenacao_OnItemsRequested" /></p>
+            <telerik:RadComboBox ID="CBCoordenacao" runat="server" AutoPostBack="true" OnItemsRequested="___CBCoordenacao_OnItemsRequested" />
+            <telerik:RadButton ID="Button17" runat="server" Text="Salvar" CommandName="SAVE" CommandArgument="Form1" />
+            <telerik:RadButton ID="Button18" runat="server" Text="Cancelar" CommandName="CANCEL" CommandArgument="Form1" />
+            <telerik:RadButton ID="Button19" runat="server" Text="Excluir" CommandName="DELETE" CommandArgument="Form1" /></p>
           <telerik:RadGrid ID="Grid1" runat="server" AllowPaging="true" AllowSorting="true" PageSize="10"
             OnInit="Grid_Init" OnNeedDataSource="Grid_NeedDataSource" OnItemCreated="Grid1_ItemCreated"
             OnItemDataBound="Grid1_ItemDataBound" OnItemCommand="Grid1_ItemCommand" OnUpdateCommand="Grid_UpdateCommand"
