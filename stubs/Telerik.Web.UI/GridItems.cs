@@ -121,7 +121,7 @@ namespace Telerik.Web.UI {
 	public abstract class GridColumnEditorBase {
 		internal abstract Control Control { get; }
 		internal abstract WebControl Input { get; }
-		internal abstract string Value { get; }
+		internal abstract string Value { get; set; }
 		internal abstract void SetValue(object value, string text);
 	}
 
@@ -130,7 +130,7 @@ namespace Telerik.Web.UI {
 		public TextBox TextBoxControl { get; private set; }
 		internal override Control Control { get { return TextBoxControl; } }
 		internal override WebControl Input { get { return TextBoxControl; } }
-		internal override string Value { get { return TextBoxControl.Text; } }
+		internal override string Value { get { return TextBoxControl.Text; } set { TextBoxControl.Text = value; } }
 		internal override void SetValue(object value, string text) { TextBoxControl.Text = text; }
 	}
 
@@ -139,7 +139,7 @@ namespace Telerik.Web.UI {
 		public RadDatePicker PickerControl { get; private set; }
 		internal override Control Control { get { return PickerControl; } }
 		internal override WebControl Input { get { return PickerControl.DateInput; } }
-		internal override string Value { get { return PickerControl.DateInput.Text; } }
+		internal override string Value { get { return PickerControl.DateInput.Text; } set { PickerControl.DateInput.Text = value; } }
 		internal override void SetValue(object value, string text) { PickerControl.SelectedDate = value as DateTime?; }
 	}
 

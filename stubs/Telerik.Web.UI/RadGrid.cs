@@ -236,7 +236,7 @@ namespace Telerik.Web.UI {
 				var dataItem = item as GridDataItem;
 				if (dataItem != null && !(item is GridDataInsertItem)) dataItem.Bind(rows[dataItem.ItemIndex]);
 				if (refused != null && item.IsInEditMode && item.ID == refused.ID)
-					foreach (var editor in dataItem.EditManager.Editors) ((TextBox)editor.Value.Input).Text = refused.EditManager.Editors[editor.Key].Value;
+					foreach (var editor in dataItem.EditManager.Editors) editor.Value.Value = refused.EditManager.Editors[editor.Key].Value;
 				if (ItemDataBound != null) ItemDataBound(this, new GridItemEventArgs(item));
 			}
 		}
