@@ -49,9 +49,10 @@ namespace Secretaria.Tests {
 
 		[Fact]
 		public void RowCommandsOpenTheEventItsRegistrantsAndTheReport() {
+			Db.Execute("UPDATE eventosGeral SET Evento = 'Congresso d''Ajuda & Louvor' WHERE id = 1");
 			var page = WebPage.Get(List);
 			Assert.Equal("/Secretaria/Paginas/EventosPage.aspx?ParamEventos=1", page.Post("Grid1$r1$GridColumn16").Script("Navigate"));
-			Assert.Equal("/Secretaria/Paginas/ListaInscritoEventoPage.aspx?ParamIdEvento=1&ParamEvento=Congresso anual", page.Post("Grid1$r1$GridColumn17").Script("Navigate"));
+			Assert.Equal("/Secretaria/Paginas/ListaInscritoEventoPage.aspx?ParamIdEvento=1&ParamEvento=Congresso%20d%27Ajuda%20%26%20Louvor", page.Post("Grid1$r1$GridColumn17").Script("Navigate"));
 			Assert.Equal("/Secretaria/Relatorio Secretaria/RelInscirtosEventos.aspx?Param_idEvento=1&ParamDataEvento=" + Today.AddDays(-29).ToString("dd/MM/yyyy HH:mm:ss"), page.Post("Grid1$r1$GridColumn18").Script("NavigatePopup"));
 		}
 

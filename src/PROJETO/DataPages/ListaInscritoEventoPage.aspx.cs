@@ -540,7 +540,7 @@ namespace PROJETO.DataPages
             string url = ResolveUrl("~/Secretaria/Paginas/InscricaoEventosPage.aspx?ParamIdEvento={ParamIdEvento}&ParamIDInscricao={ParamIDInscricao}&ParamEvento={ParamEvento}");
 			url = url.Replace("{ParamIdEvento}", Convert.ToDouble(((GeneralProvider)PageProvider).AliasVariables["ParamIdEvento"]).ToString());
 			url = url.Replace("{ParamIDInscricao}", "");
-			url = url.Replace("{ParamEvento}", Convert.ToString(((GeneralProvider)PageProvider).AliasVariables["ParamEvento"]).ToString());
+			url = url.Replace("{ParamEvento}", Uri.EscapeDataString(Convert.ToString(((GeneralProvider)PageProvider).AliasVariables["ParamEvento"]).ToString()));
             
             // PageRedirect Code End
             try
@@ -575,7 +575,7 @@ namespace PROJETO.DataPages
             string url = ResolveUrl("~/Secretaria/Paginas/CadastroVisitanteEventosPage.aspx?ParamIDEventos={ParamIDEventos}&Paramid={Paramid}&ParamEvento={ParamEvento}");
 			url = url.Replace("{ParamIDEventos}", Convert.ToDouble(((GeneralProvider)PageProvider).AliasVariables["ParamIdEvento"]).ToString());
 			url = url.Replace("{Paramid}", "");
-			url = url.Replace("{ParamEvento}", Convert.ToString(((GeneralProvider)PageProvider).AliasVariables["ParamEvento"]).ToString());
+			url = url.Replace("{ParamEvento}", Uri.EscapeDataString(Convert.ToString(((GeneralProvider)PageProvider).AliasVariables["ParamEvento"]).ToString()));
             
             // PageRedirect Code End
             try

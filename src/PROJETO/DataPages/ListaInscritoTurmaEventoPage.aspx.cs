@@ -536,7 +536,7 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 			string targetUrl = ResolveUrl("~/Secretaria/Paginas/InscritosTurmaMembroPage.aspx?ParamIdTurma={ParamIdTurma}&ParamIdInscrito={ParamIdInscrito}&ParamCurso={ParamCurso}");
 			targetUrl = targetUrl.Replace("{ParamIdTurma}", Convert.ToDouble(((Dictionary<string, object>)PageProvider.AliasVariables)["ParamIdTurma"]).ToString());
 			targetUrl = targetUrl.Replace("{ParamIdInscrito}", "");
-			targetUrl = targetUrl.Replace("{ParamCurso}", (Convert.ToString(((Dictionary<string, object>)PageProvider.AliasVariables)["ParamTurma"]) ?? "").ToString());
+			targetUrl = targetUrl.Replace("{ParamCurso}", Uri.EscapeDataString((Convert.ToString(((Dictionary<string, object>)PageProvider.AliasVariables)["ParamTurma"]) ?? "").ToString()));
 			try 
 			{
 				Response.Redirect(targetUrl);
@@ -559,7 +559,7 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 		{
 			string targetUrl = ResolveUrl("~/Secretaria/Paginas/InscritoCursoOutroPage.aspx?ParamIdTurma={ParamIdTurma}&ParamTurma={ParamTurma}&ParamIdInscrito={ParamIdInscrito}");
 			targetUrl = targetUrl.Replace("{ParamIdTurma}", Convert.ToDouble(((Dictionary<string, object>)PageProvider.AliasVariables)["ParamIdTurma"]).ToString());
-			targetUrl = targetUrl.Replace("{ParamTurma}", (Convert.ToString(((Dictionary<string, object>)PageProvider.AliasVariables)["ParamTurma"]) ?? "").ToString());
+			targetUrl = targetUrl.Replace("{ParamTurma}", Uri.EscapeDataString((Convert.ToString(((Dictionary<string, object>)PageProvider.AliasVariables)["ParamTurma"]) ?? "").ToString()));
 			targetUrl = targetUrl.Replace("{ParamIdInscrito}", "");
 			try 
 			{

@@ -536,7 +536,7 @@ namespace PROJETO.DataPages
 	    {
 	      string newUrl20 = ResolveUrl("~/Secretaria/Paginas/ListaInscritoEventoPage.aspx?ParamIdEvento={ParamIdEvento}&ParamEvento={ParamEvento}");
 	      newUrl20 = newUrl20.Replace("{ParamIdEvento}", Convert.ToInt32(gridProvider.DataProvider.Item["id"].GetValue()).ToString());
-	      newUrl20 = newUrl20.Replace("{ParamEvento}", Convert.ToString(gridProvider.DataProvider.Item["Evento"].GetValue()).ToString());
+	      newUrl20 = newUrl20.Replace("{ParamEvento}", Uri.EscapeDataString(Convert.ToString(gridProvider.DataProvider.Item["Evento"].GetValue()).ToString()));
 	      try
 	      {
 		AjaxPanel.ResponseScripts.Add("Navigate('" + newUrl20 + "', " + true.ToString().ToLower() + ", " + "null" + ", { Modal: " + false.ToString().ToLower() + ", Center: " + false.ToString().ToLower() + " });");
