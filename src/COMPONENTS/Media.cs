@@ -3,6 +3,7 @@ using System.IO;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using PROJETO.DataPages;
 
 namespace COMPONENTS {
 	// A record's file (an image) is kept under ~/Arquivos/ by its file name. The session keeps, under the
@@ -27,6 +28,8 @@ namespace COMPONENTS {
 
 	// File upload of a record's file: the upload waits in the session until the record is saved.
 	public class GMultiMedia : WebControl {
+		// Only an image is kept: a file under ~/Arquivos/ with another extension could be run by the server.
+		static readonly string[] ImageExtensions = { ".bmp", ".gif", ".jpeg", ".jpg", ".png", ".svg", ".webp" };
 		string savedPath;
 
 		public string SessionHandlerObjectName { get; set; }
@@ -37,6 +40,10 @@ namespace COMPONENTS {
 			base.OnLoad(e);
 			var file = Page.IsPostBack ? Page.Request.Files[UniqueID] : null;
 			if (file == null || file.ContentLength == 0) return;
+			if (Array.IndexOf(ImageExtensions, Path.GetExtension(file.FileName).ToLowerInvariant()) < 0) {
+				((GeneralDataPage)Page).PageErrors.Add("Error", "O arquivo " + Path.GetFileName(file.FileName) + " não é uma imagem.");
+				return;
+			}
 			var data = new byte[file.ContentLength];
 			file.InputStream.Read(data, 0, data.Length);
 			Page.Session[SessionHandlerObjectName + "FileName"] = Guid.NewGuid().ToString("N") + Path.GetExtension(file.FileName);

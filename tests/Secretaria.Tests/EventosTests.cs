@@ -100,13 +100,16 @@ namespace Secretaria.Tests {
 
 		[Fact]
 		public void StoresTheUploadedLogoWhenTheEventIsSaved() {
-			var file = Path.GetTempFileName();
+			string file = Path.Combine(Path.GetTempPath(), "logo.aspx"), png = Path.ChangeExtension(file, ".png");
 			File.WriteAllBytes(file, new byte[] { 137, 80, 78, 71, 1, 2, 3 });
-			var page = WebPage.Get(Form + "?ParamEventos=2").Post("", "", "Button21=Salvar", "GMultiMedia1=@" + file);
+			Assert.Contains("O arquivo logo.aspx não é uma imagem.", WebPage.Get(Form + "?ParamEventos=2").Post("", "", "Button21=Salvar", "RadTextBox1=RETIRO 2", "GMultiMedia1=@" + file).Text);
+			Assert.Equal("RETIRO", Db.Scalar("SELECT nomeEvento FROM eventosGeral WHERE id = 2"));
+			File.Copy(file, png, true);
+			var page = WebPage.Get(Form + "?ParamEventos=2").Post("", "", "Button21=Salvar", "GMultiMedia1=@" + png);
 			var logo = (string)Db.Scalar("SELECT LogoEvento FROM eventosGeral WHERE id = 2");
-			Assert.EndsWith(".tmp", logo);
+			Assert.EndsWith(".png", logo);
 			Assert.Contains("src=\"../../Arquivos/" + logo + "\"", page.Html);
-			Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(file)), Convert.ToBase64String(new System.Net.WebClient().DownloadData(WebPage.Site + "/Arquivos/" + logo)));
+			Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(png)), Convert.ToBase64String(new System.Net.WebClient().DownloadData(WebPage.Site + "/Arquivos/" + logo)));
 		}
 
 		[Fact]
