@@ -85,6 +85,12 @@ namespace Secretaria.Tests {
 		public void TheDeleteButtonRemovesTheCoordinationTheListWasOpenedWith() {
 			WebPage.Get(List).Post("", "", "Button19=Excluir");
 			Assert.Equal(3L, Db.Scalar("SELECT COUNT(*) FROM cordenacao"));
+			Db.Execute("CREATE TRIGGER cordenacao_em_uso BEFORE DELETE ON cordenacao FOR EACH ROW SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Coordenação em uso'");
+			try {
+				Assert.Equal("Coordenação em uso", WebPage.Get(List + "?ParamCoordenador=2&ParamDistrito=2").Post("", "", "Button19=Excluir").Alert);
+			} finally {
+				Db.Execute("DROP TRIGGER cordenacao_em_uso");
+			}
 			var page = WebPage.Get(List + "?ParamCoordenador=2&ParamDistrito=2").Post("", "", "Button19=Excluir");
 			Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM cordenacao WHERE Coordenacao = 2"));
 			Assert.Equal("/Secretaria/Paginas/CoordenacaoPage.aspx", page.Script("NavigateBrowser"));

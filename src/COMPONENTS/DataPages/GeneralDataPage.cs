@@ -167,7 +167,7 @@ namespace PROJETO.DataPages {
 		public virtual void PageEdit() { PageState = FormStateEnum.Edit; }
 
 		// The commands of the page's form buttons: SAVE inserts or updates the record, CANCEL shows it again,
-		// DELETE removes it with its grids' rows.
+		// DELETE removes it with its grids' rows, all or none.
 		public void ExecuteLocalCommandRequest(string CommandName, string TargetName, string[] Parameters) {
 			switch (CommandName) {
 				case "SAVE":
@@ -179,9 +179,21 @@ namespace PROJETO.DataPages {
 					break;
 				case "DELETE":
 					var Item = LoadCurrentItem();
-					DeleteChildItens();
-					if (PageErrors.Count > 0 || PageState == FormStateEnum.Insert) return;
-					DataProvider.DeleteItem(Item);
+					var dao = DataProvider.Dao;
+					try {
+						dao.BeginTransaction();
+						DeleteChildItens();
+						if (PageErrors.Count > 0 || PageState == FormStateEnum.Insert) {
+							dao.Rollback();
+							return;
+						}
+						DataProvider.DeleteItem(Item);
+						dao.Commit();
+					} catch (Exception ex) {
+						dao.Rollback();
+						PageErrors.Add("Error", ex.Message);
+						return;
+					}
 					CurrentKeys = null;
 					OnRemoveSucceeded(Item);
 					PageShow(FormPositioningEnum.Current);

@@ -34,7 +34,7 @@ namespace PROJETO.DataProviders {
 			page = Page;
 			this.TableName = TableName;
 			this.Name = Name ?? TableName;
-			Dao = new DataAccessObject(Page.DatabaseName);
+			Dao = Page.Dao; // the page's own, so that a transaction of the page holds all its providers' statements
 		}
 
 		public string Name { get; private set; }
