@@ -1,3 +1,4 @@
+using System;
 using PROJETO.DataPages;
 
 namespace PROJETO.DataProviders {
@@ -10,7 +11,7 @@ namespace PROJETO.DataProviders {
 	}
 
 	// The active and the inactive members of the district, coordination, supervision and cell that the
-	// page was opened with; a member added in a grid belongs to them.
+	// page was opened with; a member added in a grid belongs to them (to the page's cell when its cell is left empty).
 	public class PrvListadeMembrosPageProvider : GeneralPageProvider {
 		public PrvListadeMembrosPageProvider(GeneralDataPage BasePage) : base(BasePage) {
 			ListadeMembrosGridProvider = Members(BasePage, "ATIVO");
@@ -25,6 +26,7 @@ namespace PROJETO.DataProviders {
 			provider.SetRelationFields += (Provider, Item) => {
 				foreach (var name in new[] { "Distrito", "Coordenacao", "Supervisao" }) Item.SetFieldValue(Item[name], AliasVariables["Param" + name]);
 				Item.SetFieldValue(Item["Situacao"], Situacao);
+				if (Convert.ToString(Provider.GridData["Celula"]).Trim() == "") Provider.GridData["Celula"] = AliasVariables["ParamCelula"];
 			};
 			return provider;
 		}

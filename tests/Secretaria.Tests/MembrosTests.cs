@@ -72,6 +72,8 @@ namespace Secretaria.Tests {
 			Assert.Equal("ANTONIO A. ALVES", Db.Scalar("SELECT Nome FROM membros WHERE RolMembro = 20"));
 			page.Post("", "", "Grid2$r0$DeleteColumn.x=1", "Grid2$r0$DeleteColumn.y=1");
 			Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM membros WHERE RolMembro = 20"));
+			WebPage.Get(Cell).Post("Grid2$cmd$InitInsert").Post("Grid2", "PerformInsert$ins", "Grid2$ins$GridColumn8=60", "Grid2$ins$GridColumn9=ELISA REIS");
+			Assert.Equal(5, Db.Scalar("SELECT Celula FROM membros WHERE RolMembro = 60"));
 		}
 
 		[Fact]
