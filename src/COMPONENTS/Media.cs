@@ -40,13 +40,14 @@ namespace COMPONENTS {
 			base.OnLoad(e);
 			var file = Page.IsPostBack ? Page.Request.Files[UniqueID] : null;
 			if (file == null || file.ContentLength == 0) return;
-			if (Array.IndexOf(ImageExtensions, Path.GetExtension(file.FileName).ToLowerInvariant()) < 0) {
+			var extension = Path.GetExtension(file.FileName);
+			if (Array.IndexOf(ImageExtensions, extension.ToLowerInvariant()) < 0) {
 				((GeneralDataPage)Page).PageErrors.Add("Error", "O arquivo " + Path.GetFileName(file.FileName) + " não é uma imagem.");
 				return;
 			}
 			var data = new byte[file.ContentLength];
 			file.InputStream.Read(data, 0, data.Length);
-			Page.Session[SessionHandlerObjectName + "FileName"] = Guid.NewGuid().ToString("N") + Path.GetExtension(file.FileName);
+			Page.Session[SessionHandlerObjectName + "FileName"] = Guid.NewGuid().ToString("N") + extension;
 			Page.Session[SessionHandlerObjectName + "Data"] = data;
 		}
 

@@ -11,7 +11,8 @@ namespace PROJETO.DataProviders {
 	}
 
 	// The active and the inactive members of the district, coordination, supervision and cell that the
-	// page was opened with; a member added in a grid belongs to them (to the page's cell when its cell is left empty).
+	// page was opened with; a member added in a grid belongs to them (to the page's cell when its cell is
+	// left empty).
 	public class PrvListadeMembrosPageProvider : GeneralPageProvider {
 		public PrvListadeMembrosPageProvider(GeneralDataPage BasePage) : base(BasePage) {
 			ListadeMembrosGridProvider = Members(BasePage, "ATIVO");
