@@ -1046,14 +1046,14 @@ namespace PROJETO.DataPages
             {
                 case "Grid1":
                     try{
-                if (((RecordDataProviderBase)GetGridProvider(Grid).DataProvider).FiltroAtual != null && ((RecordDataProviderBase)GetGridProvider(Grid).DataProvider).FiltroAtual.Trim().Length > 0)
-                ((RecordDataProviderBase)GetGridProvider(Grid).DataProvider).FiltroAtual = "(" + ((RecordDataProviderBase)GetGridProvider(Grid).DataProvider).FiltroAtual + ") AND (" + this.Dao.PoeColAspas("idEvento") + " = " + this.Dao.ToSql(ParamIdEvento.ToString(), FieldType.Integer, true) + ")";
+                if (GetGridProvider(Grid).DataProvider.FiltroAtual != null && GetGridProvider(Grid).DataProvider.FiltroAtual.Trim().Length > 0)
+                GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + GetGridProvider(Grid).DataProvider.FiltroAtual + ") AND (" + this.Dao.PoeColAspas("idEvento") + " = " + this.Dao.ToSql(ParamIdEvento.ToString(), FieldType.Integer, true) + ")";
                 else
-                ((RecordDataProviderBase)GetGridProvider(Grid).DataProvider).FiltroAtual = this.Dao.PoeColAspas("idEvento") + " = " + this.Dao.ToSql(ParamIdEvento.ToString(), FieldType.Integer, true);
+                GetGridProvider(Grid).DataProvider.FiltroAtual = this.Dao.PoeColAspas("idEvento") + " = " + this.Dao.ToSql(ParamIdEvento.ToString(), FieldType.Integer, true);
                 }
                 catch
                 {
-                ((RecordDataProviderBase)GetGridProvider(Grid).DataProvider).FiltroAtual = "1 = 2";
+                GetGridProvider(Grid).DataProvider.FiltroAtual = "1 = 2";
                 }
                     break;
             }

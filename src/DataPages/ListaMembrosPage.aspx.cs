@@ -1448,10 +1448,10 @@ namespace PROJETO.DataPages
 			if (filterClause != "")
 			{
 				Grid.MasterTableView.FilterExpression = "";
-				string filtroAtual = ((RecordDataProviderBase)GetGridProvider(Grid).DataProvider).FiltroAtual;
+				string filtroAtual = GetGridProvider(Grid).DataProvider.FiltroAtual;
 				if (!string.IsNullOrEmpty(filtroAtual))
 					filtroAtual = "(" + filtroAtual + ") AND ";
-				((RecordDataProviderBase)GetGridProvider(Grid).DataProvider).InitialFilter = filtroAtual + filterClause;
+				GetGridProvider(Grid).DataProvider.InitialFilter = filtroAtual + filterClause;
 			}
 			if(Grid.MasterTableView.SortExpressions.Count > 0)
 			{
@@ -1462,7 +1462,7 @@ namespace PROJETO.DataPages
 					orderBy += GetGridProvider(Grid).DataProvider.Dao.PoeColAspas(sortExpression.FieldName) + " " + sortExpression.SortOrderAsString() + ", ";
 				}
 				if (orderBy != "")
-					((RecordDataProviderBase)GetGridProvider(Grid).DataProvider).OrderBy = orderBy.Remove(orderBy.Length - 2);
+					GetGridProvider(Grid).DataProvider.OrderBy = orderBy.Remove(orderBy.Length - 2);
 			}
 			Grid.DataSource = GetGridProvider(Grid).DataProvider.SelectItems(Grid.CurrentPageIndex, Grid.PageSize,ref lVirtualItemCount);
 			Grid.VirtualItemCount = lVirtualItemCount;
@@ -1583,7 +1583,7 @@ namespace PROJETO.DataPages
 			switch (Grid.ID)
 			{
 				case "Grid1":
-          ((RecordDataProviderBase)GetGridProvider(Grid).DataProvider).OrderBy = "[Nome] Asc";
+          GetGridProvider(Grid).DataProvider.OrderBy = "[Nome] Asc";
           break;
 			}
 		}

@@ -6,15 +6,6 @@ using COMPONENTS.Data;
 using PROJETO.DataPages;
 
 namespace PROJETO.DataProviders {
-	// StartFilter, FiltroAtual and InitialFilter (the grid's column filters) restrict the records,
-	// OrderBy sorts them.
-	public abstract class RecordDataProviderBase {
-		public string StartFilter { get; set; }
-		public string FiltroAtual { get; set; }
-		public string InitialFilter { get; set; }
-		public string OrderBy { get; set; }
-	}
-
 	public class GeneralDataProviderParameter {
 		public GeneralDataProviderParameter(FieldBase Parameter) { this.Parameter = Parameter; }
 		public FieldBase Parameter { get; private set; }
@@ -26,7 +17,7 @@ namespace PROJETO.DataProviders {
 	// into the page's record (by key). Lookups adds to the records columns computed by SQL expressions
 	// (by alias), which are read but not written. Relations are providers of the records that the
 	// current record refers to by their keys: locating a record locates them too.
-	public class GeneralDataProvider : RecordDataProviderBase {
+	public class GeneralDataProvider {
 		readonly GeneralDataPage page;
 		GeneralDataProviderItem item;
 
@@ -39,6 +30,12 @@ namespace PROJETO.DataProviders {
 
 		public string Name { get; private set; }
 		public string TableName { get; private set; }
+		// StartFilter, FiltroAtual and InitialFilter (the grid's column filters) restrict the records,
+		// OrderBy sorts them.
+		public string StartFilter { get; set; }
+		public string FiltroAtual { get; set; }
+		public string InitialFilter { get; set; }
+		public string OrderBy { get; set; }
 		public DataAccessObject Dao { get; private set; }
 		public string ValueField { get; set; }
 		public string TextField { get; set; }
