@@ -532,15 +532,14 @@ namespace PROJETO.DataPages
         #region protected void ___Button1_OnClick(object sender, EventArgs e)
         protected void ___Button1_OnClick(object sender, EventArgs e)
         {
-            bool redirected = true;
           try
           {
                         
             // PageRedirect Code Begin
             string url = ResolveUrl("~/Secretaria/Paginas/InscricaoEventosPage.aspx?ParamIdEvento={ParamIdEvento}&ParamIDInscricao={ParamIDInscricao}&ParamEvento={ParamEvento}");
-			url = url.Replace("{ParamIdEvento}", Convert.ToDouble(((GeneralProvider)PageProvider).AliasVariables["ParamIdEvento"]).ToString());
+			url = url.Replace("{ParamIdEvento}", Convert.ToDouble(PageProvider.AliasVariables["ParamIdEvento"]).ToString());
 			url = url.Replace("{ParamIDInscricao}", "");
-			url = url.Replace("{ParamEvento}", Uri.EscapeDataString(Convert.ToString(((GeneralProvider)PageProvider).AliasVariables["ParamEvento"]).ToString()));
+			url = url.Replace("{ParamEvento}", Uri.EscapeDataString(Convert.ToString(PageProvider.AliasVariables["ParamEvento"]).ToString()));
             
             // PageRedirect Code End
             try
@@ -554,7 +553,6 @@ namespace PROJETO.DataPages
           catch (Exception ex)
           {
             // PageRedirect Code Catch Begin
-            redirected = false;
             PageErrors.Add("Error", ex.Message);
             ShowErrors();
             // PageRedirect Code Catch End
@@ -567,15 +565,14 @@ namespace PROJETO.DataPages
         #region protected void ___Button2_OnClick(object sender, EventArgs e)
         protected void ___Button2_OnClick(object sender, EventArgs e)
         {
-            bool redirected = true;
           try
           {
                         
             // PageRedirect Code Begin
             string url = ResolveUrl("~/Secretaria/Paginas/CadastroVisitanteEventosPage.aspx?ParamIDEventos={ParamIDEventos}&Paramid={Paramid}&ParamEvento={ParamEvento}");
-			url = url.Replace("{ParamIDEventos}", Convert.ToDouble(((GeneralProvider)PageProvider).AliasVariables["ParamIdEvento"]).ToString());
+			url = url.Replace("{ParamIDEventos}", Convert.ToDouble(PageProvider.AliasVariables["ParamIdEvento"]).ToString());
 			url = url.Replace("{Paramid}", "");
-			url = url.Replace("{ParamEvento}", Uri.EscapeDataString(Convert.ToString(((GeneralProvider)PageProvider).AliasVariables["ParamEvento"]).ToString()));
+			url = url.Replace("{ParamEvento}", Uri.EscapeDataString(Convert.ToString(PageProvider.AliasVariables["ParamEvento"]).ToString()));
             
             // PageRedirect Code End
             try
@@ -589,7 +586,6 @@ namespace PROJETO.DataPages
           catch (Exception ex)
           {
             // PageRedirect Code Catch Begin
-            redirected = false;
             PageErrors.Add("Error", ex.Message);
             ShowErrors();
             // PageRedirect Code Catch End
@@ -763,7 +759,7 @@ namespace PROJETO.DataPages
             {
                 // Get the GridProvider
                 GeneralGridProvider GridProvider = GetGridProvider(rgSender);
-                // Get the PrimaryKey from the DataKandValues
+                // Get the PrimaryKey from the DataKeyValues
                 Hashtable Keys = new Hashtable();
 
                 GridDataItem rgVisibleItem = (GridDataItem)e.Item;
@@ -772,7 +768,7 @@ namespace PROJETO.DataPages
                 {
                     int itemIndex = 0;
                     if (Int32.TryParse(e.CommandArgument.ToString(), out itemIndex))
-                        rgVisibleItem = (GridDataItem)e.Item.OwnerTableView.Items[itemIndex];
+                        rgVisibleItem = e.Item.OwnerTableView.Items[itemIndex];
                 }
 
                 rgVisibleItem.ExtractValues(Keys);
@@ -784,7 +780,7 @@ namespace PROJETO.DataPages
                     else 
                         Keys[key] = rgVisibleItem.GetDataKeyValue(key);
                 }
-                GridProvider.SelectItem(this, ((RadGrid)source).ID, Keys);
+                GridProvider.SelectItem(this, rgSender.ID, Keys);
                 
       
             switch (e.CommandName)
@@ -792,28 +788,26 @@ namespace PROJETO.DataPages
 
                 case "GridColumn1":
                     
-           bool redirected__ = true;
           try
           {
                         
             // PageRedirect Code Begin
-            string url__ = ResolveUrl("~/Secretaria/Paginas/PagamentoEventoPage.aspx?ParamIDInscricao={ParamIDInscricao}");
-			url__ = url__.Replace("{ParamIDInscricao}", Convert.ToInt32(GridProvider.DataProvider.Item["id"].GetValue()).ToString());
+            string url = ResolveUrl("~/Secretaria/Paginas/PagamentoEventoPage.aspx?ParamIDInscricao={ParamIDInscricao}");
+			url = url.Replace("{ParamIDInscricao}", Convert.ToInt32(GridProvider.DataProvider.Item["id"].GetValue()).ToString());
             
             // PageRedirect Code End
             try
             {
-                AjaxPanel.ResponseScripts.Add("Navigate('" + url__ + "', true, null, { Modal: false, Center: false });");
+                AjaxPanel.ResponseScripts.Add("Navigate('" + url + "', true, null, { Modal: false, Center: false });");
             }
             catch (Exception)
             {
             } // PageRedirect Catch Code End
           }
-          catch (Exception ex__)
+          catch (Exception ex)
           {
             // PageRedirect Code Catch Begin
-            redirected__ = false;
-            PageErrors.Add("Error", ex__.Message);
+            PageErrors.Add("Error", ex.Message);
             ShowErrors();
             // PageRedirect Code Catch End
           }
@@ -897,7 +891,7 @@ namespace PROJETO.DataPages
             // Fill the Datakeys values and the new values on the arrays
             Tuple<Hashtable, Hashtable> returnValues = this.FillGridValues(editableItem, rgSender);
 
-            GetGridProvider(rgSender).UpdateItem(this, ((RadGrid)source).ID, this.DefineGridInsertValues(rgSender.ID, returnValues.Item1), returnValues.Item2);
+            GetGridProvider(rgSender).UpdateItem(this, rgSender.ID, this.DefineGridInsertValues(rgSender.ID, returnValues.Item1), returnValues.Item2);
             if (GetGridProvider(rgSender).PageErrors != null)
             {
                 e.Canceled = true;
@@ -923,7 +917,7 @@ namespace PROJETO.DataPages
             Hashtable newValues = new Hashtable();
             e.Item.OwnerTableView.ExtractValuesFromItem(newValues, editableItem);
 
-            GetGridProvider(rgSender).InsertItem(this, ((RadGrid)source).ID, this.DefineGridInsertValues(rgSender.ID, newValues));
+            GetGridProvider(rgSender).InsertItem(this, rgSender.ID, this.DefineGridInsertValues(rgSender.ID, newValues));
             if(GetGridProvider(rgSender).PageErrors != null)
             {
                 e.Canceled = true;
@@ -976,7 +970,6 @@ namespace PROJETO.DataPages
 
                 for (int i = itemIndex; Grid.MasterTableView.Items.Count > i; i++)
                 {
-                    string gridName = Grid.ID;
                     // Fill the Datakeys and new values on the arrays
                     Tuple<Hashtable, Hashtable> returnValues = this.FillGridValues(Grid.MasterTableView.Items[i], Grid);
 
@@ -1006,11 +999,11 @@ namespace PROJETO.DataPages
 
         private Tuple<Hashtable, Hashtable> FillGridValues(GridEditableItem editableItem, RadGrid Grid)
         {
-            Hashtable DataKeys = new Hashtable();
-            editableItem.OwnerTableView.ExtractValuesFromItem(DataKeys, editableItem);
+            Hashtable values = new Hashtable();
+            editableItem.OwnerTableView.ExtractValuesFromItem(values, editableItem);
 
             // Create a copy 
-            Hashtable newValues = DataKeys.Clone() as Hashtable;
+            Hashtable keyValues = values.Clone() as Hashtable;
 
             if (!(editableItem is GridDataInsertItem) && !(editableItem is GridEditFormInsertItem))
             {
@@ -1020,22 +1013,22 @@ namespace PROJETO.DataPages
                     // Get the alias of the field in the main provider
                     string dataKeyNameAlias = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == dataKeyName).Select(f => f.Key).FirstOrDefault();
 
-                    if (!DataKeys.ContainsKey(dataKeyName)) 
-                        DataKeys.Add(dataKeyName, editableItem.GetDataKeyValue(dataKeyName));
-                    if (!newValues.ContainsKey(dataKeyNameAlias))
+                    if (!values.ContainsKey(dataKeyName)) 
+                        values.Add(dataKeyName, editableItem.GetDataKeyValue(dataKeyName));
+                    if (!keyValues.ContainsKey(dataKeyNameAlias))
                     {
-                        newValues.Add(dataKeyNameAlias, editableItem.GetDataKeyValue(dataKeyName));
+                        keyValues.Add(dataKeyNameAlias, editableItem.GetDataKeyValue(dataKeyName));
                     }
                     else
                     {
-                        newValues[dataKeyNameAlias] = editableItem.GetDataKeyValue(dataKeyName);
+                        keyValues[dataKeyNameAlias] = editableItem.GetDataKeyValue(dataKeyName);
                     }
                 }
 
             }
 
             // Create a Tuple to get both values on the return
-            return new Tuple<Hashtable, Hashtable>(DataKeys, newValues);
+            return new Tuple<Hashtable, Hashtable>(values, keyValues);
 
         }
 
