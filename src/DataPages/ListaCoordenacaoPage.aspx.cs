@@ -499,10 +499,9 @@ namespace PROJETO.DataPages
 
         protected void ___Form1_OnRemoveSucceeded(GeneralDataProviderItem Item)
         {
-            bool OK = true;
             try
             {
-                string UrlNavigation = ((Page)(this)).ResolveUrl("~/Secretaria/Paginas/CoordenacaoPage.aspx");
+                string UrlNavigation = ResolveUrl("~/Secretaria/Paginas/CoordenacaoPage.aspx");
                 try
                 {
                     if (!Page.IsPostBack)
@@ -514,11 +513,10 @@ namespace PROJETO.DataPages
                         this.AjaxPanel.ResponseScripts.Add("NavigateBrowser('" + UrlNavigation + "');");
                     }
                 }
-                catch (Exception RedirectError) { }
+                catch (Exception) { }
             }
             catch (Exception ex)
             {
-                OK = false;
                 this.PageErrors.Add("Error", ex.Message);
                 this.ShowErrors();
             }
@@ -526,14 +524,12 @@ namespace PROJETO.DataPages
 
         protected void ___Form1_OnSaveFailed(GeneralDataProviderItem Item)
         {
-            bool OK = true;
             try
             {
                 this.AjaxPanel.ResponseScripts.Add("sweetAlert_SweetAlert2();");
             }
             catch (Exception ex)
             {
-                OK = false;
                 this.PageErrors.Add("Error", ex.Message);
                 this.ShowErrors();
             }
@@ -699,10 +695,9 @@ namespace PROJETO.DataPages
                 {
                     case "GridColumn11":
                         {
-                            bool OK = true;
                             try
                             {
-                                string UrlNavigation = ((Page)(this)).ResolveUrl("~/Secretaria/Paginas/SupervisaoPage.aspx?ParamSupervisao={ParamSupervisao}&ParamCoordenacao={ParamCoordenacao}&ParamDistrito={ParamDistrito}");
+                                string UrlNavigation = ResolveUrl("~/Secretaria/Paginas/SupervisaoPage.aspx?ParamSupervisao={ParamSupervisao}&ParamCoordenacao={ParamCoordenacao}&ParamDistrito={ParamDistrito}");
                                 UrlNavigation = UrlNavigation.Replace("{ParamSupervisao}", "");
                                 UrlNavigation = UrlNavigation.Replace("{ParamCoordenacao}", Convert.ToInt32(GridProvider.DataProvider.Item["Coordenacao"].GetValue()).ToString());
                                 UrlNavigation = UrlNavigation.Replace("{ParamDistrito}", Convert.ToInt32(GridProvider.DataProvider.Item["Distrito"].GetValue()).ToString());
@@ -710,11 +705,10 @@ namespace PROJETO.DataPages
                                 {
                                     this.AjaxPanel.ResponseScripts.Add("Navigate('" + UrlNavigation + "', true, null, { Modal: false, Center: false });");
                                 }
-                                catch (Exception OpenWindowError) { }
+                                catch (Exception) { }
                             }
                             catch (Exception ex)
                             {
-                                OK = false;
                                 this.PageErrors.Add("Error", ex.Message);
                                 this.ShowErrors();
                             }
@@ -722,21 +716,19 @@ namespace PROJETO.DataPages
                         }
                     case "GridColumn10":
                         {
-                            bool OK = true;
                             try
                             {
-                                string UrlNavigation = ((Page)(this)).ResolveUrl("~/Secretaria/Paginas/CoordenacaoPage.aspx?ParamCoordenacao={ParamCoordenacao}&ParamDistrito={ParamDistrito}");
+                                string UrlNavigation = ResolveUrl("~/Secretaria/Paginas/CoordenacaoPage.aspx?ParamCoordenacao={ParamCoordenacao}&ParamDistrito={ParamDistrito}");
                                 UrlNavigation = UrlNavigation.Replace("{ParamCoordenacao}", Convert.ToInt32(GridProvider.DataProvider.Item["Coordenacao"].GetValue()).ToString());
                                 UrlNavigation = UrlNavigation.Replace("{ParamDistrito}", Convert.ToInt32(GridProvider.DataProvider.Item["Distrito"].GetValue()).ToString());
                                 try
                                 {
                                     this.AjaxPanel.ResponseScripts.Add("Navigate('" + UrlNavigation + "', true, null, { Modal: false, Center: false });");
                                 }
-                                catch (Exception OpenWindowError) { }
+                                catch (Exception) { }
                             }
                             catch (Exception ex)
                             {
-                                OK = false;
                                 this.PageErrors.Add("Error", ex.Message);
                                 this.ShowErrors();
                             }
@@ -744,10 +736,9 @@ namespace PROJETO.DataPages
                         }
                     case "GridColumn13":
                         {
-                            bool OK = true;
                             try
                             {
-                                string UrlNavigation = ((Page)(this)).ResolveUrl("~/Secretaria/Processos/Processo_Deletar_Coordenacao.aspx?ParamCoodernacao={ParamCoodernacao}&ParamNomeCoordenacao={ParamNomeCoordenacao}&ParamDistrito={ParamDistrito}");
+                                string UrlNavigation = ResolveUrl("~/Secretaria/Processos/Processo_Deletar_Coordenacao.aspx?ParamCoodernacao={ParamCoodernacao}&ParamNomeCoordenacao={ParamNomeCoordenacao}&ParamDistrito={ParamDistrito}");
                                 UrlNavigation = UrlNavigation.Replace("{ParamCoodernacao}", Convert.ToInt32(GridProvider.DataProvider.Item["Coordenacao"].GetValue()).ToString());
                                 UrlNavigation = UrlNavigation.Replace("{ParamNomeCoordenacao}", HttpUtility.UrlEncode(Convert.ToString(GridProvider.DataProvider.Item["Coordenacao_Nome"].GetValue()).ToString()));
                                 UrlNavigation = UrlNavigation.Replace("{ParamDistrito}", Convert.ToInt32(GridProvider.DataProvider.Item["Distrito"].GetValue()).ToString());
@@ -755,11 +746,10 @@ namespace PROJETO.DataPages
                                 {
                                     this.AjaxPanel.ResponseScripts.Add("Navigate('" + HttpUtility.JavaScriptStringEncode(UrlNavigation) + "', true, null, { Modal: true, Center: false });");
                                 }
-                                catch (Exception OpenWindowError) { }
+                                catch (Exception) { }
                             }
                             catch (Exception ex)
                             {
-                                OK = false;
                                 this.PageErrors.Add("Error", ex.Message);
                                 this.ShowErrors();
                             }
@@ -796,7 +786,6 @@ namespace PROJETO.DataPages
         protected void Grid_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
         {
             int itemCount = 0;
-            string strSortExpression = ""; 
             RadGrid Grid = ((RadGrid)(source));
             this.InitializeGridData(Grid);
             if (Grid.MasterTableView.SortExpressions.Count > 0)
@@ -808,7 +797,7 @@ namespace PROJETO.DataPages
                 }
                 GetGridProvider(Grid).DataProvider.OrderBy = OrderInfo.Remove(OrderInfo.Length - 2);
             }
-            Grid.DataSource = (DataTable)(GetGridProvider(Grid).DataProvider.SelectItems(Grid.CurrentPageIndex, Grid.PageSize, ref itemCount));
+            Grid.DataSource = GetGridProvider(Grid).DataProvider.SelectItems(Grid.CurrentPageIndex, Grid.PageSize, ref itemCount);
             Grid.VirtualItemCount = itemCount;
         }
 
@@ -877,7 +866,6 @@ namespace PROJETO.DataPages
             {
                 for (int i = StartPosition; Grid.MasterTableView.Items.Count > i; i++)
                 {
-                    string GridId = Grid.ID;
                     Tuple<Hashtable, Hashtable> Values = FillGridValues(Grid.MasterTableView.Items[i], Grid);
                     GetGridProvider(Grid).DeleteItem(this, Grid.ID, Values.Item1, Values.Item2);
                     if (GetGridProvider(Grid).PageErrors != null) this.PageErrors.Add(GetGridProvider(Grid).PageErrors);
@@ -897,20 +885,20 @@ namespace PROJETO.DataPages
 
         private Tuple<Hashtable, Hashtable> FillGridValues(GridEditableItem editableItem, RadGrid Grid)
         {
-            Hashtable OldRecord = new Hashtable();
-            editableItem.OwnerTableView.ExtractValuesFromItem(OldRecord, editableItem);
-            Hashtable KeySearchValues = (Hashtable)(OldRecord.Clone() as Hashtable);
+            Hashtable NewValues = new Hashtable();
+            editableItem.OwnerTableView.ExtractValuesFromItem(NewValues, editableItem);
+            Hashtable KeySearchValues = NewValues.Clone() as Hashtable;
             if (!(editableItem is GridDataInsertItem) && !(editableItem is GridEditFormInsertItem))
             {
                 foreach (string Key in Grid.MasterTableView.DataKeyNames)
                 {
                     string KeyAlias = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == Key).Select(f => f.Key).FirstOrDefault<string>();
-                    if (!OldRecord.ContainsKey(Key)) OldRecord.Add(Key, editableItem.GetDataKeyValue(Key));
+                    if (!NewValues.ContainsKey(Key)) NewValues.Add(Key, editableItem.GetDataKeyValue(Key));
                     if (!KeySearchValues.ContainsKey(KeyAlias)) { KeySearchValues.Add(KeyAlias, editableItem.GetDataKeyValue(Key)); }
                     else { KeySearchValues[KeyAlias] = editableItem.GetDataKeyValue(Key); }
                 }
             }
-            return new Tuple<Hashtable, Hashtable>(OldRecord, KeySearchValues);
+            return new Tuple<Hashtable, Hashtable>(NewValues, KeySearchValues);
         }
 
         private void InitializeGridData(RadGrid Grid)
@@ -953,8 +941,6 @@ namespace PROJETO.DataPages
             KeyValuePair<string, object> AllowFilter = e.Context.Where(c => c.Key == "AllowFilter").FirstOrDefault();
             bool AllowFilterBool = false;
             if (AllowFilter.Value != null) AllowFilterBool = Convert.ToBoolean(AllowFilter.Value);
-            int ItemsCount;
-            ItemsCount = Convert.ToInt32(e.Context["ItemsCount"]);
             e.EndOfItems = this.PageProvider.FillCombo(this.PageProvider.CBDistritoProvider, sender as RadComboBox, e.NumberOfItems, e.Text, AllowFilterBool);
         }
 
@@ -963,8 +949,6 @@ namespace PROJETO.DataPages
             KeyValuePair<string, object> AllowFilter = e.Context.Where(c => c.Key == "AllowFilter").FirstOrDefault();
             bool AllowFilterBool = false;
             if (AllowFilter.Value != null) AllowFilterBool = Convert.ToBoolean(AllowFilter.Value);
-            int ItemsCount;
-            ItemsCount = Convert.ToInt32(e.Context["ItemsCount"]);
             e.EndOfItems = this.PageProvider.FillCombo(this.PageProvider.CBCoordenacaoProvider, sender as RadComboBox, e.NumberOfItems, e.Text, AllowFilterBool);
         }
 
