@@ -440,7 +440,6 @@ namespace PROJETO.DataPages
 
         protected void ___Button1_OnClick(Object sender, System.EventArgs e)
         {
-            bool Result = true;
 
             try{
                 if(ServerValidation.CheckNotEmpty(CBCoordenacaoField) && ServerValidation.CheckNotEmpty(CBDistritoField)){          
@@ -459,13 +458,12 @@ namespace PROJETO.DataPages
                     AjaxPanel.ResponseScripts.Add("NavigateBrowser('" + HttpUtility.JavaScriptStringEncode(TempLinkUrl) + "');");
                 }
                         }
-                catch (System.Exception Exception){}
+                catch (System.Exception){}
                 }
             }
-            catch (System.Exception Exception)
+            catch (System.Exception ex)
             {
-                Result = false;
-                PageErrors.Add("Error", Exception.Message);
+                PageErrors.Add("Error", ex.Message);
                 ShowErrors();
             }
 
@@ -476,10 +474,9 @@ namespace PROJETO.DataPages
                     AjaxPanel.Alert("Por favor selecionar todos os campos");
                 }
             }
-            catch (System.Exception Exception)
+            catch (System.Exception ex)
             {
-                Result = false;
-                PageErrors.Add("Error", Exception.Message);
+                PageErrors.Add("Error", ex.Message);
                 ShowErrors();
             }
         }
@@ -502,7 +499,6 @@ namespace PROJETO.DataPages
             KeyValuePair<string, object> AllowFilter = e.Context.FirstOrDefault(c => c.Key == "AllowFilter");
             bool AllowFilterValue = false;
             if (AllowFilter.Value != null) AllowFilterValue = Convert.ToBoolean(AllowFilter.Value);
-            Int32 ItemsCount = Convert.ToInt32(e.Context["ItemsCount"]);
 
             e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox2Provider, sender as RadComboBox,e.NumberOfItems,e.Text, AllowFilterValue);
 
@@ -515,7 +511,6 @@ namespace PROJETO.DataPages
             bool AllowFilterValue = false;
             if (AllowFilter.Value != null) AllowFilterValue = Convert.ToBoolean(AllowFilter.Value);
             Dictionary<string,object> ClientFields = e.Context["ClientFields"] as Dictionary<string,object>;
-            Int32 ItemsCount = Convert.ToInt32(e.Context["ItemsCount"]);
 
             e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox1Provider, sender as RadComboBox,e.NumberOfItems,e.Text, AllowFilterValue, ClientFields);
 
