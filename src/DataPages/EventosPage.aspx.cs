@@ -784,14 +784,12 @@ namespace PROJETO.DataPages
 
         protected void ___Form1_OnSaveSucceeded(GeneralDataProviderItem Item)
         {
-            bool ExecutedSuccessfully = true;
             try
             {
                 this.AjaxPanel.ResponseScripts.Add("sweetAlert_SweetAlert1();");
             }
             catch (Exception Ex)
             {
-                ExecutedSuccessfully = false;
                 this.PageErrors.Add("Error", Ex.Message);
                 this.ShowErrors();
             }
@@ -799,14 +797,12 @@ namespace PROJETO.DataPages
 
         protected void ___Form1_LoadCompleted()
         {
-            bool ExecutedSuccessfully = true;
             try
             {
                 this.Form1_LoadCompleted();
             }
             catch (Exception Ex)
             {
-                ExecutedSuccessfully = false;
                 this.PageErrors.Add("Error", Ex.Message);
                 this.ShowErrors();
             }
@@ -822,7 +818,6 @@ namespace PROJETO.DataPages
             KeyValuePair<string, object> AllowFilterContext = e.Context.FirstOrDefault(c => c.Key == "AllowFilter");
             bool AllowFilterValue = false;
             if (AllowFilterContext.Value != null) AllowFilterValue = Convert.ToBoolean(AllowFilterContext.Value);
-            int ItemsCount = Convert.ToInt32(e.Context["ItemsCount"]);
             e.EndOfItems = this.PageProvider.FillCombo(this.PageProvider.ComboBox1Provider, sender as RadComboBox, e.NumberOfItems, e.Text, AllowFilterValue);
         }
 
