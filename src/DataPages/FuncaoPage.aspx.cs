@@ -177,7 +177,7 @@ namespace PROJETO.DataPages {
 					}
 				}
 				Telerik.Web.UI.GridEditableItem editItem = ((Telerik.Web.UI.GridEditableItem)(e.Item));
-				TextBox _Funcao_TextBox = (((Telerik.Web.UI.GridTextBoxColumnEditor)(editItem.EditManager.GetColumnEditor("GridColumn2"))).TextBoxControl) as TextBox;
+				TextBox _Funcao_TextBox = (((Telerik.Web.UI.GridTextBoxColumnEditor)(editItem.EditManager.GetColumnEditor("GridColumn2"))).TextBoxControl);
 				_Funcao_TextBox.Width = Unit.Pixel(510);
 				Mask.SetMask(_Funcao_TextBox, "@!", 100, false);
 				_Funcao_TextBox.Attributes.Add("onblur", "OnMaskBlur();");
@@ -189,12 +189,12 @@ namespace PROJETO.DataPages {
 				GridPagerItem pagerItem = (GridPagerItem)e.Item;
 					RadComboBox pageSizeCombo = (RadComboBox)pagerItem.FindControl("PageSizeComboBox");
 				pageSizeCombo.Visible = false;
-					Label PageSize = ((Label)(pagerItem.FindControl("ChangePageSizeLabel")));
-					PageSize.Visible = false;
+					Label pageSizeLabel = ((Label)(pagerItem.FindControl("ChangePageSizeLabel")));
+					pageSizeLabel.Visible = false;
 			} { var grid = ((Telerik.Web.UI.RadGrid)(sender)); if (e.Item is Telerik.Web.UI.GridDataInsertItem && e.Item.OwnerTableView.IsItemInserted) {
 				grid.MasterTableView.GetColumn("Grid1_EditColumn").Visible = true;
 				foreach (Telerik.Web.UI.GridDataItem item in grid.MasterTableView.Items) {
-					((ImageButton)((Telerik.Web.UI.GridEditableItem)(item))["Grid1_EditColumn"].Controls[0]).Visible = false;
+					((ImageButton)item["Grid1_EditColumn"].Controls[0]).Visible = false;
 				}
 			}
 			else {
@@ -202,8 +202,8 @@ namespace PROJETO.DataPages {
 			}
 			if (e.Item is Telerik.Web.UI.GridDataInsertItem && e.Item.OwnerTableView.IsItemInserted) {
 				Telerik.Web.UI.GridDataInsertItem item1 = (Telerik.Web.UI.GridDataInsertItem)(e.Item);
-				if (this.Grid1.Columns.Count > 0 && ((Telerik.Web.UI.GridEditableItem)(item1))[this.Grid1.Columns[1]].Controls.Count > 0) {
-					((Telerik.Web.UI.GridEditableItem)(item1))[this.Grid1.Columns[1]].Controls[0].Focus();
+				if (this.Grid1.Columns.Count > 0 && item1[this.Grid1.Columns[1]].Controls.Count > 0) {
+					item1[this.Grid1.Columns[1]].Controls[0].Focus();
 					}
 				} } }
 		
@@ -249,7 +249,7 @@ namespace PROJETO.DataPages {
 		}
 
 		protected void Grid_NeedDataSource(object source, GridNeedDataSourceEventArgs e) {
-			int interval = 0;
+			int itemCount = 0;
 			Telerik.Web.UI.RadGrid grid = (Telerik.Web.UI.RadGrid)source;
 			InitializeGridData(grid);
 			if (grid.MasterTableView.SortExpressions.Count > 0) {
@@ -259,8 +259,8 @@ namespace PROJETO.DataPages {
 				}
 				this.GetGridProvider(grid).DataProvider.OrderBy = orderBy.Remove(orderBy.Length - 2);
 			}
-			grid.DataSource = GetGridProvider(grid).DataProvider.SelectItems(grid.CurrentPageIndex, grid.PageSize, ref interval);
-			grid.VirtualItemCount = interval;
+			grid.DataSource = GetGridProvider(grid).DataProvider.SelectItems(grid.CurrentPageIndex, grid.PageSize, ref itemCount);
+			grid.VirtualItemCount = itemCount;
 		}
 		
 		protected void Grid_UpdateCommand(object source, GridCommandEventArgs e) {
@@ -307,15 +307,15 @@ namespace PROJETO.DataPages {
 		}
 		
 		public void DeleteGrid(Telerik.Web.UI.RadGrid Grid, Boolean DeleteAllItems, Telerik.Web.UI.GridEditableItem SingleItem) {
-			var interval = 0;
-			if (!DeleteAllItems) interval = SingleItem.ItemIndex;
+			var itemIndex = 0;
+			if (!DeleteAllItems) itemIndex = SingleItem.ItemIndex;
 			else {
 				Grid.DataSource = null;
 				Grid.CurrentPageIndex = 0;
 				Grid.Rebind();
 			}
 			while (Grid.Items.Count != 0 && this.PageErrors.Count == 0) {
-				for (int i = interval; Grid.MasterTableView.Items.Count > i; i++) {
+				for (int i = itemIndex; Grid.MasterTableView.Items.Count > i; i++) {
 					var values = this.FillGridValues(Grid.MasterTableView.Items[i], Grid);
 					GetGridProvider(Grid).DeleteItem(this, Grid.ID, values.Item1, values.Item2);
 					if (GetGridProvider(Grid).PageErrors != null) this.PageErrors.Add(GetGridProvider(Grid).PageErrors);
@@ -335,12 +335,12 @@ namespace PROJETO.DataPages {
 			var keyValues = values.Clone() as Hashtable;
 			if (!(editableItem is Telerik.Web.UI.GridDataInsertItem) && !(editableItem is Telerik.Web.UI.GridEditFormInsertItem)) {
 				foreach (string key in Grid.MasterTableView.DataKeyNames) {
-					var values_key = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == key).Select(f => f.Key).FirstOrDefault();
+					var keyAlias = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == key).Select(f => f.Key).FirstOrDefault();
 					if (!values.ContainsKey(key)) values.Add(key, editableItem.GetDataKeyValue(key));
-					if (!keyValues.ContainsKey(values_key)) {
-						keyValues.Add(values_key, editableItem.GetDataKeyValue(key));
+					if (!keyValues.ContainsKey(keyAlias)) {
+						keyValues.Add(keyAlias, editableItem.GetDataKeyValue(key));
 					} else {
-						keyValues[values_key] = editableItem.GetDataKeyValue(key);
+						keyValues[keyAlias] = editableItem.GetDataKeyValue(key);
 					}
 				}
 			}
@@ -348,8 +348,7 @@ namespace PROJETO.DataPages {
 		}
 		
 		private void InitializeGridData(Telerik.Web.UI.RadGrid Grid) {
-			var gridId = Grid.ID;
-			switch(gridId) {
+			switch(Grid.ID) {
 				case "Grid1":
 					this.GetGridProvider(Grid).DataProvider.OrderBy = "[Funcao] Asc";
 					break;
@@ -357,8 +356,7 @@ namespace PROJETO.DataPages {
 		}
 		
 		public override GeneralGridProvider GetGridProvider(Telerik.Web.UI.RadGrid Grid) {
-			var gridId = Grid.ID;
-			switch(gridId) {
+			switch(Grid.ID) {
 				case "Grid1":
 					return this.PageProvider.listaFuncao_Grid1Provider;
 			}
