@@ -764,29 +764,26 @@ namespace PROJETO.DataPages
 		
 		protected void ___Form1_OnSaveSucceeded(PROJETO.DataProviders.GeneralDataProviderItem Item)
 		{
-			bool bProcessSucceed = true;
 			try
 			{
-				PROJETO.DataProviders.Processo_Cadastrar_LiderancaProcessProvider x = new PROJETO.DataProviders.Processo_Cadastrar_LiderancaProcessProvider(this);
-				x.AliasVariables = new Dictionary<string, object>();
-				x.AliasVariables.Clear();
-				x.AliasVariables.Add("ParamRolMembro", this.RolMembroField);
-				x.AliasVariables.Add("ParamDistrito", "0");
-				x.AliasVariables.Add("ParamCoordenacao", "0");
-				x.AliasVariables.Add("ParamSupervisao", "0");
-				x.AliasVariables.Add("ParamCelula", "0");
-				x.AliasVariables.Add("ParamFuncao", "Professor");
-				x.AliasVariables.Add("ParamNucleo", "0");
-				x.AliasVariables.Add("ParamTurma", this.idTurmaField);
-				x.ExecutePreDefinedProcess();
+				PROJETO.DataProviders.Processo_Cadastrar_LiderancaProcessProvider process = new PROJETO.DataProviders.Processo_Cadastrar_LiderancaProcessProvider(this);
+				process.AliasVariables = new Dictionary<string, object>();
+				process.AliasVariables.Clear();
+				process.AliasVariables.Add("ParamRolMembro", this.RolMembroField);
+				process.AliasVariables.Add("ParamDistrito", "0");
+				process.AliasVariables.Add("ParamCoordenacao", "0");
+				process.AliasVariables.Add("ParamSupervisao", "0");
+				process.AliasVariables.Add("ParamCelula", "0");
+				process.AliasVariables.Add("ParamFuncao", "Professor");
+				process.AliasVariables.Add("ParamNucleo", "0");
+				process.AliasVariables.Add("ParamTurma", this.idTurmaField);
+				process.ExecutePreDefinedProcess();
 			}
 			catch (Exception ex)
 			{
-				bProcessSucceed = false;
 				this.PageErrors.Add("Error", ex.Message);
 				this.ShowErrors();
 			}
-			bool bSucceed = true;
 			try
 			{
 				string url2 = ResolveUrl("~/Secretaria/Paginas/TurmaPage.aspx?ParamIdTurma={ParamIdTurma}");
@@ -797,12 +794,11 @@ namespace PROJETO.DataPages
 					else
 						AjaxPanel.ResponseScripts.Add("NavigateBrowser('" + url2 + "');");
 					}
-				catch (Exception ex) {
+				catch (Exception) {
 				}
 			}
 			catch (Exception ex)
 			{
-				bSucceed = false;
 				this.PageErrors.Add("Error", ex.Message);
 				this.ShowErrors();
 			}
@@ -990,7 +986,6 @@ namespace PROJETO.DataPages
 				switch (e.CommandName)
 				{
 						case "GridColumn9":
-							bool bSucceed1 = true;
 							try
 							{
 								string url1 = ResolveUrl("~/Secretaria/Paginas/TurmaPage.aspx?ParamIdTurma={ParamIdTurma}");
@@ -998,18 +993,16 @@ namespace PROJETO.DataPages
 								try {
 									Response.Redirect(url1);
 								}
-								catch (Exception ex) {
+								catch (Exception) {
 								}
 							}
 							catch (Exception ex)
 							{
-								bSucceed1 = false;
 								this.PageErrors.Add("Error", ex.Message);
 								this.ShowErrors();
 							}
 							break;
 						case "GridColumn10":
-							bool bSucceed2 = true;
 							try
 							{
 								string url2 = ResolveUrl("~/Secretaria/Paginas/ListaInscritoTurmaEventoPage.aspx?ParamIdTurma={ParamIdTurma}&ParamTurma={ParamTurma}");
@@ -1018,18 +1011,16 @@ namespace PROJETO.DataPages
 								try {
 									AjaxPanel.ResponseScripts.Add("Navigate('" + url2 + "', true, null, { Modal: false, Center: false });");
 								}
-								catch (Exception ex) {
+								catch (Exception) {
 								}
 							}
 							catch (Exception ex)
 							{
-								bSucceed2 = false;
 								this.PageErrors.Add("Error", ex.Message);
 								this.ShowErrors();
 							}
 							break;
 						case "GridColumn11":
-							bool bSucceed3 = true;
 							try
 							{
 								string url3 = ResolveUrl("~/Secretaria/Relatorio Secretaria/RelInscritosTurma.aspx?ParamIdTurma={ParamIdTurma}");
@@ -1040,12 +1031,11 @@ namespace PROJETO.DataPages
 									else
 										AjaxPanel.ResponseScripts.Add("NavigatePopup('" + url3 + "');");
 									}
-								catch (Exception ex) {
+								catch (Exception) {
 								}
 							}
 							catch (Exception ex)
 							{
-								bSucceed3 = false;
 								this.PageErrors.Add("Error", ex.Message);
 								this.ShowErrors();
 							}
@@ -1083,7 +1073,6 @@ namespace PROJETO.DataPages
 		protected void Grid_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
 		{
 			int iCount = 0;
-			String sOrderBy = "";
 			RadGrid grid = (RadGrid)source;
 			this.InitializeGridData(grid);
 			if (grid.MasterTableView.SortExpressions.Count > 0)
@@ -1169,8 +1158,7 @@ namespace PROJETO.DataPages
 			{
 				for (int i = ItemBegin; Grid.MasterTableView.Items.Count > i; i++)
 				{
-					var sourceGrid = Grid.ID;
-					var values = this.FillGridValues((GridEditableItem)Grid.MasterTableView.Items[i], Grid);
+					var values = this.FillGridValues(Grid.MasterTableView.Items[i], Grid);
 					GetGridProvider(Grid).DeleteItem(this, Grid.ID, values.Item1, values.Item2);
 					if (GetGridProvider(Grid).PageErrors != null)
 						this.PageErrors.Add(GetGridProvider(Grid).PageErrors);
@@ -1192,36 +1180,36 @@ namespace PROJETO.DataPages
 		}
 		
 		/// <summary>
-		/// Recover fields from form, return tuple with each item and originalItem filled and aggregating aliases of fields
+		/// Recover fields from form, return tuple with the values and the key values filled and aggregating aliases of fields
 		/// </summary>
 		/// <param name="editableItem"></param>
 		/// <param name="Grid"></param>
 		/// <returns></returns>
 		private Tuple<Hashtable, Hashtable> FillGridValues(GridEditableItem editableItem, RadGrid Grid)
 		{
-			Hashtable item = new Hashtable();
-			editableItem.OwnerTableView.ExtractValuesFromItem(item, editableItem);
-			Hashtable originalItem = item.Clone() as Hashtable;
+			Hashtable values = new Hashtable();
+			editableItem.OwnerTableView.ExtractValuesFromItem(values, editableItem);
+			Hashtable keyValues = values.Clone() as Hashtable;
 			
 			if (!(editableItem is GridDataInsertItem) && !(editableItem is GridEditFormInsertItem))
 			{
 				foreach (var key in Grid.MasterTableView.DataKeyNames)
 				{
 					var alias = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == key).Select(f => f.Key).FirstOrDefault();
-					if (!item.ContainsKey(key))
-						item.Add(key, editableItem.GetDataKeyValue(key));
-					if (!originalItem.ContainsKey(alias))
+					if (!values.ContainsKey(key))
+						values.Add(key, editableItem.GetDataKeyValue(key));
+					if (!keyValues.ContainsKey(alias))
 					{
-						originalItem.Add(alias, editableItem.GetDataKeyValue(key));
+						keyValues.Add(alias, editableItem.GetDataKeyValue(key));
 					}
 					else
 					{
-						originalItem[alias] = editableItem.GetDataKeyValue(key);
+						keyValues[alias] = editableItem.GetDataKeyValue(key);
 					}
 				}
 			}
 			
-			return new Tuple<Hashtable, Hashtable>(item, originalItem);
+			return new Tuple<Hashtable, Hashtable>(values, keyValues);
 		}
 		
 		/// <summary>
@@ -1230,8 +1218,7 @@ namespace PROJETO.DataPages
 		/// <param name="Grid"></param>
 		private void InitializeGridData(RadGrid Grid)
 		{
-			string GridId = Grid.ID;
-			switch (GridId)
+			switch (Grid.ID)
 			{
 				case "Grid1":
 					try
@@ -1287,7 +1274,6 @@ namespace PROJETO.DataPages
 			bool bAllowFilter = false;
 			if (item.Value != null)
 				bAllowFilter = Convert.ToBoolean(item.Value);
-			var ItemsStart = Convert.ToInt32(e.Context["ItemsCount"]);
 			e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox2Provider, sender as RadComboBox, e.NumberOfItems, e.Text, bAllowFilter);
 		}
 		
@@ -1297,7 +1283,6 @@ namespace PROJETO.DataPages
 			bool bAllowFilter = false;
 			if (item.Value != null)
 				bAllowFilter = Convert.ToBoolean(item.Value);
-			var ItemsStart = Convert.ToInt32(e.Context["ItemsCount"]);
 			e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox3Provider, sender as RadComboBox, e.NumberOfItems, e.Text, bAllowFilter);
 		}
 		
@@ -1307,7 +1292,6 @@ namespace PROJETO.DataPages
 			bool bAllowFilter = false;
 			if (item.Value != null)
 				bAllowFilter = Convert.ToBoolean(item.Value);
-			var ItemsStart = Convert.ToInt32(e.Context["ItemsCount"]);
 			e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox1Provider, sender as RadComboBox, e.NumberOfItems, e.Text, bAllowFilter);
 		}
 		
@@ -1317,7 +1301,6 @@ namespace PROJETO.DataPages
 			bool bAllowFilter = false;
 			if (item.Value != null)
 				bAllowFilter = Convert.ToBoolean(item.Value);
-			var ItemsStart = Convert.ToInt32(e.Context["ItemsCount"]);
 			e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox4Items, sender as RadComboBox, e.NumberOfItems, e.Text, bAllowFilter);
 		}
 		
