@@ -530,48 +530,44 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 	}
 
 	protected void ___Button1_OnClick(object sender, EventArgs e) {
-		bool validPage = true;
 		try 
 		{
 			string targetUrl = ResolveUrl("~/Secretaria/Paginas/InscritosTurmaMembroPage.aspx?ParamIdTurma={ParamIdTurma}&ParamIdInscrito={ParamIdInscrito}&ParamCurso={ParamCurso}");
-			targetUrl = targetUrl.Replace("{ParamIdTurma}", Convert.ToDouble(((Dictionary<string, object>)PageProvider.AliasVariables)["ParamIdTurma"]).ToString());
+			targetUrl = targetUrl.Replace("{ParamIdTurma}", Convert.ToDouble(PageProvider.AliasVariables["ParamIdTurma"]).ToString());
 			targetUrl = targetUrl.Replace("{ParamIdInscrito}", "");
-			targetUrl = targetUrl.Replace("{ParamCurso}", Uri.EscapeDataString((Convert.ToString(((Dictionary<string, object>)PageProvider.AliasVariables)["ParamTurma"]) ?? "").ToString()));
+			targetUrl = targetUrl.Replace("{ParamCurso}", Uri.EscapeDataString((Convert.ToString(PageProvider.AliasVariables["ParamTurma"]) ?? "").ToString()));
 			try 
 			{
 				Response.Redirect(targetUrl);
 			}
-			catch (Exception exc) 
+			catch (Exception) 
 			{
 			}
 		}
 		catch (Exception exc) 
 		{
-			validPage = false;
 			PageErrors.Add("Error", exc.Message);
 			ShowErrors();
 		}
 	}
 
 	protected void ___Button2_OnClick(object sender, EventArgs e) {
-		bool validPage = true;
 		try 
 		{
 			string targetUrl = ResolveUrl("~/Secretaria/Paginas/InscritoCursoOutroPage.aspx?ParamIdTurma={ParamIdTurma}&ParamTurma={ParamTurma}&ParamIdInscrito={ParamIdInscrito}");
-			targetUrl = targetUrl.Replace("{ParamIdTurma}", Convert.ToDouble(((Dictionary<string, object>)PageProvider.AliasVariables)["ParamIdTurma"]).ToString());
-			targetUrl = targetUrl.Replace("{ParamTurma}", Uri.EscapeDataString((Convert.ToString(((Dictionary<string, object>)PageProvider.AliasVariables)["ParamTurma"]) ?? "").ToString()));
+			targetUrl = targetUrl.Replace("{ParamIdTurma}", Convert.ToDouble(PageProvider.AliasVariables["ParamIdTurma"]).ToString());
+			targetUrl = targetUrl.Replace("{ParamTurma}", Uri.EscapeDataString((Convert.ToString(PageProvider.AliasVariables["ParamTurma"]) ?? "").ToString()));
 			targetUrl = targetUrl.Replace("{ParamIdInscrito}", "");
 			try 
 			{
 				Response.Redirect(targetUrl);
 			}
-			catch (Exception exc) 
+			catch (Exception) 
 			{
 			}
 		}
 		catch (Exception exc) 
 		{
-			validPage = false;
 			PageErrors.Add("Error", exc.Message);
 			ShowErrors();
 		}
@@ -693,7 +689,7 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 			GridDataItem dataItem = (GridDataItem)e.Item;
 			if(e.CommandArgument != null && e.CommandArgument.ToString() != "") {
 				int ItemIndex = 0;
-				if (int.TryParse(e.CommandArgument.ToString(), out ItemIndex)) dataItem = (GridDataItem)e.Item.OwnerTableView.Items[ItemIndex];
+				if (int.TryParse(e.CommandArgument.ToString(), out ItemIndex)) dataItem = e.Item.OwnerTableView.Items[ItemIndex];
 			}
 			dataItem.ExtractValues(newValues);
 			foreach (string DataKeyName in dataItem.OwnerTableView.DataKeyNames)
@@ -706,7 +702,6 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 			GridProvider.SelectItem(this, masterGrid.ID, newValues);
 			switch (e.CommandName){
 				case "GridColumn1":
-					bool validPage1 = true;
 					try 
 					{
 						string targetUrl1 = ResolveUrl("~/Secretaria/Paginas/PagamentoTurmaPage.aspx?ParamIdInscrito={ParamIdInscrito}");
@@ -715,13 +710,12 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 						{
 							this.AjaxPanel.ResponseScripts.Add("Navigate('" + targetUrl1 + "', true, null, { Modal: false, Center: false });");
 						}
-						catch (Exception ex1) 
+						catch (Exception) 
 						{
 						}
 					}
 					catch (Exception ex1) 
 					{
-						validPage1 = false;
 						PageErrors.Add("Error", ex1.Message);
 						ShowErrors();
 					}
@@ -750,20 +744,19 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 
 	protected void Grid_NeedDataSource(object source, GridNeedDataSourceEventArgs e) {
 		int count = 0;
-		string sortClause = "";
-		RadGrid dataSource = (RadGrid)source;
-		InitializeGridData(dataSource);
-		if (dataSource.MasterTableView.SortExpressions.Count > 0) 
+		RadGrid grid = (RadGrid)source;
+		InitializeGridData(grid);
+		if (grid.MasterTableView.SortExpressions.Count > 0) 
 		{
 			string orderByClause = "";
-			foreach (GridSortExpression sortExpr in dataSource.MasterTableView.SortExpressions) 
+			foreach (GridSortExpression sortExpr in grid.MasterTableView.SortExpressions) 
 			{
-				orderByClause += GetGridProvider(dataSource).DataProvider.Dao.PoeColAspas(sortExpr.FieldName) + " " + sortExpr.SortOrderAsString() + ", ";
+				orderByClause += GetGridProvider(grid).DataProvider.Dao.PoeColAspas(sortExpr.FieldName) + " " + sortExpr.SortOrderAsString() + ", ";
 			}
-			GetGridProvider(dataSource).DataProvider.OrderBy = orderByClause.Remove(orderByClause.Length-2);
+			GetGridProvider(grid).DataProvider.OrderBy = orderByClause.Remove(orderByClause.Length-2);
 		}
-		dataSource.DataSource = GetGridProvider(dataSource).DataProvider.SelectItems(dataSource.CurrentPageIndex, dataSource.PageSize, ref count);
-		dataSource.VirtualItemCount = count;
+		grid.DataSource = GetGridProvider(grid).DataProvider.SelectItems(grid.CurrentPageIndex, grid.PageSize, ref count);
+		grid.VirtualItemCount = count;
 	}
 
 	protected void Grid_UpdateCommand(object source, GridCommandEventArgs e) {
@@ -822,7 +815,6 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 		while(Grid.Items.Count != 0 && PageErrors.Count == 0){
 			for (int i = Index; Grid.MasterTableView.Items.Count > i; i++)
 			{
-				var ID = Grid.ID;
 				Tuple<Hashtable, Hashtable> Values = FillGridValues(Grid.MasterTableView.Items[i], Grid);
 				var GridProvider = GetGridProvider(Grid);
 				GridProvider.DeleteItem(this, Grid.ID, Values.Item1, Values.Item2);
@@ -841,29 +833,28 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 	private Tuple<Hashtable, Hashtable> FillGridValues(GridEditableItem editableItem, RadGrid Grid) {
 		Hashtable values = new Hashtable();
 		editableItem.OwnerTableView.ExtractValuesFromItem(values, editableItem);
-		Hashtable newValues = values.Clone() as Hashtable;
+		Hashtable keyValues = values.Clone() as Hashtable;
 		if (!(editableItem is GridDataInsertItem) && !(editableItem is GridEditFormInsertItem))
 		{
 			foreach (string key in Grid.MasterTableView.DataKeyNames)
 			{
 				var fieldAlias = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == key).Select(f => f.Key).FirstOrDefault();
 				if (!values.ContainsKey(key))values.Add(key, editableItem.GetDataKeyValue(key));
-				if (!newValues.ContainsKey(fieldAlias))
+				if (!keyValues.ContainsKey(fieldAlias))
 				{
-					newValues.Add(fieldAlias, editableItem.GetDataKeyValue(key));
+					keyValues.Add(fieldAlias, editableItem.GetDataKeyValue(key));
 				}
 				else
 				{
-					newValues[fieldAlias] = editableItem.GetDataKeyValue(key);
+					keyValues[fieldAlias] = editableItem.GetDataKeyValue(key);
 				}
 			}
 		}
-		return new Tuple<Hashtable, Hashtable>(values, newValues);
+		return new Tuple<Hashtable, Hashtable>(values, keyValues);
 	}
 
 	private void InitializeGridData(RadGrid Grid) {
-		var ID = Grid.ID;
-		switch (ID)
+		switch (Grid.ID)
 		{
 			case "Grid1":
 				 try {
@@ -881,8 +872,7 @@ public class ListaInscritoTurmaEventoPage : GeneralDataPage, System.Web.SessionS
 
 	public override GeneralGridProvider GetGridProvider(RadGrid Grid)
 	{
-		var ID = Grid.ID;
-		switch (ID)
+		switch (Grid.ID)
 		{
 			case "Grid1":
 				return PageProvider.ListaInscritoTurmaEventoPage_Grid1Provider;
