@@ -740,22 +740,18 @@ namespace PROJETO.DataPages {
         
         #region | Form1_OnSaveSucceeded |
         protected void ___Form1_OnSaveSucceeded(GeneralDataProviderItem Item) {
-            bool Success = true;
             try {
                 AjaxPanel.ResponseScripts.Add("try { GetRadWindow().Caller.Refresh();} catch (e) {}");
             }
             catch(Exception e) {
-                Success = false;
                 PageErrors.Add("Error", e.Message);
                 ShowErrors();
             }
             
-            bool Success2 = true;
             try {
                 AjaxPanel.ResponseScripts.Add("try { GetRadWindow().close();} catch (e) {}");
             }
             catch(Exception e) {
-                Success2 = false;
                 PageErrors.Add("Error", e.Message);
                 ShowErrors();
             }
@@ -770,11 +766,10 @@ namespace PROJETO.DataPages {
 
         #region | ComboBox2_OnItemsRequested |
         protected void ___ComboBox2_OnItemsRequested(object sender, RadComboBoxItemsRequestedEventArgs e) {
-            var _searchAll = e.Context.FirstOrDefault(c => c.Key == "AllowFilter");
+            var AllowFilterContext = e.Context.FirstOrDefault(c => c.Key == "AllowFilter");
             bool AllowFilter = false;
-            if(_searchAll.Value != null)
-                AllowFilter = Convert.ToBoolean(_searchAll.Value);
-            int ItemsCount = Convert.ToInt32(e.Context["ItemsCount"]);
+            if(AllowFilterContext.Value != null)
+                AllowFilter = Convert.ToBoolean(AllowFilterContext.Value);
             e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox2Items, sender as RadComboBox, e.NumberOfItems, e.Text, AllowFilter);
         }
         #endregion
