@@ -524,23 +524,23 @@ namespace PROJETO.DataPages
 			switch(GridId)
 			{
 				case "Grid1":
-					if (((GeneralGridProvider)this.PageProvider.listaMensagem_Grid1Provider).DataProvider.Item == null)
+					if (this.PageProvider.listaMensagem_Grid1Provider.DataProvider.Item == null)
 					{
 						Item = this.PageProvider.listaMensagem_Grid1Provider.GetDataProviderItem();
 					}
 					else
 					{
-						Item = ((GeneralGridProvider)this.PageProvider.listaMensagem_Grid1Provider).DataProvider.Item;
+						Item = this.PageProvider.listaMensagem_Grid1Provider.DataProvider.Item;
 					} 
-					((GeneralGridProvider)this.PageProvider.listaMensagem_Grid1Provider).RaiseSetRelationFields(this.PageProvider.listaMensagem_Grid1Provider, Item);
-					Item.SetFieldValue(Item["Data"], ((GeneralGridProvider)this.PageProvider.listaMensagem_Grid1Provider).GridData["Data"]);
-					Item.SetFieldValue(Item["titulo"], ((GeneralGridProvider)this.PageProvider.listaMensagem_Grid1Provider).GridData["titulo"]);
-					Item.SetFieldValue(Item["Autor"], ((GeneralGridProvider)this.PageProvider.listaMensagem_Grid1Provider).GridData["Autor"]);
+					this.PageProvider.listaMensagem_Grid1Provider.RaiseSetRelationFields(this.PageProvider.listaMensagem_Grid1Provider, Item);
+					Item.SetFieldValue(Item["Data"], this.PageProvider.listaMensagem_Grid1Provider.GridData["Data"]);
+					Item.SetFieldValue(Item["titulo"], this.PageProvider.listaMensagem_Grid1Provider.GridData["titulo"]);
+					Item.SetFieldValue(Item["Autor"], this.PageProvider.listaMensagem_Grid1Provider.GridData["Autor"]);
 	
-					((GeneralGridProvider)this.PageProvider.listaMensagem_Grid1Provider).InitializeAlias(Item);
+					this.PageProvider.listaMensagem_Grid1Provider.InitializeAlias(Item);
 					if (EnableValidation)
 					{
-						((GeneralGridProvider)this.PageProvider.listaMensagem_Grid1Provider).Validate(Item);
+						this.PageProvider.listaMensagem_Grid1Provider.Validate(Item);
 					}
 					break;
 			}
@@ -583,14 +583,14 @@ namespace PROJETO.DataPages
 				}				
 				
 				GridEditableItem editedItem = (GridEditableItem)e.Item;
-				RadDatePicker textBox = (editedItem.EditManager.GetColumnEditor("GridColumn1") as GridDateTimeColumnEditor).PickerControl;
-													textBox.Width = Unit.Pixel(78);
-									textBox.DateInput.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn1_Validation]]");
-								textBox.DateInput.Attributes.Add("data-validation-message", "Data não pode ser vazio!");
-								PROJETO.Mask.SetMask(textBox.DateInput, "dd/MM/yyyy", 10, false);
-				textBox.DateInput.Attributes.Add("onblur", "OnMaskBlur();");
-				textBox.DateInput.Attributes.Add("isGrid", "true");
-				ApplyMasks(textBox.DateInput);
+				RadDatePicker datePicker = (editedItem.EditManager.GetColumnEditor("GridColumn1") as GridDateTimeColumnEditor).PickerControl;
+													datePicker.Width = Unit.Pixel(78);
+									datePicker.DateInput.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn1_Validation]]");
+								datePicker.DateInput.Attributes.Add("data-validation-message", "Data não pode ser vazio!");
+								PROJETO.Mask.SetMask(datePicker.DateInput, "dd/MM/yyyy", 10, false);
+				datePicker.DateInput.Attributes.Add("onblur", "OnMaskBlur();");
+				datePicker.DateInput.Attributes.Add("isGrid", "true");
+				ApplyMasks(datePicker.DateInput);
 								TextBox textBox1 = (editedItem.EditManager.GetColumnEditor("GridColumn2") as GridTextBoxColumnEditor).TextBoxControl;
 													textBox1.Width = Unit.Pixel(78);
 									textBox1.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn2_Validation]]");
@@ -657,32 +657,31 @@ namespace PROJETO.DataPages
 			{
 				GeneralGridProvider GridProvider = GetGridProvider(CurrentGrid);
 
-				Hashtable hashTable = new Hashtable();
+				Hashtable values = new Hashtable();
 				GridDataItem dataItem = (GridDataItem)e.Item;
 
 				if (e.CommandArgument != null && e.CommandArgument.ToString() != "")
 				{
-					int Id = 0;
-					if (int.TryParse(e.CommandArgument.ToString(), out Id))
-						dataItem = e.Item.OwnerTableView.Items[Id];
+					int index = 0;
+					if (int.TryParse(e.CommandArgument.ToString(), out index))
+						dataItem = e.Item.OwnerTableView.Items[index];
 				}
 
-				dataItem.ExtractValues(hashTable);
+				dataItem.ExtractValues(values);
 
 				foreach (string dataKeyName in dataItem.OwnerTableView.DataKeyNames)
 				{
 					if (GridProvider.DataProvider.Item.GetFieldAliasByFieldName(dataKeyName) != "")
-						hashTable[GridProvider.DataProvider.Item.GetFieldAliasByFieldName(dataKeyName)] = dataItem.GetDataKeyValue(dataKeyName);
+						values[GridProvider.DataProvider.Item.GetFieldAliasByFieldName(dataKeyName)] = dataItem.GetDataKeyValue(dataKeyName);
 					else
-						hashTable[dataKeyName] = dataItem.GetDataKeyValue(dataKeyName);
+						values[dataKeyName] = dataItem.GetDataKeyValue(dataKeyName);
 				}
 
-				GridProvider.SelectItem(this, CurrentGrid.ID, hashTable);
+				GridProvider.SelectItem(this, CurrentGrid.ID, values);
 				
 				switch (e.CommandName)
 				{
 					case "GridColumn6":
-						Boolean Ok = true;
 						try
 						{						
 							String Url = ResolveUrl("~/Secretaria/Paginas/MensagemPage.aspx?ParamMensagem={ParamMensagem}&ParamDistrito={ParamDistrito}&ParamIdMensagem={ParamIdMensagem}");
@@ -700,13 +699,12 @@ namespace PROJETO.DataPages
 									AjaxPanel.ResponseScripts.Add("NavigateBrowser('" + Url + "');");
 								}
 							}
-							catch (Exception ex)
+							catch (Exception)
 							{
 							}
 						}
 						catch (Exception ex)
 						{
-							Ok = false;
 
 							PageErrors.Add("Error", ex.Message);
 							ShowErrors();
@@ -743,7 +741,6 @@ namespace PROJETO.DataPages
 		protected void Grid_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
 		{
 			int VirtualItemCount = 0;
-			String OrderByExpression = "";
 			RadGrid Grid = (RadGrid)source;
 
 			InitializeGridData(Grid);
@@ -835,7 +832,6 @@ namespace PROJETO.DataPages
 			{
 				for (int i = ItemIndex; Grid.MasterTableView.Items.Count > i; i++)
 				{
-					string GridName = Grid.ID;
 					Tuple<Hashtable, Hashtable> FieldsHash = this.FillGridValues(Grid.MasterTableView.Items[i], Grid);
 					GetGridProvider(Grid).DeleteItem(this, Grid.ID, FieldsHash.Item1, FieldsHash.Item2);
 
@@ -869,30 +865,30 @@ namespace PROJETO.DataPages
         ///</summary>
 		private Tuple<Hashtable, Hashtable> FillGridValues(GridEditableItem editableItem, RadGrid Grid)
 		{
-			Hashtable keyValues = new Hashtable();
+			Hashtable values = new Hashtable();
 
-			editableItem.OwnerTableView.ExtractValuesFromItem(keyValues, editableItem);
+			editableItem.OwnerTableView.ExtractValuesFromItem(values, editableItem);
 
-			Hashtable fieldValues = keyValues.Clone() as Hashtable;
+			Hashtable keyValues = values.Clone() as Hashtable;
 
 			if (!(editableItem is GridDataInsertItem) && !(editableItem is GridEditFormInsertItem))
 			{
-				string FieldName;
+				string KeyAlias;
 				foreach (string key in Grid.MasterTableView.DataKeyNames)
 				{
-					FieldName = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == key).Select(f => f.Key).FirstOrDefault();
+					KeyAlias = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == key).Select(f => f.Key).FirstOrDefault();
 
-					if (!keyValues.ContainsKey(key))
-						keyValues.Add(key, editableItem.GetDataKeyValue(key));
+					if (!values.ContainsKey(key))
+						values.Add(key, editableItem.GetDataKeyValue(key));
 
-					if (!fieldValues.ContainsKey(FieldName))
-						fieldValues.Add(FieldName, editableItem.GetDataKeyValue(key));
+					if (!keyValues.ContainsKey(KeyAlias))
+						keyValues.Add(KeyAlias, editableItem.GetDataKeyValue(key));
 					else
-						fieldValues[FieldName] = editableItem.GetDataKeyValue(key);
+						keyValues[KeyAlias] = editableItem.GetDataKeyValue(key);
 				}
 			}
 
-			return new Tuple<Hashtable, Hashtable>(keyValues, fieldValues);
+			return new Tuple<Hashtable, Hashtable>(values, keyValues);
 		}
 
 		///<summary>
@@ -900,8 +896,7 @@ namespace PROJETO.DataPages
         ///</summary>		
 		private void InitializeGridData(RadGrid Grid)
 		{
-			String GridName = (string)Grid.ID;
-			switch (GridName)
+			switch (Grid.ID)
 			{
 				case "Grid1":
 					GetGridProvider(Grid).DataProvider.OrderBy = "[Data] Desc";
@@ -914,8 +909,7 @@ namespace PROJETO.DataPages
         ///</summary>
         public override GeneralGridProvider GetGridProvider(RadGrid Grid)
 		{
-			string GridName = Grid.ID;
-			switch (GridName)
+			switch (Grid.ID)
 			{ 
 				case "Grid1":
 					return PageProvider.listaMensagem_Grid1Provider;
