@@ -1162,8 +1162,6 @@ namespace PROJETO.DataPages {
         }
         
         protected void ___Button19_OnClick(object sender, System.EventArgs e) {
-            bool hasErrors;
-            hasErrors = true;
             string linkUrl;
             System.Exception ex;
             try {
@@ -1184,7 +1182,6 @@ namespace PROJETO.DataPages {
             }
             catch (System.Exception ex2) {
                 ex = ex2;
-                hasErrors = false;
                 this.PageErrors.Add("Error", ex.Message);
                 this.ShowErrors();
             }
@@ -1440,20 +1437,18 @@ namespace PROJETO.DataPages {
                         gridItem = e.Item.OwnerTableView.Items[index];
                     }
                 }
-                ((Telerik.Web.UI.GridEditableItem)(gridItem)).ExtractValues(values);
+                gridItem.ExtractValues(values);
                 foreach (string fieldName in gridItem.OwnerTableView.DataKeyNames) {
                     if ((gridProvider.DataProvider.Item.GetFieldAliasByFieldName(fieldName) != "")) {
-                        values[gridProvider.DataProvider.Item.GetFieldAliasByFieldName(fieldName)] = ((Telerik.Web.UI.GridEditableItem)(gridItem)).GetDataKeyValue(fieldName);
+                        values[gridProvider.DataProvider.Item.GetFieldAliasByFieldName(fieldName)] = gridItem.GetDataKeyValue(fieldName);
                     }
                     else {
-                        values[fieldName] = ((Telerik.Web.UI.GridEditableItem)(gridItem)).GetDataKeyValue(fieldName);
+                        values[fieldName] = gridItem.GetDataKeyValue(fieldName);
                     }
                 }
-                gridProvider.SelectItem(this, ((System.Web.UI.Control)(Grid)).ID, values);
+                gridProvider.SelectItem(this, Grid.ID, values);
                 switch (e.CommandName) {
                     case "GridColumn6":
-                        bool hasErrors;
-                        hasErrors = true;
                         string linkUrl;
                         System.Exception ex;
                         try {
@@ -1474,7 +1469,6 @@ namespace PROJETO.DataPages {
                         }
                         catch (System.Exception ex2) {
                             ex = ex2;
-                            hasErrors = false;
                             this.PageErrors.Add("Error", ex.Message);
                             this.ShowErrors();
                         }
@@ -1526,20 +1520,18 @@ namespace PROJETO.DataPages {
                         gridItem = e.Item.OwnerTableView.Items[index];
                     }
                 }
-                ((Telerik.Web.UI.GridEditableItem)(gridItem)).ExtractValues(values);
+                gridItem.ExtractValues(values);
                 foreach (string fieldName in gridItem.OwnerTableView.DataKeyNames) {
                     if ((gridProvider.DataProvider.Item.GetFieldAliasByFieldName(fieldName) != "")) {
-                        values[gridProvider.DataProvider.Item.GetFieldAliasByFieldName(fieldName)] = ((Telerik.Web.UI.GridEditableItem)(gridItem)).GetDataKeyValue(fieldName);
+                        values[gridProvider.DataProvider.Item.GetFieldAliasByFieldName(fieldName)] = gridItem.GetDataKeyValue(fieldName);
                     }
                     else {
-                        values[fieldName] = ((Telerik.Web.UI.GridEditableItem)(gridItem)).GetDataKeyValue(fieldName);
+                        values[fieldName] = gridItem.GetDataKeyValue(fieldName);
                     }
                 }
-                gridProvider.SelectItem(this, ((System.Web.UI.Control)(Grid)).ID, values);
+                gridProvider.SelectItem(this, Grid.ID, values);
                 switch (e.CommandName) {
                     case "GridColumn13":
-                        bool hasErrors;
-                        hasErrors = true;
                         string linkUrl;
                         System.Exception ex;
                         try {
@@ -1565,7 +1557,6 @@ namespace PROJETO.DataPages {
                         }
                         catch (System.Exception ex2) {
                             ex = ex2;
-                            hasErrors = false;
                             this.PageErrors.Add("Error", ex.Message);
                             this.ShowErrors();
                         }
@@ -1602,8 +1593,6 @@ namespace PROJETO.DataPages {
         protected void Grid_NeedDataSource(object source, Telerik.Web.UI.GridNeedDataSourceEventArgs e) {
             int recordCount;
             recordCount = 0;
-            string filter;
-            filter = "";
             Telerik.Web.UI.RadGrid Grid;
             Grid = ((Telerik.Web.UI.RadGrid)(source));
             this.InitializeGridData(Grid);
@@ -1690,8 +1679,6 @@ namespace PROJETO.DataPages {
                         && (this.PageErrors.Count == 0))) {
                 for (int Index = BeginIndex; (Grid.MasterTableView.Items.Count 
                             > Index); Index = (Index + 1)) {
-                    string gridID;
-                    gridID = ((System.Web.UI.Control)(Grid)).ID;
                     System.Tuple<System.Collections.Hashtable, System.Collections.Hashtable> result;
                     result = this.FillGridValues(Grid.MasterTableView.Items[Index], Grid);
                     this.GetGridProvider(Grid).DeleteItem(this, Grid.ID, result.Item1, result.Item2);
@@ -1722,35 +1709,35 @@ namespace PROJETO.DataPages {
             System.Collections.Hashtable values;
             values = new System.Collections.Hashtable();
             editableItem.OwnerTableView.ExtractValuesFromItem(values, editableItem);
-            System.Collections.Hashtable relationValues;
-            relationValues = ((System.Collections.Hashtable)(values.Clone()));
+            System.Collections.Hashtable keyValues;
+            keyValues = ((System.Collections.Hashtable)(values.Clone()));
             if (((editableItem is Telerik.Web.UI.GridDataInsertItem) 
                         || (editableItem is Telerik.Web.UI.GridEditFormInsertItem))) {
             }
             else {
-                string[] dataKeyTypes;
-                dataKeyTypes = Grid.MasterTableView.DataKeyNames;
-                for (int Index = 0; (Index < dataKeyTypes.Length); Index = (Index + 1)) {
+                string[] dataKeyNames;
+                dataKeyNames = Grid.MasterTableView.DataKeyNames;
+                for (int Index = 0; (Index < dataKeyNames.Length); Index = (Index + 1)) {
                     string dataKey;
-                    dataKey = dataKeyTypes[Index];
-                    string fieldName;
-                    fieldName = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(GetGridProvider(Grid).DataProvider.Item.Fields, f => (f.Value.Name == dataKey)), f => f.Key));
+                    dataKey = dataKeyNames[Index];
+                    string fieldAlias;
+                    fieldAlias = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(GetGridProvider(Grid).DataProvider.Item.Fields, f => (f.Value.Name == dataKey)), f => f.Key));
                     if ((values.ContainsKey(dataKey) == false)) {
                         values.Add(dataKey, editableItem.GetDataKeyValue(dataKey));
                     }
-                    if ((relationValues.ContainsKey(fieldName) == false)) {
-                        relationValues.Add(fieldName, editableItem.GetDataKeyValue(dataKey));
+                    if ((keyValues.ContainsKey(fieldAlias) == false)) {
+                        keyValues.Add(fieldAlias, editableItem.GetDataKeyValue(dataKey));
                     }
                     else {
-                        relationValues[fieldName] = editableItem.GetDataKeyValue(dataKey);
+                        keyValues[fieldAlias] = editableItem.GetDataKeyValue(dataKey);
                     }
                 }
             }
-            return new System.Tuple<System.Collections.Hashtable, System.Collections.Hashtable>(values, relationValues);
+            return new System.Tuple<System.Collections.Hashtable, System.Collections.Hashtable>(values, keyValues);
         }
         
         private void InitializeGridData(Telerik.Web.UI.RadGrid Grid) {
-            switch (((System.Web.UI.Control)(Grid)).ID) {
+            switch (Grid.ID) {
                 case "Grid1":
                     try {
                         if (((GetGridProvider(Grid).DataProvider.FiltroAtual != null) 
@@ -1867,7 +1854,7 @@ namespace PROJETO.DataPages {
         }
 
         public override PROJETO.DataProviders.GeneralGridProvider GetGridProvider(Telerik.Web.UI.RadGrid Grid) {
-            switch (((System.Web.UI.Control)(Grid)).ID) {
+            switch (Grid.ID) {
                 case "Grid1":
                     return PageProvider.ListadeMembrosGridProvider;
                 case "Grid2":
