@@ -80,9 +80,9 @@ namespace PROJETO.DataPages {
 
         public string IgrejaField = "";
 
-        public long NucleoField = ((long)(0));
+        public long NucleoField = 0;
 
-        public long idTurmaField = ((long)(0));
+        public long idTurmaField = 0;
 
         public string ParamIDLidenranca = "";
 
@@ -469,22 +469,22 @@ namespace PROJETO.DataPages {
                     this.NucleoField = long.Parse(Item["Nucleo"].GetFormattedValue(), System.Globalization.CultureInfo.CurrentCulture);
                 }
                 else {
-                    this.NucleoField = ((long)(0));
+                    this.NucleoField = 0;
                 }
             }
             catch (System.Exception ) {
-                this.NucleoField = ((long)(0));
+                this.NucleoField = 0;
             }
             try {
                 if ((Item != null)) {
                     this.idTurmaField = long.Parse(Item["idTurma"].GetFormattedValue(), System.Globalization.CultureInfo.CurrentCulture);
                 }
                 else {
-                    this.idTurmaField = ((long)(0));
+                    this.idTurmaField = 0;
                 }
             }
             catch (System.Exception ) {
-                this.idTurmaField = ((long)(0));
+                this.idTurmaField = 0;
             }
             this.PageProvider.AliasVariables.Add("FuncaoField", this.FuncaoField);
             this.PageProvider.AliasVariables.Add("NomeField", this.NomeField);
@@ -568,14 +568,14 @@ namespace PROJETO.DataPages {
                         this.Grid1.Columns[0].HeaderStyle.Width = 20;
                     }
                 }
-				Telerik.Web.UI.GridEditableItem editEdItem = ((Telerik.Web.UI.GridEditableItem)(e.Item));
-				System.Web.UI.WebControls.TextBox GridColumn_Funcao_TextBox = (editEdItem.EditManager.GetColumnEditor("GridColumn_Funcao") as Telerik.Web.UI.GridTextBoxColumnEditor).TextBoxControl;
+				Telerik.Web.UI.GridEditableItem editedItem = ((Telerik.Web.UI.GridEditableItem)(e.Item));
+				System.Web.UI.WebControls.TextBox GridColumn_Funcao_TextBox = (editedItem.EditManager.GetColumnEditor("GridColumn_Funcao") as Telerik.Web.UI.GridTextBoxColumnEditor).TextBoxControl;
 				GridColumn_Funcao_TextBox.Width = 78;
 				PROJETO.Mask.SetMask(GridColumn_Funcao_TextBox, "@!", 100, false);
 				GridColumn_Funcao_TextBox.Attributes.Add("onblur", "OnMaskBlur();");
 				GridColumn_Funcao_TextBox.Attributes.Add("isGrid", "true");
 				this.ApplyMasks(GridColumn_Funcao_TextBox);
-				System.Web.UI.WebControls.TextBox GridColumn_Nome_TextBox = (editEdItem.EditManager.GetColumnEditor("GridColumn_Nome") as Telerik.Web.UI.GridTextBoxColumnEditor).TextBoxControl;
+				System.Web.UI.WebControls.TextBox GridColumn_Nome_TextBox = (editedItem.EditManager.GetColumnEditor("GridColumn_Nome") as Telerik.Web.UI.GridTextBoxColumnEditor).TextBoxControl;
 				GridColumn_Nome_TextBox.Width = 78;
 				this.GridItemCreatedFinished(sender, e);
             }
@@ -610,34 +610,34 @@ namespace PROJETO.DataPages {
                 System.Tuple<System.Collections.Hashtable, System.Collections.Hashtable> values = this.FillGridValues(((Telerik.Web.UI.GridEditableItem)(e.Item)), (sender as Telerik.Web.UI.RadGrid));
                 this.GetGridProvider((sender as Telerik.Web.UI.RadGrid)).GridData = values.Item2;
                 this.GetGridProvider((sender as Telerik.Web.UI.RadGrid)).GridDataParameters = values.Item2;
-                PROJETO.DataProviders.GeneralDataProviderItem key = this.GetGridProvider((sender as Telerik.Web.UI.RadGrid)).DataProvider.SelectItem(false, 0, PROJETO.DataProviders.FormPositioningEnum.Current);
-                this.GetGridProvider(((Telerik.Web.UI.RadGrid)(sender))).DataProvider.LocateRecord(key, false);
+                PROJETO.DataProviders.GeneralDataProviderItem record = this.GetGridProvider((sender as Telerik.Web.UI.RadGrid)).DataProvider.SelectItem(false, 0, PROJETO.DataProviders.FormPositioningEnum.Current);
+                this.GetGridProvider(((Telerik.Web.UI.RadGrid)(sender))).DataProvider.LocateRecord(record, false);
                 ret = true;
             }
             if (ret) {
                 try {
-                    ((Telerik.Web.UI.GridEditableItem)((e.Item as Telerik.Web.UI.GridDataItem)))["GridDistrito"].Text = this.PageProvider.ListaLiderancaPage_Grid1Provider.Grid1_distritoProvider["Distrito_Nome"].GetFormattedValue().ToString();
+                    (e.Item as Telerik.Web.UI.GridDataItem)["GridDistrito"].Text = this.PageProvider.ListaLiderancaPage_Grid1Provider.Grid1_distritoProvider["Distrito_Nome"].GetFormattedValue().ToString();
                 }
                 catch (System.Exception ) {
-                    ((Telerik.Web.UI.GridEditableItem)((e.Item as Telerik.Web.UI.GridDataItem)))["GridDistrito"].Text = "";
+                    (e.Item as Telerik.Web.UI.GridDataItem)["GridDistrito"].Text = "";
                 }
                 try {
-                    ((Telerik.Web.UI.GridEditableItem)((e.Item as Telerik.Web.UI.GridDataItem)))["ColCoordenacao"].Text = this.PageProvider.ListaLiderancaPage_Grid1Provider.Grid1_cordenacaoProvider["Coordenacao_Nome"].GetFormattedValue().ToString();
+                    (e.Item as Telerik.Web.UI.GridDataItem)["ColCoordenacao"].Text = this.PageProvider.ListaLiderancaPage_Grid1Provider.Grid1_cordenacaoProvider["Coordenacao_Nome"].GetFormattedValue().ToString();
                 }
                 catch (System.Exception ) {
-                    ((Telerik.Web.UI.GridEditableItem)((e.Item as Telerik.Web.UI.GridDataItem)))["ColCoordenacao"].Text = "";
+                    (e.Item as Telerik.Web.UI.GridDataItem)["ColCoordenacao"].Text = "";
                 }
                 try {
-                    ((Telerik.Web.UI.GridEditableItem)((e.Item as Telerik.Web.UI.GridDataItem)))["ColSupervisao"].Text = this.PageProvider.ListaLiderancaPage_Grid1Provider.Grid1_supervisaoProvider["Supervisao_Nome"].GetFormattedValue().ToString();
+                    (e.Item as Telerik.Web.UI.GridDataItem)["ColSupervisao"].Text = this.PageProvider.ListaLiderancaPage_Grid1Provider.Grid1_supervisaoProvider["Supervisao_Nome"].GetFormattedValue().ToString();
                 }
                 catch (System.Exception ) {
-                    ((Telerik.Web.UI.GridEditableItem)((e.Item as Telerik.Web.UI.GridDataItem)))["ColSupervisao"].Text = "";
+                    (e.Item as Telerik.Web.UI.GridDataItem)["ColSupervisao"].Text = "";
                 }
                 try {
-                    ((Telerik.Web.UI.GridEditableItem)((e.Item as Telerik.Web.UI.GridDataItem)))["ColCelula"].Text = this.PageProvider.ListaLiderancaPage_Grid1Provider.Grid1_celulasProvider["Nome"].GetFormattedValue().ToString();
+                    (e.Item as Telerik.Web.UI.GridDataItem)["ColCelula"].Text = this.PageProvider.ListaLiderancaPage_Grid1Provider.Grid1_celulasProvider["Nome"].GetFormattedValue().ToString();
                 }
                 catch (System.Exception ) {
-                    ((Telerik.Web.UI.GridEditableItem)((e.Item as Telerik.Web.UI.GridDataItem)))["ColCelula"].Text = "";
+                    (e.Item as Telerik.Web.UI.GridDataItem)["ColCelula"].Text = "";
                 }
             }
         }
@@ -766,7 +766,7 @@ namespace PROJETO.DataPages {
         }
         
         protected void Grid_NeedDataSource(object source, Telerik.Web.UI.GridNeedDataSourceEventArgs e) {
-            int VisualCount = 0;
+            int itemCount = 0;
             string filter = "";
             Telerik.Web.UI.RadGrid grid = ((Telerik.Web.UI.RadGrid)(source));
             foreach (Telerik.Web.UI.GridColumn column in grid.MasterTableView.Columns) {
@@ -776,35 +776,35 @@ namespace PROJETO.DataPages {
                             filter = (filter + " AND ");
                         }
                         string pContains = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                        filter = (filter + (this.Dao.PoeColAspas(pContains) + (" LIKE " + this.Dao.ToSql(("%" + (column.CurrentFilterValue + "%")), this.ReplaceDataType(((Telerik.Web.UI.GridEditableColumn)(column)).DataType.Name)))));
+                        filter = (filter + (this.Dao.PoeColAspas(pContains) + (" LIKE " + this.Dao.ToSql(("%" + (column.CurrentFilterValue + "%")), this.ReplaceDataType(column.DataType.Name)))));
                         break;
                     case "DoesNotContain":
                         if ((string.IsNullOrEmpty(filter) == false)) {
                             filter = (filter + " AND ");
                         }
                         string pDoesNotContain = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                        filter = (filter + (this.Dao.PoeColAspas(pDoesNotContain) + (" NOT LIKE " + this.Dao.ToSql(("%" + (column.CurrentFilterValue + "%")), this.ReplaceDataType(((Telerik.Web.UI.GridEditableColumn)(column)).DataType.Name)))));
+                        filter = (filter + (this.Dao.PoeColAspas(pDoesNotContain) + (" NOT LIKE " + this.Dao.ToSql(("%" + (column.CurrentFilterValue + "%")), this.ReplaceDataType(column.DataType.Name)))));
                         break;
                     case "StartsWith":
                         if ((string.IsNullOrEmpty(filter) == false)) {
                             filter = (filter + " AND ");
                         }
                         string pStartsWith = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                        filter = (filter + (this.Dao.PoeColAspas(pStartsWith) + (" LIKE " + this.Dao.ToSql((column.CurrentFilterValue + "%"), this.ReplaceDataType(((Telerik.Web.UI.GridEditableColumn)(column)).DataType.Name)))));
+                        filter = (filter + (this.Dao.PoeColAspas(pStartsWith) + (" LIKE " + this.Dao.ToSql((column.CurrentFilterValue + "%"), this.ReplaceDataType(column.DataType.Name)))));
                         break;
                     case "EndsWith":
                         if ((string.IsNullOrEmpty(filter) == false)) {
                             filter = (filter + " AND ");
                         }
                         string pEndsWith = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                        filter = (filter + (this.Dao.PoeColAspas(pEndsWith) + (" LIKE " + this.Dao.ToSql(("%" + column.CurrentFilterValue), this.ReplaceDataType(((Telerik.Web.UI.GridEditableColumn)(column)).DataType.Name)))));
+                        filter = (filter + (this.Dao.PoeColAspas(pEndsWith) + (" LIKE " + this.Dao.ToSql(("%" + column.CurrentFilterValue), this.ReplaceDataType(column.DataType.Name)))));
                         break;
                     case "EqualTo":
                         if ((string.IsNullOrEmpty(filter) == false)) {
                             filter = (filter + " AND ");
                         }
                         string pEqualTo = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                        filter = (filter + (this.Dao.PoeColAspas(pEqualTo) + (" = " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(((Telerik.Web.UI.GridEditableColumn)(column)).DataType.Name)))));
+                        filter = (filter + (this.Dao.PoeColAspas(pEqualTo) + (" = " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(column.DataType.Name)))));
                         break;
                     case "NotEqualTo":
                         if ((string.IsNullOrEmpty(filter) == false)) {
@@ -812,35 +812,35 @@ namespace PROJETO.DataPages {
                         }
                         string pNotEqualTo = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
                         filter = (filter + ("Not " 
-                                        + (pNotEqualTo + (" = " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(((Telerik.Web.UI.GridEditableColumn)(column)).DataType.Name))))));
+                                        + (pNotEqualTo + (" = " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(column.DataType.Name))))));
                         break;
                     case "GreaterThan":
                         if ((string.IsNullOrEmpty(filter) == false)) {
                             filter = (filter + " AND ");
                         }
                         string pGreaterThan = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                        filter = (filter + (pGreaterThan + (" > " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(((Telerik.Web.UI.GridEditableColumn)(column)).DataType.Name)))));
+                        filter = (filter + (pGreaterThan + (" > " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(column.DataType.Name)))));
                         break;
                     case "LessThan":
                         if ((string.IsNullOrEmpty(filter) == false)) {
                             filter = (filter + " AND ");
                         }
                         string pLessThan = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                        filter = (filter + (pLessThan + (" < " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(((Telerik.Web.UI.GridEditableColumn)(column)).DataType.Name)))));
+                        filter = (filter + (pLessThan + (" < " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(column.DataType.Name)))));
                         break;
                     case "GreaterThanOrEqualTo":
                         if ((string.IsNullOrEmpty(filter) == false)) {
                             filter = (filter + " AND ");
                         }
                         string pGreaterThanOrEqualTo = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                        filter = (filter + (pGreaterThanOrEqualTo + (" >= " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(((Telerik.Web.UI.GridEditableColumn)(column)).DataType.Name)))));
+                        filter = (filter + (pGreaterThanOrEqualTo + (" >= " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(column.DataType.Name)))));
                         break;
                     case "LessThanOrEqualTo":
                         if ((string.IsNullOrEmpty(filter) == false)) {
                             filter = (filter + " AND ");
                         }
                         string pLessThanOrEqualTo = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                        filter = (filter + (pLessThanOrEqualTo + (" <= " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(((Telerik.Web.UI.GridEditableColumn)(column)).DataType.Name)))));
+                        filter = (filter + (pLessThanOrEqualTo + (" <= " + this.Dao.ToSql(column.CurrentFilterValue, this.ReplaceDataType(column.DataType.Name)))));
                         break;
                     case "IsEmpty":
                         if ((string.IsNullOrEmpty(filter) == false)) {
@@ -891,8 +891,8 @@ namespace PROJETO.DataPages {
                 }
                 this.GetGridProvider(grid).DataProvider.OrderBy = order.Remove((order.Length - 2));
             }
-            grid.DataSource = this.GetGridProvider(grid).DataProvider.SelectItems(grid.CurrentPageIndex, grid.PageSize, ref VisualCount);
-            grid.VirtualItemCount = VisualCount;
+            grid.DataSource = this.GetGridProvider(grid).DataProvider.SelectItems(grid.CurrentPageIndex, grid.PageSize, ref itemCount);
+            grid.VirtualItemCount = itemCount;
         }
         
         protected void Grid_UpdateCommand(object source, Telerik.Web.UI.GridCommandEventArgs e) {
@@ -914,9 +914,9 @@ namespace PROJETO.DataPages {
         protected void Grid_InsertCommand(object source, Telerik.Web.UI.GridCommandEventArgs e) {
             Telerik.Web.UI.GridEditableItem editableItem = ((Telerik.Web.UI.GridEditableItem)(e.Item));
             Telerik.Web.UI.RadGrid grid = ((Telerik.Web.UI.RadGrid)(source));
-            System.Collections.Hashtable keyValues = new System.Collections.Hashtable();
-            e.Item.OwnerTableView.ExtractValuesFromItem(keyValues, editableItem);
-            this.GetGridProvider(grid).InsertItem(this, grid.ID, this.DefineGridInsertValues(grid.ID, keyValues));
+            System.Collections.Hashtable newValues = new System.Collections.Hashtable();
+            e.Item.OwnerTableView.ExtractValuesFromItem(newValues, editableItem);
+            this.GetGridProvider(grid).InsertItem(this, grid.ID, this.DefineGridInsertValues(grid.ID, newValues));
             if ((this.GetGridProvider(grid).PageErrors != null)) {
                 e.Canceled = true;
                 this.PageErrors.Add(this.GetGridProvider(grid).PageErrors);
@@ -979,30 +979,29 @@ namespace PROJETO.DataPages {
         }
         
         private System.Tuple<System.Collections.Hashtable, System.Collections.Hashtable> FillGridValues(Telerik.Web.UI.GridEditableItem editableItem, Telerik.Web.UI.RadGrid Grid) {
-            System.Collections.Hashtable keyValues = new System.Collections.Hashtable();
-            editableItem.OwnerTableView.ExtractValuesFromItem(keyValues, editableItem);
-            System.Collections.Hashtable MainKeyValues = ((System.Collections.Hashtable)(keyValues.Clone()));
+            System.Collections.Hashtable values = new System.Collections.Hashtable();
+            editableItem.OwnerTableView.ExtractValuesFromItem(values, editableItem);
+            System.Collections.Hashtable keyValues = ((System.Collections.Hashtable)(values.Clone()));
             if ((((editableItem is Telerik.Web.UI.GridDataInsertItem) == false) 
                         && ((editableItem is Telerik.Web.UI.GridEditFormInsertItem) == false))) {
                 foreach (string key in Grid.MasterTableView.DataKeyNames) {
 					var aliasKey = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == key).Select(f => f.Key).FirstOrDefault();
-                    if ((keyValues.ContainsKey(key) == false)) {
-                        keyValues.Add(key, editableItem.GetDataKeyValue(key));
+                    if ((values.ContainsKey(key) == false)) {
+                        values.Add(key, editableItem.GetDataKeyValue(key));
                     }
-                    if ((MainKeyValues.ContainsKey(aliasKey) == false)) {
-                        MainKeyValues.Add(aliasKey, editableItem.GetDataKeyValue(key));
+                    if ((keyValues.ContainsKey(aliasKey) == false)) {
+                        keyValues.Add(aliasKey, editableItem.GetDataKeyValue(key));
                     }
                     else {
-                        MainKeyValues[aliasKey] = editableItem.GetDataKeyValue(key);
+                        keyValues[aliasKey] = editableItem.GetDataKeyValue(key);
                     }
                 }
             }
-            return (new System.Tuple<System.Collections.Hashtable, System.Collections.Hashtable>(keyValues, MainKeyValues));
+            return (new System.Tuple<System.Collections.Hashtable, System.Collections.Hashtable>(values, keyValues));
         }
 
         public override PROJETO.DataProviders.GeneralGridProvider GetGridProvider(Telerik.Web.UI.RadGrid Grid) {
-            string interno = Grid.ID;
-			if (interno == "Grid1")
+			if (Grid.ID == "Grid1")
                 return this.PageProvider.ListaLiderancaPage_Grid1Provider;
             return null;
         }
