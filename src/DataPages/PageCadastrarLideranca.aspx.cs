@@ -495,7 +495,7 @@ public partial class PageCadastrarLideranca : GeneralDataPage
     }
         if (this.Grid1.Columns[0] is GridEditCommandColumn && !PageOperations.AllowUpdate)
     {
-      ((GridEditCommandColumn)this.Grid1.Columns[0]).Visible = false;
+      this.Grid1.Columns[0].Visible = false;
     }
     if (this.Grid1.Columns.Count > 0 && this.Grid1.Columns[this.Grid1.Columns.Count - 1] is GridButtonColumn && (this.Grid1.Columns[this.Grid1.Columns.Count - 1] as GridButtonColumn).CommandName == "Delete" && !PageOperations.AllowDelete)
     {
@@ -525,55 +525,55 @@ public partial class PageCadastrarLideranca : GeneralDataPage
 //
 // Definição do campo Nome.
 //
-      WebControl wcGrid1_Nome = (WebControl)((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Nome")).TextBoxControl;
-      wcGrid1_Nome.Width = Unit.Pixel(78);
-      wcGrid1_Nome.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Nome_Validation]]");
-      wcGrid1_Nome.Attributes.Add("data-validation-message", "Nome não pode ser vazio!");
+      WebControl editor = ((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Nome")).TextBoxControl;
+      editor.Width = Unit.Pixel(78);
+      editor.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Nome_Validation]]");
+      editor.Attributes.Add("data-validation-message", "Nome não pode ser vazio!");
 
 //
 // Definição do campo Funcao.
 //
-      wcGrid1_Nome = (WebControl)((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Funcao")).TextBoxControl;
-      wcGrid1_Nome.Width = Unit.Pixel(78);
-      wcGrid1_Nome.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Funcao_Validation]]");
-      wcGrid1_Nome.Attributes.Add("data-validation-message", "Funcao não pode ser vazio!");
+      editor = ((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Funcao")).TextBoxControl;
+      editor.Width = Unit.Pixel(78);
+      editor.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Funcao_Validation]]");
+      editor.Attributes.Add("data-validation-message", "Funcao não pode ser vazio!");
 // Define a máscara para o campo
-      Mask.SetMask(wcGrid1_Nome, "@!", 100, false);
-      wcGrid1_Nome.Attributes.Add("onblur", "OnMaskBlur();");
-      wcGrid1_Nome.Attributes.Add("isGrid", "true");
-      ApplyMasks(wcGrid1_Nome);
+      Mask.SetMask(editor, "@!", 100, false);
+      editor.Attributes.Add("onblur", "OnMaskBlur();");
+      editor.Attributes.Add("isGrid", "true");
+      ApplyMasks(editor);
 
 //
 // Definição do campo Distrito.
 //
-      wcGrid1_Nome = (WebControl)((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Distrito")).TextBoxControl;
-      wcGrid1_Nome.Width = Unit.Pixel(78);
-      wcGrid1_Nome.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Distrito_Validation]]");
-      wcGrid1_Nome.Attributes.Add("data-validation-message", "Distrito_Nome não pode ser vazio!");
+      editor = ((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Distrito")).TextBoxControl;
+      editor.Width = Unit.Pixel(78);
+      editor.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Distrito_Validation]]");
+      editor.Attributes.Add("data-validation-message", "Distrito_Nome não pode ser vazio!");
 
 //
 // Definição do campo Coordenacao.
 //
-      wcGrid1_Nome = (WebControl)((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Coordenacao")).TextBoxControl;
-      wcGrid1_Nome.Width = Unit.Pixel(78);
-      wcGrid1_Nome.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Coordenacao_Validation]]");
-      wcGrid1_Nome.Attributes.Add("data-validation-message", "Coordenacao_Nome não pode ser vazio!");
+      editor = ((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Coordenacao")).TextBoxControl;
+      editor.Width = Unit.Pixel(78);
+      editor.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Coordenacao_Validation]]");
+      editor.Attributes.Add("data-validation-message", "Coordenacao_Nome não pode ser vazio!");
 
 //
 // Definição do campo Supervisao.
 //
-      wcGrid1_Nome = (WebControl)((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Supervisao")).TextBoxControl;
-      wcGrid1_Nome.Width = Unit.Pixel(78);
-      wcGrid1_Nome.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Supervisao_Validation]]");
-      wcGrid1_Nome.Attributes.Add("data-validation-message", "Supervisao_Nome não pode ser vazio!");
+      editor = ((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Supervisao")).TextBoxControl;
+      editor.Width = Unit.Pixel(78);
+      editor.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Supervisao_Validation]]");
+      editor.Attributes.Add("data-validation-message", "Supervisao_Nome não pode ser vazio!");
 
 //
 // Definição do campo Celula.
 //
-      wcGrid1_Nome = (WebControl)((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Celula")).TextBoxControl;
-      wcGrid1_Nome.Width = Unit.Pixel(78);
-      wcGrid1_Nome.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Celula_Validation]]");
-      wcGrid1_Nome.Attributes.Add("data-validation-message", "CelulaNome não pode ser vazio!");
+      editor = ((GridTextBoxColumnEditor)item.EditManager.GetColumnEditor("GridColumn_Celula")).TextBoxControl;
+      editor.Width = Unit.Pixel(78);
+      editor.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn_Celula_Validation]]");
+      editor.Attributes.Add("data-validation-message", "CelulaNome não pode ser vazio!");
 // Ativa a validação em tempo de execução da grid
       AjaxPanel.ResponseScripts.Add("jQuery(\"#Grid1\").validationEngine();");
       GridItemCreatedFinished(sender, e);
@@ -687,7 +687,6 @@ public partial class PageCadastrarLideranca : GeneralDataPage
       switch (e.CommandName)
       {
         case "GridColumn1":
-          bool requestSent = true;
           string url;
           try
           {
@@ -696,16 +695,14 @@ public partial class PageCadastrarLideranca : GeneralDataPage
             try {
               AjaxPanel.ResponseScripts.Add("Navigate('" + HttpUtility.JavaScriptStringEncode(url) + "', true, null, { Modal: false, Center: false });");
             }
-            catch (Exception Ex) {}
+            catch (Exception) {}
             }
           catch(Exception Ex){
-            requestSent = false;
             this.PageErrors.Add("Error", Ex.Message);
             this.ShowErrors();
           }
           break;
         case "GridColumn2":
-          requestSent = true;
 
           try
           {
@@ -716,11 +713,10 @@ public partial class PageCadastrarLideranca : GeneralDataPage
             try {
               AjaxPanel.ResponseScripts.Add("Navigate('" + HttpUtility.JavaScriptStringEncode(url) + "', true, null, { Modal: true, Center: false });");
             }
-            catch (Exception Ex) {}
+            catch (Exception) {}
           }
           catch(Exception Ex)
           {
-            requestSent = false;
             this.PageErrors.Add("Error", Ex.Message);
             this.ShowErrors();
           }
@@ -789,52 +785,52 @@ public partial class PageCadastrarLideranca : GeneralDataPage
         case "Contains":
           if (!String.IsNullOrEmpty(where)) where += " AND ";
           string sField = ((GridEditableColumn)column).GetActiveDataField();
-          where += Dao.PoeColAspas(sField) + " LIKE " + Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType((((GridColumn)((GridEditableColumn)column)).DataType.Name)));
+          where += Dao.PoeColAspas(sField) + " LIKE " + Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType(column.DataType.Name));
           break;
         case "DoesNotContain":
           if (!String.IsNullOrEmpty(where)) where += " AND ";
           sField = ((GridEditableColumn)column).GetActiveDataField();
-          where += Dao.PoeColAspas(sField) + " NOT LIKE " + Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType((((GridColumn)((GridEditableColumn)column)).DataType.Name)));
+          where += Dao.PoeColAspas(sField) + " NOT LIKE " + Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType(column.DataType.Name));
           break;
         case "StartsWith":
           if (!String.IsNullOrEmpty(where)) where += " AND ";
           sField = ((GridEditableColumn)column).GetActiveDataField();
-          where += Dao.PoeColAspas(sField) + " LIKE " + Dao.ToSql(column.CurrentFilterValue + "%", ReplaceDataType((((GridColumn)((GridEditableColumn)column)).DataType.Name)));
+          where += Dao.PoeColAspas(sField) + " LIKE " + Dao.ToSql(column.CurrentFilterValue + "%", ReplaceDataType(column.DataType.Name));
           break;
         case "EndsWith":
           if (!String.IsNullOrEmpty(where)) where += " AND ";
           sField = ((GridEditableColumn)column).GetActiveDataField();
-          where += Dao.PoeColAspas(sField) + " LIKE " + Dao.ToSql("%" + column.CurrentFilterValue, ReplaceDataType((((GridColumn)((GridEditableColumn)column)).DataType.Name)));
+          where += Dao.PoeColAspas(sField) + " LIKE " + Dao.ToSql("%" + column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
           break;
         case "EqualTo":
           if (!String.IsNullOrEmpty(where)) where += " AND ";
           sField = ((GridEditableColumn)column).GetActiveDataField();
-          where += Dao.PoeColAspas(sField) + " = " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType((((GridColumn)((GridEditableColumn)column)).DataType.Name)));
+          where += Dao.PoeColAspas(sField) + " = " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
           break;
         case "NotEqualTo":
           if (!String.IsNullOrEmpty(where)) where += " AND ";
           sField = ((GridEditableColumn)column).GetActiveDataField();
-          where += "Not " + sField + " = " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType((((GridColumn)((GridEditableColumn)column)).DataType.Name)));
+          where += "Not " + sField + " = " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
           break;
         case "GreaterThan":
           if (!String.IsNullOrEmpty(where)) where += " AND ";
           sField = ((GridEditableColumn)column).GetActiveDataField();
-          where += sField + " > " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType((((GridColumn)((GridEditableColumn)column)).DataType.Name)));
+          where += sField + " > " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
           break;
         case "LessThan":
           if (!String.IsNullOrEmpty(where)) where += " AND ";
           sField = ((GridEditableColumn)column).GetActiveDataField();
-          where += sField + " < " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType((((GridColumn)((GridEditableColumn)column)).DataType.Name)));
+          where += sField + " < " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
           break;
         case "GreaterThanOrEqualTo":
           if (!String.IsNullOrEmpty(where)) where += " AND ";
           sField = ((GridEditableColumn)column).GetActiveDataField();
-          where += sField + " >= " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType((((GridColumn)((GridEditableColumn)column)).DataType.Name)));
+          where += sField + " >= " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
           break;
         case "LessThanOrEqualTo":
           if (!String.IsNullOrEmpty(where)) where += " AND ";
           sField = ((GridEditableColumn)column).GetActiveDataField();
-          where += sField + " <= " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType((((GridColumn)((GridEditableColumn)column)).DataType.Name)));
+          where += sField + " <= " + Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
           break;
         case "IsEmpty":
           if (!String.IsNullOrEmpty(where)) where += " AND ";
@@ -955,7 +951,6 @@ public partial class PageCadastrarLideranca : GeneralDataPage
     {
       for (int i = gridIndex; Grid.MasterTableView.Items.Count > i; i++)
       {
-        string sGridId = Grid.ID;
         Tuple<Hashtable, Hashtable> ItemValues = FillGridValues(Grid.MasterTableView.Items[i], Grid);
         GetGridProvider(Grid).DeleteItem(this, Grid.ID, ItemValues.Item1, ItemValues.Item2);
         if (GetGridProvider(Grid).PageErrors != null)
@@ -984,7 +979,7 @@ public partial class PageCadastrarLideranca : GeneralDataPage
   /// <param name="editableItem">Linha da Grid de onde os valores serão pegos.</param>
   /// <param name="Grid">Grid de origem dos valores para preenchimento do Hashtable.</param>
   /// <returns>Tuple com dois valores: o primeiro campo da lista sendo um Hashtable com os campos da grid e 
-  ///          o segundo campo uma lista de Hastable como chave primária da grid (serão os campos 
+  ///          o segundo campo uma lista de Hashtable como chave primária da grid (serão os campos 
   ///          em que o filtro será feito MANTENDO a estrutura original do FormProcessado conforme 
   ///          o nome dos campos, ignorando os alias definidos.
   /// </returns>
@@ -1008,13 +1003,11 @@ public partial class PageCadastrarLideranca : GeneralDataPage
           hashPrimaryKey[sFieldPrimaryKeyAlias] = editableItem.GetDataKeyValue(key);
       }
     }
-    Tuple<Hashtable, Hashtable> Tpl = new Tuple<Hashtable, Hashtable>(hashValues, hashPrimaryKey);
-    return Tpl;
+    return new Tuple<Hashtable, Hashtable>(hashValues, hashPrimaryKey);
   }
   private void InitializeGridData(RadGrid Grid)
   {
-    string sGridId = Grid.ID;
-    switch (sGridId)
+    switch (Grid.ID)
     {
       case "Grid1":
         GetGridProvider(Grid).DataProvider.OrderBy = "[Funcao] Asc";
@@ -1024,8 +1017,7 @@ public partial class PageCadastrarLideranca : GeneralDataPage
 
   public override GeneralGridProvider GetGridProvider(RadGrid Grid)
   {
-    string sGridId = Grid.ID;
-    switch (sGridId)
+    switch (Grid.ID)
     {
       case "Grid1":
         return PageProvider.PageCadastrarLideranca_Grid1Provider;
