@@ -410,7 +410,7 @@ namespace PROJETO.DataPages
 
 	GridEditableItem editItem = (GridEditableItem)e.Item;
 
-	RadDatePicker picker = (RadDatePicker)(editItem.EditManager.GetColumnEditor("GridColumn13") as GridDateTimeColumnEditor).PickerControl;
+	RadDatePicker picker = (editItem.EditManager.GetColumnEditor("GridColumn13") as GridDateTimeColumnEditor).PickerControl;
 	picker.Width = System.Web.UI.WebControls.Unit.Pixel(78);
 	picker.DateInput.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn13_Validation]]");
 	picker.DateInput.Attributes.Add("data-validation-message", "DataIni não pode ser vazio!");
@@ -419,7 +419,7 @@ namespace PROJETO.DataPages
 	picker.DateInput.Attributes.Add("isGrid", "true");
 	ApplyMasks(picker.DateInput);
 
-	picker = (RadDatePicker)(editItem.EditManager.GetColumnEditor("GridColumn14") as GridDateTimeColumnEditor).PickerControl;
+	picker = (editItem.EditManager.GetColumnEditor("GridColumn14") as GridDateTimeColumnEditor).PickerControl;
 	picker.Width = System.Web.UI.WebControls.Unit.Pixel(78);
 	picker.DateInput.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn14_Validation]]");
 	picker.DateInput.Attributes.Add("data-validation-message", "DataFim não pode ser vazio!");
@@ -428,12 +428,12 @@ namespace PROJETO.DataPages
 	picker.DateInput.Attributes.Add("isGrid", "true");
 	ApplyMasks(picker.DateInput);
 
-	System.Web.UI.WebControls.TextBox nomeEventoTextBox = (System.Web.UI.WebControls.TextBox)(editItem.EditManager.GetColumnEditor("GridColumn15") as GridTextBoxColumnEditor).TextBoxControl;
+	System.Web.UI.WebControls.TextBox nomeEventoTextBox = (editItem.EditManager.GetColumnEditor("GridColumn15") as GridTextBoxColumnEditor).TextBoxControl;
 	nomeEventoTextBox.Width = System.Web.UI.WebControls.Unit.Pixel(78);
 	nomeEventoTextBox.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn15_Validation]]");
 	nomeEventoTextBox.Attributes.Add("data-validation-message", "Evento não pode ser vazio!");
 
-	picker = (RadDatePicker)(editItem.EditManager.GetColumnEditor("GridColumn19") as GridDateTimeColumnEditor).PickerControl;
+	picker = (editItem.EditManager.GetColumnEditor("GridColumn19") as GridDateTimeColumnEditor).PickerControl;
 	picker.Width = System.Web.UI.WebControls.Unit.Pixel(78);
 	PROJETO.Mask.SetMask(picker.DateInput, "dd/MM/yy", 8, false);
 	picker.DateInput.Attributes.Add("onblur", "OnMaskBlur();");
@@ -488,20 +488,20 @@ namespace PROJETO.DataPages
 	GeneralGridProvider gridProvider = GetGridProvider(Grid);
 
 	Hashtable NewValues = new Hashtable();
-	GridDataItem itemValues = (GridDataItem)e.Item;
+	GridDataItem dataItem = (GridDataItem)e.Item;
 	if (e.CommandArgument != null && e.CommandArgument.ToString() != "")
 	{
 	  int itemIndex = 0;
 	  if (Int32.TryParse(e.CommandArgument.ToString(), out itemIndex))
-	    itemValues = e.Item.OwnerTableView.Items[itemIndex];
+	    dataItem = e.Item.OwnerTableView.Items[itemIndex];
 	}
-	itemValues.ExtractValues(NewValues);
-	foreach (string key in itemValues.OwnerTableView.DataKeyNames)
+	dataItem.ExtractValues(NewValues);
+	foreach (string key in dataItem.OwnerTableView.DataKeyNames)
 	{
           if (gridProvider.DataProvider.Item.GetFieldAliasByFieldName(key) != "")
-	  NewValues[gridProvider.DataProvider.Item.GetFieldAliasByFieldName(key)] = itemValues.GetDataKeyValue(key);
+	  NewValues[gridProvider.DataProvider.Item.GetFieldAliasByFieldName(key)] = dataItem.GetDataKeyValue(key);
           else
-          NewValues[key] = itemValues.GetDataKeyValue(key);
+          NewValues[key] = dataItem.GetDataKeyValue(key);
         }
 	
 	gridProvider.SelectItem(this, Grid.ID, NewValues);
@@ -510,69 +510,63 @@ namespace PROJETO.DataPages
 	switch (e.CommandName)
 	{
 	  case "GridColumn16":
-	    bool SuppressCancelValue13 = true;
 	    try
 	    {
-	      string newUrl13 = ResolveUrl("~/Secretaria/Paginas/EventosPage.aspx?ParamEventos={ParamEventos}");
-	      newUrl13 = newUrl13.Replace("{ParamEventos}", Convert.ToInt32(gridProvider.DataProvider.Item["id"].GetValue()).ToString());
+	      string url = ResolveUrl("~/Secretaria/Paginas/EventosPage.aspx?ParamEventos={ParamEventos}");
+	      url = url.Replace("{ParamEventos}", Convert.ToInt32(gridProvider.DataProvider.Item["id"].GetValue()).ToString());
 	      try
 	      {
-		AjaxPanel.ResponseScripts.Add("Navigate('" + newUrl13 + "', " + true.ToString().ToLower() + ", " + "null" + ", { Modal: " + false.ToString().ToLower() + ", Center: " + false.ToString().ToLower() + " });");
+		AjaxPanel.ResponseScripts.Add("Navigate('" + url + "', " + true.ToString().ToLower() + ", " + "null" + ", { Modal: " + false.ToString().ToLower() + ", Center: " + false.ToString().ToLower() + " });");
 	      }
-	      catch (Exception exc)
+	      catch (Exception)
 	      {
 	      }
 	    }
 	    catch (Exception exc)
 	    {
-	      SuppressCancelValue13 = false;
 	      PageErrors.Add("Error", exc.Message);
 	      ShowErrors();
 	    }
 	    break;
 	  case "GridColumn17":
-	    bool SuppressCancelValue20 = true;
 	    try
 	    {
-	      string newUrl20 = ResolveUrl("~/Secretaria/Paginas/ListaInscritoEventoPage.aspx?ParamIdEvento={ParamIdEvento}&ParamEvento={ParamEvento}");
-	      newUrl20 = newUrl20.Replace("{ParamIdEvento}", Convert.ToInt32(gridProvider.DataProvider.Item["id"].GetValue()).ToString());
-	      newUrl20 = newUrl20.Replace("{ParamEvento}", Uri.EscapeDataString(Convert.ToString(gridProvider.DataProvider.Item["Evento"].GetValue()).ToString()));
+	      string url = ResolveUrl("~/Secretaria/Paginas/ListaInscritoEventoPage.aspx?ParamIdEvento={ParamIdEvento}&ParamEvento={ParamEvento}");
+	      url = url.Replace("{ParamIdEvento}", Convert.ToInt32(gridProvider.DataProvider.Item["id"].GetValue()).ToString());
+	      url = url.Replace("{ParamEvento}", Uri.EscapeDataString(Convert.ToString(gridProvider.DataProvider.Item["Evento"].GetValue()).ToString()));
 	      try
 	      {
-		AjaxPanel.ResponseScripts.Add("Navigate('" + newUrl20 + "', " + true.ToString().ToLower() + ", " + "null" + ", { Modal: " + false.ToString().ToLower() + ", Center: " + false.ToString().ToLower() + " });");
+		AjaxPanel.ResponseScripts.Add("Navigate('" + url + "', " + true.ToString().ToLower() + ", " + "null" + ", { Modal: " + false.ToString().ToLower() + ", Center: " + false.ToString().ToLower() + " });");
 	      }
-	      catch (Exception exc)
+	      catch (Exception)
 	      {
 	      }
 	    }
 	    catch (Exception exc)
 	    {
-	      SuppressCancelValue20 = false;
 	      PageErrors.Add("Error", exc.Message);
 	      ShowErrors();
 	    }
 	    break;
 	  case "GridColumn18":
-	    bool SuppressCancelValue22 = true;
 	    try
 	    {
-	      string newUrl22 = ResolveUrl("~/Secretaria/Relatorio Secretaria/RelInscirtosEventos.aspx?Param_idEvento={Param_idEvento}&ParamDataEvento={ParamDataEvento}");
-	      newUrl22 = newUrl22.Replace("{Param_idEvento}", Convert.ToInt32(gridProvider.DataProvider.Item["id"].GetValue()).ToString());
-	      newUrl22 = newUrl22.Replace("{ParamDataEvento}", Convert.ToDateTime(gridProvider.DataProvider.Item["DataEvento"].GetValue()).ToString());
+	      string url = ResolveUrl("~/Secretaria/Relatorio Secretaria/RelInscirtosEventos.aspx?Param_idEvento={Param_idEvento}&ParamDataEvento={ParamDataEvento}");
+	      url = url.Replace("{Param_idEvento}", Convert.ToInt32(gridProvider.DataProvider.Item["id"].GetValue()).ToString());
+	      url = url.Replace("{ParamDataEvento}", Convert.ToDateTime(gridProvider.DataProvider.Item["DataEvento"].GetValue()).ToString());
 	      try
 	      {
 		if (!Page.IsPostBack)
-		  Page.ClientScript.RegisterStartupScript(GetType(), "OnLinkClick_Nova janela do Browser", "<script>NavigatePopup('" + newUrl22 + "');</script>");
+		  Page.ClientScript.RegisterStartupScript(GetType(), "OnLinkClick_Nova janela do Browser", "<script>NavigatePopup('" + url + "');</script>");
 		else
-		  AjaxPanel.ResponseScripts.Add("NavigatePopup('" + newUrl22 + "');");
+		  AjaxPanel.ResponseScripts.Add("NavigatePopup('" + url + "');");
 	      }
-	      catch (Exception exc)
+	      catch (Exception)
 	      {
 	      }
 	    }
 	    catch (Exception exc)
 	    {
-	      SuppressCancelValue22 = false;
 	      PageErrors.Add("Error", exc.Message);
 	      ShowErrors();
 	    }
@@ -607,7 +601,6 @@ namespace PROJETO.DataPages
     protected void Grid_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
     {
       int rowCount = 0;
-      string filter = "";
       RadGrid Grid = (RadGrid)source;
 
 
@@ -731,7 +724,7 @@ namespace PROJETO.DataPages
       Hashtable NewValues = new Hashtable();
       editableItem.OwnerTableView.ExtractValuesFromItem(NewValues, editableItem);
 
-      Hashtable OldValues = (Hashtable)NewValues.Clone();
+      Hashtable KeyValues = (Hashtable)NewValues.Clone();
 
       if (!(editableItem is GridDataInsertItem) && !(editableItem is GridEditFormInsertItem))
       {
@@ -741,14 +734,14 @@ namespace PROJETO.DataPages
           if (!NewValues.ContainsKey(key))
             NewValues.Add(key, editableItem.GetDataKeyValue(key));
 
-          if (!OldValues.ContainsKey(AliasKey))
-            OldValues.Add(AliasKey, editableItem.GetDataKeyValue(key));
+          if (!KeyValues.ContainsKey(AliasKey))
+            KeyValues.Add(AliasKey, editableItem.GetDataKeyValue(key));
           else
-            OldValues[AliasKey] = editableItem.GetDataKeyValue(key);
+            KeyValues[AliasKey] = editableItem.GetDataKeyValue(key);
         }
       }
 
-      return new Tuple<Hashtable, Hashtable>(NewValues, OldValues);
+      return new Tuple<Hashtable, Hashtable>(NewValues, KeyValues);
     }
 
 
