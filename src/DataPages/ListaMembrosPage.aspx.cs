@@ -1158,7 +1158,7 @@ namespace PROJETO.DataPages
 		{
 			if (e.Item is GridEditableItem && e.Item.IsInEditMode) {
 				if (Grid1.Columns[0].ColumnType == "GridEditCommandColumn" && PageOperations.AllowUpdate) {
-					if ((Unit)20 == Grid1.Columns[0].HeaderStyle.Width && Grid1.Columns[0].Visible) {
+					if (Grid1.Columns[0].HeaderStyle.Width == 20 && Grid1.Columns[0].Visible) {
 						Grid1.Columns[0].HeaderStyle.Width=Unit.Parse("70");
 					} else {
 						Grid1.Columns[0].HeaderStyle.Width=Unit.Parse("20");
@@ -1264,7 +1264,6 @@ namespace PROJETO.DataPages
 				{
 					case "GridColumn6":
 					{
-						bool Redirect = true;
 						try
 						{
 							string Url = ResolveUrl("~/Secretaria/Paginas/MembrosPage.aspx?ParamRolMembro={ParamRolMembro}&ParamCelula={ParamCelula}&Paramdistrito={Paramdistrito}&ParamCoordenacao={ParamCoordenacao}&ParamSupervisao={ParamSupervisao}"); 
@@ -1277,13 +1276,12 @@ namespace PROJETO.DataPages
 							{
 								AjaxPanel.ResponseScripts.Add("Navigate('" + Url + "', true, null, { Modal: false, Center: false });");
 							}
-							catch (Exception E)
+							catch (Exception)
 							{
 							}
 						}
 						catch (Exception E)
 						{
-							Redirect = false;
 							PageErrors.Add("Error", E.Message);
 							ShowErrors();
 						}
@@ -1291,7 +1289,6 @@ namespace PROJETO.DataPages
 					}
 					case "GridColumn8":
 					{
-						bool Redirect = true;
 						try
 						{
 							string Url = ResolveUrl("~/Secretaria/Paginas/CursoConcluidoPage.aspx?ParamRolMembro={ParamRolMembro}&ParamIDCURSO={ParamIDCURSO}"); 
@@ -1301,13 +1298,12 @@ namespace PROJETO.DataPages
 							{
 								AjaxPanel.ResponseScripts.Add("Navigate('" + Url + "', true, null, { Modal: false, Center: false });");
 							}
-							catch (Exception E)
+							catch (Exception)
 							{
 							}
 						}
 						catch (Exception E)
 						{
-							Redirect = false;
 							PageErrors.Add("Error", E.Message);
 							ShowErrors();
 						}
@@ -1376,52 +1372,52 @@ namespace PROJETO.DataPages
 					case "Contains":
 						if(!string.IsNullOrEmpty(filterClause)) filterClause += " AND ";
 						string field = ((GridEditableColumn)column).GetActiveDataField();
-						filterClause += Dao.PoeColAspas(field) + " LIKE " + Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType(((GridEditableColumn)column).DataType.Name));
+						filterClause += Dao.PoeColAspas(field) + " LIKE " + Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType(column.DataType.Name));
 						break;
 					case "DoesNotContain":
 						if(!string.IsNullOrEmpty(filterClause)) filterClause += " AND ";
 						field = ((GridEditableColumn)column).GetActiveDataField();
-						filterClause += Dao.PoeColAspas(field) + " NOT LIKE " +  Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType(((GridEditableColumn)column).DataType.Name));
+						filterClause += Dao.PoeColAspas(field) + " NOT LIKE " +  Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType(column.DataType.Name));
 						break;
 					case "StartsWith":
 						if(!string.IsNullOrEmpty(filterClause)) filterClause += " AND ";
 						field = ((GridEditableColumn)column).GetActiveDataField();
-						filterClause += Dao.PoeColAspas(field) + " LIKE " +  Dao.ToSql(column.CurrentFilterValue + "%", ReplaceDataType(((GridEditableColumn)column).DataType.Name));
+						filterClause += Dao.PoeColAspas(field) + " LIKE " +  Dao.ToSql(column.CurrentFilterValue + "%", ReplaceDataType(column.DataType.Name));
 						break;
 					case "EndsWith":
 						if(!string.IsNullOrEmpty(filterClause)) filterClause += " AND ";
 						 field = ((GridEditableColumn)column).GetActiveDataField();
-						filterClause += Dao.PoeColAspas(field) + " LIKE " +  Dao.ToSql("%" + column.CurrentFilterValue, ReplaceDataType(((GridEditableColumn)column).DataType.Name));
+						filterClause += Dao.PoeColAspas(field) + " LIKE " +  Dao.ToSql("%" + column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "EqualTo":
 						if(!string.IsNullOrEmpty(filterClause)) filterClause += " AND ";
 						field = ((GridEditableColumn)column).GetActiveDataField();
-						filterClause += Dao.PoeColAspas(field) + " = " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridEditableColumn)column).DataType.Name));
+						filterClause += Dao.PoeColAspas(field) + " = " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "NotEqualTo":
 						if(!string.IsNullOrEmpty(filterClause)) filterClause += " AND ";
 						field = ((GridEditableColumn)column).GetActiveDataField();
-						filterClause += "Not " + Dao.PoeColAspas(field) + " = " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridEditableColumn)column).DataType.Name));
+						filterClause += "Not " + Dao.PoeColAspas(field) + " = " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "GreaterThan":
 						if(!string.IsNullOrEmpty(filterClause)) filterClause += " AND ";
 						field = ((GridEditableColumn)column).GetActiveDataField();
-						filterClause += Dao.PoeColAspas(field) + " > " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridEditableColumn)column).DataType.Name));
+						filterClause += Dao.PoeColAspas(field) + " > " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "LessThan":
 						if(!string.IsNullOrEmpty(filterClause)) filterClause += " AND ";
 						field = ((GridEditableColumn)column).GetActiveDataField();
-						filterClause += Dao.PoeColAspas(field) + " < " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridEditableColumn)column).DataType.Name));
+						filterClause += Dao.PoeColAspas(field) + " < " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "GreaterThanOrEqualTo":
 						if(!string.IsNullOrEmpty(filterClause)) filterClause += " AND ";
 						field = ((GridEditableColumn)column).GetActiveDataField();
-						filterClause += Dao.PoeColAspas(field) + " >= " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridEditableColumn)column).DataType.Name));
+						filterClause += Dao.PoeColAspas(field) + " >= " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "LessThanOrEqualTo":
 						if(!string.IsNullOrEmpty(filterClause)) filterClause += " AND ";
 						field = ((GridEditableColumn)column).GetActiveDataField();
-						filterClause += Dao.PoeColAspas(field) + " <= " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridEditableColumn)column).DataType.Name));
+						filterClause += Dao.PoeColAspas(field) + " <= " +  Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
 						break;
 					case "IsEmpty":
 						if(!string.IsNullOrEmpty(filterClause)) filterClause += " AND ";
@@ -1543,7 +1539,7 @@ namespace PROJETO.DataPages
 			{
 				for (int index = CurrentIndex; index < Grid.MasterTableView.Items.Count; index++)
 				{
-					Tuple<Hashtable, Hashtable> lHash = FillGridValues(((GridEditableItem)Grid.MasterTableView.Items[index]), Grid);
+					Tuple<Hashtable, Hashtable> lHash = FillGridValues(Grid.MasterTableView.Items[index], Grid);
 					GetGridProvider(Grid).DeleteItem(this, Grid.ID, lHash.Item1, lHash.Item2);
 					if (GetGridProvider(Grid).PageErrors != null) PageErrors.Add(GetGridProvider(Grid).PageErrors);
 					if (!DeleteAllItems)
@@ -1562,20 +1558,20 @@ namespace PROJETO.DataPages
 		{
 			Hashtable newValues=new Hashtable();
 			editableItem.OwnerTableView.ExtractValuesFromItem(newValues, editableItem);
-			Hashtable oldValues = (newValues.Clone() as Hashtable);
+			Hashtable keyValues = (newValues.Clone() as Hashtable);
 			if (!(editableItem is GridDataInsertItem) && !(editableItem is GridEditFormInsertItem)) {
 				foreach (string key in Grid.MasterTableView.DataKeyNames) {
-					string field = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == key).Select(f => f.Key).FirstOrDefault();
+					string keyAlias = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == key).Select(f => f.Key).FirstOrDefault();
 					if (!newValues.ContainsKey(key)) newValues.Add(key, editableItem.GetDataKeyValue(key));
-					if (!oldValues.ContainsKey(field))
+					if (!keyValues.ContainsKey(keyAlias))
 					{
-						oldValues.Add(field, editableItem.GetDataKeyValue(key));
+						keyValues.Add(keyAlias, editableItem.GetDataKeyValue(key));
 					} else {
-						oldValues[field] = editableItem.GetDataKeyValue(key);
+						keyValues[keyAlias] = editableItem.GetDataKeyValue(key);
 					}
 				}
 			}
-			return new Tuple<Hashtable, Hashtable>(newValues, oldValues);
+			return new Tuple<Hashtable, Hashtable>(newValues, keyValues);
 		}
 
 		private void InitializeGridData(RadGrid Grid)
