@@ -256,7 +256,7 @@ namespace PROJETO.DataPages {
             AjaxPanel = this.MainAjaxPanel;
 	        if (IsPostBack)
 	        {
-                // After follwing AJAX response JavaScripts will be executed ASP.NET AJAX clients side.
+                // After following AJAX response JavaScripts will be executed ASP.NET AJAX clients side.
 		        AjaxPanel.ResponseScripts.Add("setTimeout(\"InitializeClient();\",100);");
 	        }
             if (System.Web.HttpContext.Current.Request.UrlReferrer == null) {
@@ -336,11 +336,11 @@ namespace PROJETO.DataPages {
                     CelulaField = int.Parse(Item["Celula"].GetFormattedValue(), System.Globalization.CultureInfo.CurrentCulture);
                 }
                 else {
-                    CelulaField = ((int)(0));
+                    CelulaField = 0;
                 }
             }
             catch {
-                CelulaField = ((int)(0));
+                CelulaField = 0;
             }
             try {
                 if ((Item != null)) {
@@ -358,11 +358,11 @@ namespace PROJETO.DataPages {
                     SupervisaoField = int.Parse(Item["Supervisao"].GetFormattedValue(), System.Globalization.CultureInfo.CurrentCulture);
                 }
                 else {
-                    SupervisaoField = ((int)(0));
+                    SupervisaoField = 0;
                 }
             }
             catch {
-                SupervisaoField = ((int)(0));
+                SupervisaoField = 0;
             }
             try {
                 if ((Item != null)) {
@@ -380,11 +380,11 @@ namespace PROJETO.DataPages {
                     CriadoEmField = System.DateTime.Parse(Item["CriadoEm"].GetFormattedValue(), System.Globalization.CultureInfo.CurrentCulture);
                 }
                 else {
-                    CriadoEmField = ((System.DateTime?)(null));
+                    CriadoEmField = null;
                 }
             }
             catch {
-                CriadoEmField = ((System.DateTime?)(null));
+                CriadoEmField = null;
             }
             try {
                 if ((Item != null)) {
@@ -402,11 +402,11 @@ namespace PROJETO.DataPages {
                     AtualizadoEmField = System.DateTime.Parse(Item["AtualizadoEm"].GetFormattedValue(), System.Globalization.CultureInfo.CurrentCulture);
                 }
                 else {
-                    AtualizadoEmField = ((System.DateTime?)(null));
+                    AtualizadoEmField = null;
                 }
             }
             catch {
-                AtualizadoEmField = ((System.DateTime?)(null));
+                AtualizadoEmField = null;
             }
             try {
                 if ((Item != null)) {
@@ -424,22 +424,22 @@ namespace PROJETO.DataPages {
                     DistritoField = int.Parse(Item["Distrito"].GetFormattedValue(), System.Globalization.CultureInfo.CurrentCulture);
                 }
                 else {
-                    DistritoField = ((int)(0));
+                    DistritoField = 0;
                 }
             }
             catch {
-                DistritoField = ((int)(0));
+                DistritoField = 0;
             }
             try {
                 if ((Item != null)) {
                     CoordenacaoField = int.Parse(Item["Coordenacao"].GetFormattedValue(), System.Globalization.CultureInfo.CurrentCulture);
                 }
                 else {
-                    CoordenacaoField = ((int)(0));
+                    CoordenacaoField = 0;
                 }
             }
             catch {
-                CoordenacaoField = ((int)(0));
+                CoordenacaoField = 0;
             }
             PageProvider.AliasVariables.Add("CelulaField", CelulaField);
             PageProvider.AliasVariables.Add("NomeField", NomeField);
@@ -460,27 +460,25 @@ namespace PROJETO.DataPages {
 
         // 'Button1' Button Event function 'OnClick'
         protected void ___Button1_OnClick(object sender, System.EventArgs e) {
-            bool Success = true;
             // Evaluate Expression and: Open the Page 'MembrosPage'
-            string ___Expression;
+            string url;
             System.Exception exception;
             try {
-                ___Expression = ResolveUrl(System.Convert.ToString("~/Secretaria/Paginas/MembrosPage.aspx?ParamRolMembro={ParamRolMembro}&ParamCelula={ParamCelula}&Paramdistrito={Paramdistrito}&ParamCoordenacao={ParamCoordenacao}&ParamSupervisao={ParamSupervisao}"));
-                ___Expression = ___Expression.Replace("{ParamRolMembro}", System.Convert.ToString(""));
-                ___Expression = ___Expression.Replace("{ParamCelula}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamCelula"]).ToString().ToString());
-                ___Expression = ___Expression.Replace("{Paramdistrito}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamDistrito"]).ToString().ToString());
-                ___Expression = ___Expression.Replace("{ParamCoordenacao}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamCoordenacao"]).ToString().ToString());
-                ___Expression = ___Expression.Replace("{ParamSupervisao}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamSupervisao"]).ToString().ToString());
+                url = ResolveUrl("~/Secretaria/Paginas/MembrosPage.aspx?ParamRolMembro={ParamRolMembro}&ParamCelula={ParamCelula}&Paramdistrito={Paramdistrito}&ParamCoordenacao={ParamCoordenacao}&ParamSupervisao={ParamSupervisao}");
+                url = url.Replace("{ParamRolMembro}", "");
+                url = url.Replace("{ParamCelula}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamCelula"]).ToString());
+                url = url.Replace("{Paramdistrito}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamDistrito"]).ToString());
+                url = url.Replace("{ParamCoordenacao}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamCoordenacao"]).ToString());
+                url = url.Replace("{ParamSupervisao}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamSupervisao"]).ToString());
                 try {
-                    Response.Redirect(___Expression);
+                    Response.Redirect(url);
                 }
                 catch (System.Exception ex) {
                     exception = ex;
                 }
-            } catch (System.Exception e11) {
+            } catch (System.Exception ex) {
                 // If error, then show the error message.
-                exception = e11;
-                Success = false;
+                exception = ex;
                 PageErrors.Add("Error", exception.Message);
                 ShowErrors();
             }
@@ -488,26 +486,24 @@ namespace PROJETO.DataPages {
 
         // 'Button2' Button Event function 'OnClick'
         protected void ___Button2_OnClick(object sender, System.EventArgs e) {
-            bool Success = true;
             // Evaluate Expression and: Open the Page 'AlterarMembroCelulaPage'
-            string ___Expression;
+            string url;
             System.Exception exception;
             try {
-                ___Expression = ResolveUrl(System.Convert.ToString("~/Secretaria/Paginas/AlterarMembroCelulaPage.aspx?ParamDistrito={ParamDistrito}&ParamCoordenacao={ParamCoordenacao}&ParamSupervisao={ParamSupervisao}&ParamCelula={ParamCelula}"));
-                ___Expression = ___Expression.Replace("{ParamDistrito}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamDistrito"]).ToString().ToString());
-                ___Expression = ___Expression.Replace("{ParamCoordenacao}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamCoordenacao"]).ToString().ToString());
-                ___Expression = ___Expression.Replace("{ParamSupervisao}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamSupervisao"]).ToString().ToString());
-                ___Expression = ___Expression.Replace("{ParamCelula}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamCelula"]).ToString().ToString());
+                url = ResolveUrl("~/Secretaria/Paginas/AlterarMembroCelulaPage.aspx?ParamDistrito={ParamDistrito}&ParamCoordenacao={ParamCoordenacao}&ParamSupervisao={ParamSupervisao}&ParamCelula={ParamCelula}");
+                url = url.Replace("{ParamDistrito}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamDistrito"]).ToString());
+                url = url.Replace("{ParamCoordenacao}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamCoordenacao"]).ToString());
+                url = url.Replace("{ParamSupervisao}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamSupervisao"]).ToString());
+                url = url.Replace("{ParamCelula}", System.Convert.ToDouble(PageProvider.AliasVariables["ParamCelula"]).ToString());
                 try {
-                    Response.Redirect(___Expression);
+                    Response.Redirect(url);
                 }
                 catch (System.Exception ex) {
                     exception = ex;
                 }
-            } catch (System.Exception e11) {
+            } catch (System.Exception ex) {
                 // If error, then show the error message.
-                exception = e11;
-                Success = false;
+                exception = ex;
                 PageErrors.Add("Error", exception.Message);
                 ShowErrors();
             }
