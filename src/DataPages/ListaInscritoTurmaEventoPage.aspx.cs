@@ -1,10 +1,6 @@
 using COMPONENTS;
 using COMPONENTS.Data;
-using COMPONENTS.Data.DataControler;
-using COMPONENTS.Email;
-using COMPONENTS.Utils;
 using PROJETO.DataProviders;
-using COMPONENTS.MenuSistema;
 using System;
 using System.Web;
 using System.Web.UI;

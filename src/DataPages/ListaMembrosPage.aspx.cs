@@ -2,7 +2,6 @@ using COMPONENTS.Data;
 using PROJETO;
 using PROJETO.DataPages;
 using PROJETO.DataProviders;
-using PROJETO.Entity;
 using System;
 using System.Collections;
 using System.Collections.Generic;

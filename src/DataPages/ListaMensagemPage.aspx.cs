@@ -16,7 +16,6 @@ using COMPONENTS.Data;
 using PROJETO;
 using PROJETO.DataProviders;
 using Telerik.Web.UI;
-using PROJETO_Utils;
 
 namespace PROJETO.DataPages
 {

@@ -7,7 +7,6 @@ using System.Web;
 using System.Web.Configuration;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
-using COMPONENTS.Exceptions;
 using COMPONENTS.Data;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;

@@ -10,10 +10,7 @@ using System.Web.UI.HtmlControls;
 using System.Resources;
 using System.Globalization;
 using PROJETO;
-using PROJETO.UI.Controls;
 using PROJETO.DataProviders;
-using PROJETO.DataAccess;
-using PROJETO.Workflow;
 using Telerik.Web.UI;
 using Telerik.Web;
 
